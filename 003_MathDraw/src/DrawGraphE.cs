@@ -1,0 +1,440 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MathDraw
+{
+	public partial class DrawGraphE : System.Windows.Forms.Form
+	{
+		private float beginxValue = (float) 1.0;
+		private float endxValue = (float) 0.0;
+		private float beginyValue = (float) 1.0;
+		private float endyValue = (float) 0.0;
+		private float xScaleFactor = (float) 0.0;
+		private float yScaleFactor = (float) 0.0;
+		private float xscale = (float) 1.0;
+		private float yscale = (float) 1.0;
+		private float xcoordValue = (float) 0.0;
+		private float ycoordValue = (float) 0.0;
+		private int  xCount = 0;
+		private int  yCount = 0;
+		private float i = (float) 0.0;
+		private float revxScaleFactor = (float) 0.0;
+		private float revyScaleFactor = (float) 0.0;
+		/// <summary>
+		/// 360 entries, one per pixel column of the 360-pixel-square picGraph.
+		/// </summary>
+		private float[] xValue = new float[360];
+		private float[] yValue = new float[360];
+		private float[] zValue = new float[360];
+		public DrawGraphE()  
+		{
+			InitializeComponent();
+		}
+		
+		[STAThread]
+		private static void Main() 
+		{
+			Application.Run(new fclsDrawGraph());
+		}
+
+		#region UDF
+		private void plotAxis(string xInterval ) 
+		{
+			xInterval = xInterval.Replace("\\","");
+			xInterval = xInterval.Replace(" ","");
+			// A range without a comma makes x[1] throw here, outside the try, so
+			// btnDrawGraph_Click catches it.
+			String[] x = xInterval.Split(',');
+			x[0] = x[0].Replace("pi","3.1415926535897932385");
+			x[0] = x[0].Replace("e","2.7182818284590452354");
+			
+			x[1] = x[1].Replace("pi","3.1415926535897932385");
+			x[1] = x[1].Replace("e","2.7182818284590452354");
+
+			try 
+			{
+				
+				
+				beginxValue = float.Parse(x[0]);
+				endxValue = float.Parse(x[1]);
+
+				// Pixels per x unit across the 360-pixel panel; for "-10,10" this is 360/20 = 18.
+				xScaleFactor = (float)(360.0 / (endxValue - beginxValue));
+				// x units per 18-pixel grid step, so 18/18 = 1 for "-10,10".
+				xscale = (float)(18.0 / xScaleFactor);
+
+				
+				Graphics gObj = picGraph.CreateGraphics();
+				FontFamily fontFam = new FontFamily("Trebuchet MS");
+				// GraphicsUnit.Document is 1/300 inch, so size 30 is 0.1 inch.
+				Font fontObj = new Font(fontFam,30, GraphicsUnit.Document);
+				
+				// Leftmost label is minus half the span, rounded: -10 for "-10,10". Labels assume
+				// the range is centred on zero, matching the axes at pixel 180.
+				xcoordValue = (float)Math.Floor(180.0 / xScaleFactor + 0.5);
+				// Grid step in pixels; xscale * xScaleFactor is 18 before rounding.
+				revxScaleFactor = (float)Math.Floor(xscale * xScaleFactor + 0.5);
+				xcoordValue *= (float)-1.0;
+				xCount = 0;
+				i = (float)0.0;
+				while (i <= 360) 
+				{
+				
+					// Values within 0.1 above a whole number print without decimals, and others
+					// print with one.
+					if (Math.Abs(xcoordValue - Math.Floor(xcoordValue)) < .1)
+					{
+						xcoord = String.Format("{0:f0}", xcoordValue);
+						xcoordValue += xscale;
+						// The y labels mirror the x labels because, without a y range, the curve
+						// uses the x scale for both axes.
+						double yyy = double.Parse(xcoord);
+						yyy = yyy * -1;
+                        ycoord = String.Format("{0:f0}", yyy);
+    				}
+					else
+					{
+						xcoord = String.Format("{0:f1}", xcoordValue);
+						xcoordValue += xscale;
+						double yyy = double.Parse(xcoord);
+						yyy = yyy * -1;
+                        ycoord = String.Format("{0:f1}", yyy);
+					}
+
+					// Draws at most one grid line and label pair per 18 pixels.
+					if (i >= 18 * xCount)
+					{
+						gObj.DrawString(xcoord, fontObj, SystemBrushes.WindowText, i, (float)183);
+						gObj.DrawString(ycoord, fontObj, SystemBrushes.WindowText, (float)182, i);
+						gObj.DrawLine(Pens.Gray, i, 0, i, 360);
+						gObj.DrawLine(Pens.Gray, 0 , i, 360, i);
+						xCount += 1;
+					}
+					i += revxScaleFactor;
+						
+				}
+			}
+			catch (Exception e) 
+			{
+				MessageBox.Show(e.Message);
+			}
+
+		}
+		private void plotAxis(string xInterval, string yInterval) 
+		{
+			xInterval = xInterval.Replace("\\","");
+			xInterval = xInterval.Replace(" ","");
+			String[] x = xInterval.Split(',');
+			
+			// Only the x bounds get the pi and e substitution, so y bounds must be plain numbers.
+			String[] y = yInterval.Split(',');
+
+			x[0] = x[0].Replace("pi","3.1415926535897932385");
+			x[0] = x[0].Replace("e","2.7182818284590452354");
+			
+			x[1] = x[1].Replace("pi","3.1415926535897932385");
+			x[1] = x[1].Replace("e","2.7182818284590452354");
+
+			try 
+			{
+				
+				
+				beginxValue = float.Parse(x[0]);
+				endxValue = float.Parse(x[1]);
+				beginyValue = float.Parse(y[0]);
+				endyValue = float.Parse(y[1]);
+
+				xScaleFactor = (float)(360.0 / (endxValue - beginxValue));
+				xscale = (float)(18.0 / xScaleFactor);
+
+				yScaleFactor = (float)(360.0 / (endyValue - beginyValue));
+				yscale = (float)(18.0 / yScaleFactor);
+				
+				xcoordValue = (float)Math.Floor(180.0 / xScaleFactor + 0.5);
+				// The top label is plus half the y span, and it counts down because screen y grows
+				// downward.
+				ycoordValue = (float)Math.Floor(180.0 / yScaleFactor + 0.5);
+				revxScaleFactor = (float)Math.Floor(xscale * xScaleFactor + 0.5);
+				revyScaleFactor = (float)Math.Floor(yscale * yScaleFactor + 0.5);
+				xcoordValue *= (float) -1.0;
+				xCount = 0;
+				yCount = 0;
+
+				Graphics gObj = picGraph.CreateGraphics();
+				FontFamily fontFam = new FontFamily("Trebuchet MS");
+				Font fontObj = new Font(fontFam,30, GraphicsUnit.Document);
+				float i = (float)0.0;
+				while (i <= 360) 
+				{
+				
+					if (Math.Abs(xcoordValue - Math.Floor(xcoordValue)) < .1)
+					{
+						xcoord = String.Format("{0:f0}", xcoordValue);
+						xcoordValue += xscale;
+					}
+					else
+					{
+						xcoord = String.Format("{0:f1}", xcoordValue);
+						xcoordValue += xscale;
+					}
+					if (i >= 18 * xCount)
+					{
+						gObj.DrawString(xcoord, fontObj, SystemBrushes.WindowText, i, (float)183);
+						gObj.DrawLine(Pens.Gray, i, 0, i, 360);
+						xCount += 1;
+					}
+					i += revxScaleFactor;
+						
+				}
+				i = (float)0.0;
+				while (i <= 360) 
+				{
+				
+					if (Math.Abs(ycoordValue - Math.Floor(ycoordValue)) < .1)
+					{
+						ycoord = String.Format("{0:f0}", ycoordValue);
+						ycoordValue -= yscale;
+					}
+					else
+					{
+						ycoord = String.Format("{0:f1}", ycoordValue);
+						ycoordValue -= yscale;
+					}
+					if (i >= 18 * yCount)
+					{
+						gObj.DrawString(ycoord, fontObj, SystemBrushes.WindowText, (float)182, i);
+						gObj.DrawLine(Pens.Gray, 0 , i, 360, i);
+						yCount += 1;
+					}
+					i += revyScaleFactor;
+						
+				}
+
+				// The axes sit at pixel 180, the panel centre, whatever the ranges are.
+				gObj.DrawLine(Pens.Black, 180, 0, 180, 360);
+				gObj.DrawLine(Pens.Black, 0, 180, 360, 180);
+
+			}
+			catch (Exception e) 
+			{
+				MessageBox.Show(e.Message);
+			}
+
+		}
+		private void evaluateEqn(string str, string xInterval) 
+		{
+			try 
+			{
+				SylaRex.SylaRex YP1 = new SylaRex.SylaRex();
+				// Sigma runs before Pars here, while the y-range path calls only Pars.
+				str = YP1.Sigma(str);
+				SylaRex.SylaRex YP2 = new SylaRex.SylaRex();
+				str = YP2.Pars(str);
+				YokotaMath.YokotaMath YM = new YokotaMath.YokotaMath();
+                
+			
+
+				for (int i = 0;i < 360;i++)
+				{
+					Hashtable xVal = new Hashtable();
+					// One sample per pixel column, with x stepping by 1/xScaleFactor. For "-10,10"
+					// the samples run -10, -9.944, ... 9.944, one step short of the end.
+					xValue[i] = beginxValue+ i / xScaleFactor;
+					xVal.Add("x",xValue[i].ToString());
+					// A failing evaluation ends the loop, and later entries keep their values from
+					// the previous draw.
+					yValue[i] = (float)YM.Parse(str,xVal);
+	
+				}
+			}
+			catch (Exception e) 
+			{
+				MessageBox.Show(e.Message);
+			}
+		
+		}
+		private void evaluateEqn(string str, string xInterval, string yInterval) 
+		{
+			try 
+			{
+				SylaRex.SylaRex YP = new SylaRex.SylaRex();
+				str = YP.Pars(str);
+				YokotaMath.YokotaMath YM = new YokotaMath.YokotaMath();
+                
+
+				for (int i = 0;i < 360;i++)
+				{
+					Hashtable xVal = new Hashtable();
+					xValue[i] = beginxValue + i / xScaleFactor;
+					xVal.Add("x",xValue[i].ToString());
+					yValue[i] = (float)YM.Parse(str,xVal);
+					
+				}
+			}
+			catch (Exception e) 
+			{
+				MessageBox.Show(e.Message);
+			}
+		
+		}
+		private void drawGraph() 
+		{
+			Graphics gObj = picGraph.CreateGraphics();
+			Pen penObj = new Pen(Color.DarkBlue, 1);
+
+			try 
+			{
+				for (int i = 0;i < 359;i++)
+				{
+					// Maps x=0 to the panel centre; y reuses xScaleFactor so both axes share one
+					// scale.
+					float x1 = xValue[i] * xScaleFactor + 180;
+					float x2 = xValue[i+1] * xScaleFactor + 180;
+					float y1 = 180 - yValue[i] * xScaleFactor;
+					float y2 = 180 - yValue[i+1] * xScaleFactor;
+					gObj.DrawLine(penObj, x1, y1, x2, y2);
+				}
+			}
+			catch (Exception e) 
+			{
+				MessageBox.Show(e.Message);
+			}
+		
+		}
+		private void draw2DGraph() 
+		{
+			Graphics gObj = picGraph.CreateGraphics();
+			Pen penObj = new Pen(Color.DarkBlue, 1);
+
+			try 
+			{
+				for (int i = 0;i < 359;i++)
+				{
+					// A segment is kept only when its start point lies strictly inside the panel
+					// vertically; the end point is not checked.
+					if ((yValue[i] * yScaleFactor < 180) && (yValue[i] * yScaleFactor > -180))
+					{
+						float x1 = xValue[i] * xScaleFactor + 180;
+						float x2 = xValue[i+1] * xScaleFactor + 180;
+						float y1 = 180 - yValue[i] * yScaleFactor;
+						float y2 = 180 - yValue[i+1] * yScaleFactor;
+						gObj.DrawLine(penObj, x1, y1, x2, y2);
+					}
+				}
+			}
+			catch (Exception e) 
+			{
+				MessageBox.Show(e.Message);
+			}
+		
+		}
+		private void draw3DGraph() 
+		{
+			Graphics gObj = picGraph.CreateGraphics();
+			Pen penObj = new Pen(Color.DarkBlue, 1);
+
+			try 
+			{
+				for (int i = 0;i < 299;i++)
+				{
+					float x1 = xValue[i] * xScaleFactor + 150;
+					float x2 = xValue[i+1] * xScaleFactor + 150;
+					float y1 = yValue[i] * yScaleFactor + 150;
+					float y2 = yValue[i+1] * yScaleFactor + 150;
+					float z1 = 150 - zValue[i] * xScaleFactor;
+					float z2 = 150 - zValue[i+1] * xScaleFactor;
+					gObj.DrawLine(penObj, x1, z1, x2, z2);
+					gObj.DrawLine(penObj, y1, z1, y2, z2);
+				}
+			}
+			catch (Exception e) 
+			{
+				MessageBox.Show(e.Message);
+			}
+		
+		}
+		#endregion
+
+		#region Eventhandler
+		private void btnDrawGraph_Click(object sender, System.EventArgs e)
+		{
+			try 
+			{
+				string str = txtbEnterEqn.Text;
+				string xInterval = txtbIntervalx.Text;
+				string yInterval = txtbIntervaly.Text;
+				// plotAxis must run first, because it sets beginxValue and the scale factors that
+				// evaluateEqn and the draw methods read.
+				if (yInterval != "")
+				{
+					plotAxis(xInterval,yInterval);
+					evaluateEqn(str, xInterval, yInterval);
+					draw2DGraph();
+				}
+				else 
+				{
+					plotAxis(xInterval);
+					evaluateEqn(str, xInterval);
+					drawGraph();
+				}
+
+			}
+			catch (Exception ex) 
+			{
+				MessageBox.Show(ex.Message);
+			}
+		}
+		private void btnClear_Click(object sender, System.EventArgs e)
+		{
+			// Drawings made through CreateGraphics are not repainted, so invalidating the panel
+			// erases them. Covering the window can erase them too.
+			picGraph.Invalidate();
+		}
+
+		#endregion
+
+		#region "Not Used"
+		private void label1_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void label2_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void txtbIntervaly_TextChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void picGraph_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void txtbIntervalx_TextChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void lblIntervalx_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void txtbEnterEqn_TextChanged(object sender, System.EventArgs e)
+		{
+		
+		}
+
+		private void lblEqn_Click(object sender, System.EventArgs e)
+		{
+		
+		}
+		#endregion
+	}
+}
