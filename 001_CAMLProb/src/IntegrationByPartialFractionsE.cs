@@ -61,9 +61,9 @@ namespace CAMLProb
                 DecimalToFrac testfrac = new DecimalToFrac();
                 coeA = testfrac.DecToRat(coA);
                 coeB = testfrac.DecToRat(coB);
-                TeXParser NotEqParser = new TeXParser();
-                coeA = " " + NotEqParser.EqnSurg(coeA);
-                coeB = " " + NotEqParser.EqnSurg(coeB);
+                StrToTeX NotEqParser = new StrToTeX();
+                coeA = " " + NotEqParser.ToTeX(coeA);
+                coeB = " " + NotEqParser.ToTeX(coeB);
 
                 lblQuestion.Text = "Calculate the following integrals";
                 lbl.Text = "Answer";
@@ -94,7 +94,7 @@ namespace CAMLProb
                 if (coB == 1)
                 {
                     // Format specifiers have no effect on string arguments. coeA and coeB
-                    // therefore appear as EqnSurg returned them, with a leading space, and any
+                    // therefore appear as ToTeX returned them, with a leading space, and any
                     // sign must come from that text or the literals.
                     anstext = " " + String.Format("{0:#}", coeA) + "\\log|x" + String.Format("{0:-#;+#;#}", a)
                         + "|+ \\log|x" + String.Format("{0:-#;+#;#}", b) + "| + C";

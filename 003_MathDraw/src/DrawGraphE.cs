@@ -232,7 +232,7 @@ namespace MathDraw
 				str = YP1.Sigma(str);
 				SylaRex.SylaRex YP2 = new SylaRex.SylaRex();
 				str = YP2.Pars(str);
-				YokotaMath.YokotaMath YM = new YokotaMath.YokotaMath();
+				SylaRex.EvaluateEqn YM = new SylaRex.EvaluateEqn();
                 
 			
 
@@ -261,7 +261,7 @@ namespace MathDraw
 			{
 				SylaRex.SylaRex YP = new SylaRex.SylaRex();
 				str = YP.Pars(str);
-				YokotaMath.YokotaMath YM = new YokotaMath.YokotaMath();
+				SylaRex.EvaluateEqn YM = new SylaRex.EvaluateEqn();
                 
 
 				for (int i = 0;i < 360;i++)

@@ -5,7 +5,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SylaRex;
-using QuavozoMath;
 
 namespace MathDraw
 {
@@ -433,7 +432,7 @@ namespace MathDraw
                 SylaRex.SylaRex pars;
                 pars = new SylaRex.SylaRex();
                 str = pars.Pars(str);
-                QuavozoMath.QuavozoMath mp = new QuavozoMath.QuavozoMath();
+                SylaRex.EvaluateEqn mp = new SylaRex.EvaluateEqn();
 
                 // An exception in any sample ends the loop, and the remaining entries keep their
                 // values from the previous run.
@@ -461,7 +460,7 @@ namespace MathDraw
                 SylaRex.SylaRex pars;
                 pars = new SylaRex.SylaRex();
                 str = pars.Pars(str);
-                QuavozoMath.QuavozoMath mp = new QuavozoMath.QuavozoMath();
+                SylaRex.EvaluateEqn mp = new SylaRex.EvaluateEqn();
                 
                 for(int j = 0; j < 360; j++)
                 {

@@ -95,9 +95,9 @@ namespace XmlToTeX
             str = str.Replace("α", "\\alpha ");
             str = str.Replace("Β", "\\beta ");
             str = str.Replace("γ", "\\gamma ");
-            TeXParser tp = new TeXParser();
-            // The parser receives TeX text with spaces only after the symbol commands.
-            str = tp.EqnSurg(str);
+            StrToTeX tp = new StrToTeX();
+            // The tidier receives TeX text with spaces only after the symbol commands.
+            str = tp.ToTeX(str);
             return str;
         }
     } 

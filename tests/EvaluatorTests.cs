@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using SylaRex;
+using Xunit;
+
+public class EvaluatorTests
+{
+    [Fact]
+    public void EqnEvaluateReadsValueAndFunctions()
+    {
+        var ev = new EvaluateExpression();
+        Assert.Equal(11.0, ev.EqnEvaluate("x^2+2x-4,3"), 9);
+        Assert.Equal(-Math.Sin(1.123) * Math.Sqrt(1.235), ev.EvaluateExp("-\\sin x \\sqrt{y}"), 9);
+        Assert.Equal(Math.Exp(1.123) / 2, ev.EvaluateExp("\\frac{e^{x}}{2}"), 9);
+    }
+
+    [Fact]
+    public void EvaluatorRejectsWhatItCannotRead()
+    {
+        var ev = new EvaluateExpression();
+        Assert.Throws<FormatException>(() => ev.EvaluateExp("(x+1"));
+        Assert.Throws<FormatException>(() => ev.EvaluateExp("x+q"));
+    }
+
+    [Fact]
+    public void GraphToolComputesTheTypedCurve()
+    {
+        using (var f = new MathDraw.fclsDrawGraph())
+        {
+            f.Show();
+            Reflect.Get<TextBox>(f, "txtbEnterEqn").Text = "x^2";
+            Reflect.Get<TextBox>(f, "txtbIntervalx").Text = "-2,2";
+            Reflect.Get<Button>(f, "btnDrawGraph").PerformClick();
+            float[] x = Reflect.Get<float[]>(f, "xValue"), y = Reflect.Get<float[]>(f, "yValue");
+            Assert.Equal(-2f, x[0]);
+            Assert.Equal(4f, y[0], 4);
+            Assert.Equal(x[200] * x[200], y[200], 4);
+        }
+    }
+}
