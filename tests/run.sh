@@ -11,11 +11,12 @@ fi
 dotnet build JCALC.sln -nologo -v q
 export MONO_IOMAP=all
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+LOG=$(mktemp)
 set +e
-xvfb-run -a mono "$RUNNER" tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none | tee /tmp/jcalc-tests.log
+xvfb-run -a mono "$RUNNER" tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none | tee "$LOG"
 rc=${PIPESTATUS[0]}
 set -e
-sum=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/jcalc-tests.log | tail -1 | tr -dc '0-9 ')
+sum=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$LOG" | tail -1 | tr -dc '0-9 ')
 read -r total errors failed skipped <<<"$sum"
 echo "$((total - errors - failed - skipped)) passed, $((errors + failed)) failed"
 exit $rc
