@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using XmlToTeX;
-using Jalrovex.Handwrite;
-using Microsoft.Win32;
 using System.IO;
 
 namespace CAMLProb

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SylaRex;
-using ProbLib;
 using System.IO;
 
 

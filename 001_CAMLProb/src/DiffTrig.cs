@@ -4,12 +4,8 @@ namespace CAMLProb {
     using System.IO;
     using System.Collections;
     using System.Drawing;
-    using Microsoft.Ink;
     using System.Windows.Forms;
     using SylaRex;
-    using MathObjectClassLibrary;
-    using HandwriteRecogLib;
-    using YokotaMath;
     using XmlToTeX;
 
     /// <summary>

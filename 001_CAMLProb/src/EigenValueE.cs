@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using MathObjectClassLibrary;
 using SylaRex;
 
 namespace CAMLProb

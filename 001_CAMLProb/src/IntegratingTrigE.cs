@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using SylaRex;
-using ProbLib;
 
 
 namespace CAMLProb

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Media;
 #endregion
-using MyUtilCS;
-using CAMLBase;
-using HandwriteRecogLib;
 
 namespace CAMLProb
 {

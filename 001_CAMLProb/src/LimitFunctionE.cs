@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using SylaRex;
-using YokotaMath;
-using MathObjectClassLibrary;
 
 
 

@@ -3,9 +3,6 @@ using System.IO;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using MathObj;
-using MathEqn;
-using CASParser;
 #pragma warning disable 1591
 namespace CAMLProb{
 	/// <summary>

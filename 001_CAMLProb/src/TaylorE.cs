@@ -5,11 +5,7 @@ namespace CAMLProb {
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Drawing;
-	using Microsoft.Ink;
 	using SylaRex;
-	using MathObjectClassLibrary;
-	using HandwriteRecogLib;
-	using YokotaMath;
 	using XmlToTeX;
 	/// <summary>
 	/// TaylorExpansionの概要の説明です。

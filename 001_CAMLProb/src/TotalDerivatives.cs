@@ -4,13 +4,8 @@ using System.ComponentModel;
 using System.IO;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
-using Tx.Windows;
-using MathObject;
-using MathWin;
-using MathOption;
 using System.Resources;
 using SylaRex;
-using Cassius.Win;
 
 namespace CAMLProb
 {

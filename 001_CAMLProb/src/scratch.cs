@@ -2,10 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.Ink;
-using MathObjectClassLibrary;
-using HandwriteRecogLib;
-using YokotaMath;
 using XmlToTeX;
 namespace CAMLProb{
 	/// <summary>
