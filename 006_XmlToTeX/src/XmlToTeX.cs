@@ -31,8 +31,6 @@ namespace XmlToTeX
             // "^{{tan}{-1}}" match. The symbol replacements below add trailing spaces after TeX
             // commands, so they must run after this line.
             str = str.Replace(" ", "");
-            // deals with a particular case ")^{2}" is processed into "^{2})" so change it back
-            str = str.Replace("^{)", ")^{");
             //\tan^{-1}
             if (str.IndexOf("^{{tan}{-1}}") >= 0)
             {
@@ -88,6 +86,9 @@ namespace XmlToTeX
                     i++;
                 }
             }
+            // deals with a particular case: a ")" as the base of a power comes out as "^{)2}", so
+            // move it in front; done after the power pass, which would otherwise move the 2 too
+            str = str.Replace("^{)", ")^{");
             str = str.Replace("±", "\\pm");
             str = str.Replace("∫", "\\int ");
             str = str.Replace("Σ", "\\sum ");
