@@ -1,0 +1,113 @@
+extern alias mgmt;
+using System;
+using System.Data;
+using System.Data.Common;
+using System.IO;
+using System.Windows.Forms;
+using TestScoreMgmt;
+using Xunit;
+using Db = mgmt::System.Data.OleDb;
+
+// Each test runs in a fresh folder of its own, where the stand-in creates a new Score.mdb.
+public class ScoreMgmtTests : IDisposable
+{
+    readonly string home = Environment.CurrentDirectory;
+    readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+    public ScoreMgmtTests()
+    {
+        Directory.CreateDirectory(dir);
+        Environment.CurrentDirectory = dir;
+    }
+
+    public void Dispose()
+    {
+        Environment.CurrentDirectory = home;
+        Directory.Delete(dir, true);
+    }
+
+    static void Run(string sql, params object[] values)
+    {
+        using (var cn = new Db.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=Score.mdb;"))
+        {
+            cn.Open();
+            using (var cmd = new Db.OleDbCommand(sql, cn))
+            {
+                foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+
+    static DataGridView Pick(Form f, string item)
+    {
+        f.Show();
+        object menu = Reflect.Get<object>(f, item);
+        if (menu is MenuItem) ((MenuItem)menu).PerformClick(); else ((ToolStripMenuItem)menu).PerformClick();
+        return Reflect.Get<DataGridView>(f, "dataGridView1");
+    }
+
+    [Fact]
+    public void JapaneseViewerShowsTheRowsOfThePickedTopic()
+    {
+        const string sql = "INSERT INTO t_学習履歴 (日付,学習項目,設定問題数,解答問題数,正解数) VALUES (?,?,?,?,?)";
+        Run(sql, DateTime.Now, "数の計算", 10, 8, 6);
+        Run(sql, DateTime.Now, "式の計算", 5, 5, 5);
+        using (var f = new FormMgmt())
+        {
+            var grid = Pick(f, "mnuItemCalcNum");
+            Assert.Single((DataView)grid.DataSource);
+            Assert.Equal("数の計算", grid.Rows[0].Cells["学習項目"].Value);
+            Assert.Equal(6L, grid.Rows[0].Cells["正解数"].Value);
+        }
+    }
+
+    [Fact]
+    public void EnglishViewerShowsTheRowsOfThePickedTopic()
+    {
+        const string sql = "INSERT INTO t_StudyRecord (StudyDate,Subjects,Questions,TriedNoQuestions,CorrectAnsNo) VALUES (?,?,?,?,?)";
+        Run(sql, DateTime.Now, "Arithmetic", 10, 9, 7);
+        Run(sql, DateTime.Now, "Solving Equation", 5, 5, 5);
+        using (var f = new FormMgmtE())
+        {
+            var grid = Pick(f, "arithmeticToolStripMenuItem");
+            Assert.Single((DataView)grid.DataSource);
+            Assert.Equal("Arithmetic", grid.Rows[0].Cells["Subjects"].Value);
+        }
+    }
+
+    [Fact]
+    public void LogItemSumsUpTheLogEquationSectionsOfScoreCsv()
+    {
+        File.WriteAllText("Score.csv", "対数方程式\n,A,10\n7\n,B,5\n3\n");
+        using (var f = new FormMgmt())
+        {
+            Pick(f, "menuItemLog");
+            Assert.Equal(new[] { "Aの成績  10問中正解数は7問", "Bの成績  5問中正解数は3問", "" },
+                Reflect.Get<TextBox>(f, "txtBox").Lines);
+        }
+    }
+
+    [Fact]
+    public void MissingScoreCsvFailsAfterTheGridIsShown()
+    {
+        using (var f = new FormMgmt())
+        {
+            Reflect.Get<TextBox>(f, "txtBox").Text = "old";
+            Assert.Throws<FileNotFoundException>(() => Pick(f, "menuItemLog"));
+            Assert.NotNull(Reflect.Get<DataGridView>(f, "dataGridView1").DataSource);
+            Assert.Equal("", Reflect.Get<TextBox>(f, "txtBox").Text);
+        }
+    }
+
+    [Fact]
+    public void MissingTableFailsInFillAndKeepsTheGrid()
+    {
+        Run("DROP TABLE t_StudyRecord");
+        using (var f = new FormMgmtE())
+        {
+            Assert.ThrowsAny<DbException>(() => Pick(f, "arithmeticToolStripMenuItem"));
+            Assert.Null(Reflect.Get<DataGridView>(f, "dataGridView1").DataSource);
+        }
+    }
+}
