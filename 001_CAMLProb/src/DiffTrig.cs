@@ -97,7 +97,7 @@ namespace CAMLProb {
                 r1=myRandom.Next(1,5);r2=myRandom.Next(1,5);
             }
             if(r1>r2){int mu=r1;r1=r2;r2=mu;}
-            SylaRex.GenerateProblems GP1=new SylaRex.GenerateProblems();
+            global::SylaRex.GenerateProblems GP1=new global::SylaRex.GenerateProblems();
 			ArrayList fxlist1=new ArrayList();
 			fxlist1=GP1.GenFunc();
 			ArrayList dfxlist1=new ArrayList();

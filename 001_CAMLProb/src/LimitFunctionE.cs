@@ -45,13 +45,13 @@ namespace CAMLProb
 
         private void InitializeComponent()
         {
-            this.picDrawGraph.BeginInit();
-            this.picGraph.BeginInit();
-            this.picMoreHint.BeginInit();
-            this.picHint.BeginInit();
-            this.picAnswer.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picDrawGraph)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picGraph)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picMoreHint)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picHint)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picAnswer)).BeginInit();
             this.SetTime.BeginInit();
-            this.ProblemDisplay.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ProblemDisplay)).BeginInit();
             this.QuestionNumber.BeginInit();
             this.SuspendLayout();
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -59,13 +59,13 @@ namespace CAMLProb
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "LimitFunctionE";
             this.Text = "Limit of Function";
-            this.picDrawGraph.EndInit();
-            this.picGraph.EndInit();
-            this.picMoreHint.EndInit();
-            this.picHint.EndInit();
-            this.picAnswer.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picDrawGraph)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picGraph)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picMoreHint)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picHint)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picAnswer)).EndInit();
             this.SetTime.EndInit();
-            this.ProblemDisplay.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ProblemDisplay)).EndInit();
             this.QuestionNumber.EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

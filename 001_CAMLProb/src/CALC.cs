@@ -1,0 +1,277 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using SylaRex;
+
+namespace CAMLProb
+{
+	/// <summary>
+	/// Base of the Japanese exercise windows. A subclass fills the text fields in Probgens and names
+	/// the image files; this class renders them with mimetex, shows hints and the answer on request,
+	/// grades the typed answer, times each problem and records the session when the window closes.
+	/// Forms with lblQuestion1-3 filled (dhinttext_1 set) ask three questions about one problem.
+	/// </summary>
+	public class CALC : Form
+	{
+		protected NumericUpDown SetTime, QuestionNumber;
+		protected PictureBox ProblemDisplay, picGraph, picHint, picMoreHint, picAnswer, picDrawGraph;
+		protected Label lblQuestion, lbl, lblQuestion1, lblQuestion2, lblQuestion3, lblHint, lblMoreHint, lblAnswer, lblRightAnswer;
+		protected Button btnDraw;
+		protected TextBox InputSolution, InputSolution3;
+		protected Timer timer1;
+
+		protected string textext, anstext, htext_1, htext_2, htext_3, hinttext_1, hinttext_2, hinttext_3;
+		protected string dhinttext_1, dhinttext_2, dhinttext_3, anstext1, anstext2, anstext3;
+
+		internal Label lblTime, lblNumber;
+		internal Button btnStart, btnCheck, btnHint, btnMoreHint, btnAnswer;
+		// Right, wrong, time is up, all problems done, question N
+		internal string[] words = { "正解です", "不正解です", "時間切れです．解答を見てください", "全問終了しました", "問{0}: " };
+		// History row: table and columns of Score.mdb
+		internal string historySql = "INSERT INTO t_学習履歴 (日付, 学習項目, 設定問題数, 解答問題数, 正解数) VALUES (?, ?, ?, ?, ?)";
+
+		string[] answers;   // the answer of each question of the current problem
+		int step;           // the question being answered; answers.Length once the problem is over
+		bool allRight;
+		internal int tried, correct;
+
+		public CALC()
+		{
+			SetTime = new NumericUpDown { Location = new Point(82, 5), Size = new Size(45, 20), Minimum = 1, Maximum = 60, Value = 3 };
+			QuestionNumber = new NumericUpDown { Location = new Point(192, 5), Size = new Size(45, 20), Minimum = 1, Maximum = 100, Value = 5 };
+			lblTime = Lab(0, 8, 80, 18);
+			lblNumber = Lab(135, 8, 55, 18);
+			btnStart = Btn(250, 3, 90, Start);
+			lblQuestion = Lab(0, 34, 562, 20);
+			ProblemDisplay = Pic(0, 56, 562, 100);
+			picGraph = Pic(0, 160, 562, 83);
+			lblQuestion1 = Lab(0, 246, 562, 18);
+			lblQuestion2 = Lab(0, 266, 562, 18);
+			lblQuestion3 = Lab(0, 286, 562, 18);
+			lbl = Lab(0, 312, 95, 22);
+			InputSolution = new TextBox { Location = new Point(100, 310), Size = new Size(460, 24) };
+			InputSolution3 = new TextBox { Location = new Point(100, 310), Size = new Size(460, 24), Visible = false };
+			btnCheck = Btn(0, 340, 95, Check);
+			btnHint = Btn(100, 340, 90, ShowHint);
+			btnMoreHint = Btn(195, 340, 110, ShowMoreHint);
+			btnAnswer = Btn(310, 340, 90, ShowAnswer);
+			btnDraw = Btn(405, 340, 90, ShowExplanation);
+			lblRightAnswer = Lab(0, 370, 562, 22);
+			lblRightAnswer.Font = new Font(Font, FontStyle.Bold);
+			lblHint = Lab(0, 396, 562, 18);
+			picHint = Pic(0, 416, 562, 70);
+			lblMoreHint = Lab(0, 490, 562, 18);
+			picMoreHint = Pic(0, 510, 562, 70);
+			lblAnswer = Lab(0, 584, 562, 18);
+			picAnswer = Pic(0, 604, 562, 80);
+			picDrawGraph = Pic(570, 34, 355, 650);
+			timer1 = new Timer();
+			timer1.Tick += TimeUp;
+			Controls.AddRange(new Control[] { SetTime, QuestionNumber, InputSolution, InputSolution3 });
+			SetCaptions("制限時間(分)", "問題数", "出題", "答え合わせ", "ヒント", "詳しいヒント", "解答", "解説");
+			ClientSize = new Size(564, 688);
+			Font = new Font("IPAGothic", 9F);
+		}
+
+		internal void SetCaptions(params string[] c)
+		{
+			lblTime.Text = c[0]; lblNumber.Text = c[1]; btnStart.Text = c[2]; btnCheck.Text = c[3];
+			btnHint.Text = c[4]; btnMoreHint.Text = c[5]; btnAnswer.Text = c[6]; btnDraw.Text = c[7];
+		}
+
+		Label Lab(int x, int y, int w, int h)
+		{
+			Label l = new Label { Location = new Point(x, y), Size = new Size(w, h) };
+			Controls.Add(l);
+			return l;
+		}
+
+		internal Button Btn(int x, int y, int w, Action click)
+		{
+			Button b = new Button { Location = new Point(x, y), Size = new Size(w, 24) };
+			b.Click += delegate { click(); };
+			Controls.Add(b);
+			return b;
+		}
+
+		PictureBox Pic(int x, int y, int w, int h)
+		{
+			PictureBox p = new PictureBox { Location = new Point(x, y), Size = new Size(w, h), SizeMode = PictureBoxSizeMode.CenterImage };
+			Controls.Add(p);
+			return p;
+		}
+
+		/// <summary>Fills the text fields of a new problem. Forms that generate nothing keep this.</summary>
+		protected virtual void Probgens() { }
+
+		protected virtual string GetGifFilePath() { return TempGif(""); }
+		protected virtual string GetHintGifFilePath() { return TempGif("Hint"); }
+		protected virtual string GetMoreHintGifFilePath() { return TempGif("MoreHint"); }
+		protected virtual string GetAnsFilePath() { return TempGif("Ans"); }
+		protected virtual string GetExpFilePath() { return TempGif("Exp"); }
+		protected virtual string GetQuestion1HintPath() { return TempGif("Q1Hint"); }
+		protected virtual string GetQuestion2HintPath() { return TempGif("Q2Hint"); }
+		protected virtual string GetQuestion3HintPath() { return TempGif("Q3Hint"); }
+
+		string TempGif(string part)
+		{
+			return Path.Combine(Path.GetTempPath(), GetType().Name + part + ".gif");
+		}
+
+		/// <summary>Starts the next problem of the session and renders all its images.</summary>
+		void Start()
+		{
+			if (answers != null && step < answers.Length) Finish(false);
+			if (tried >= QuestionNumber.Value) { lblRightAnswer.Text = words[3]; return; }
+			textext = anstext = htext_1 = htext_2 = htext_3 = hinttext_1 = hinttext_2 = hinttext_3 = null;
+			dhinttext_1 = dhinttext_2 = dhinttext_3 = anstext1 = anstext2 = anstext3 = null;
+			timer1.Interval = (int)SetTime.Value * 60000;
+			Probgens();
+			bool three = dhinttext_1 != null;
+			answers = three ? new[] { anstext1, anstext2, anstext3 } : new[] { anstext };
+			step = 0;
+			allRight = true;
+			Render(textext, GetGifFilePath());
+			if (three)
+			{
+				Render(dhinttext_1, GetQuestion1HintPath());
+				Render(dhinttext_2, GetQuestion2HintPath());
+				Render(dhinttext_3, GetQuestion3HintPath());
+				Render(Lines("(1)\\ " + anstext1, "(2)\\ " + anstext2, "(3)\\ " + anstext3), GetAnsFilePath());
+				Render(Lines(dhinttext_1, dhinttext_2, dhinttext_3, anstext3), GetExpFilePath());
+			}
+			else
+			{
+				Render(hinttext_1, GetHintGifFilePath());
+				Render(hinttext_2, GetMoreHintGifFilePath());
+				Render(anstext, GetAnsFilePath());
+				Render(Lines(hinttext_1, hinttext_2, anstext), GetExpFilePath());
+			}
+			Show(ProblemDisplay, GetGifFilePath());
+			foreach (PictureBox p in new[] { picHint, picMoreHint, picAnswer, picDrawGraph }) Show(p, null);
+			lblHint.Text = lblMoreHint.Text = lblAnswer.Text = lblRightAnswer.Text = InputSolution.Text = "";
+			timer1.Start();
+		}
+
+		/// <summary>Grades the typed answer of the current question; each question is graded once.</summary>
+		void Check()
+		{
+			if (answers == null || step >= answers.Length) return;
+			bool ok;
+			try { ok = new EvaluateExpression().MatchFct(InputSolution.Text, answers[step]) == 1; }
+			catch (Exception) { ok = false; }
+			lblRightAnswer.Text = (answers.Length > 1 ? string.Format(words[4], step + 1) : "") + words[ok ? 0 : 1];
+			allRight &= ok;
+			if (++step == answers.Length) Finish(allRight);
+		}
+
+		void Finish(bool right)
+		{
+			timer1.Stop();
+			step = answers.Length;
+			tried++;
+			if (right) correct++;
+		}
+
+		void TimeUp(object sender, EventArgs e)
+		{
+			if (answers == null || step >= answers.Length) { timer1.Stop(); return; }
+			Finish(false);
+			lblRightAnswer.Text = words[2];
+			ShowAnswer();
+		}
+
+		void ShowHint()
+		{
+			if (answers == null) return;
+			if (answers.Length > 1)
+			{
+				int q = Math.Min(step, 2);
+				lblHint.Text = new[] { hinttext_1, hinttext_2, hinttext_3 }[q];
+				Show(picHint, new[] { GetQuestion1HintPath(), GetQuestion2HintPath(), GetQuestion3HintPath() }[q]);
+			}
+			else { lblHint.Text = htext_1; Show(picHint, GetHintGifFilePath()); }
+		}
+
+		void ShowMoreHint()
+		{
+			if (answers == null || answers.Length > 1) return;
+			lblMoreHint.Text = htext_2;
+			Show(picMoreHint, GetMoreHintGifFilePath());
+		}
+
+		void ShowAnswer()
+		{
+			if (answers == null) return;
+			lblAnswer.Text = htext_3;
+			Show(picAnswer, GetAnsFilePath());
+		}
+
+		void ShowExplanation()
+		{
+			if (answers != null) Show(picDrawGraph, GetExpFilePath());
+		}
+
+		static string Lines(params string[] parts)
+		{
+			return "\\begin{array}{l}" + string.Join("\\\\", Array.FindAll(parts, s => !string.IsNullOrEmpty(s))) + "\\end{array}";
+		}
+
+		/// <summary>
+		/// Renders TeX into a GIF file with mimetex. A matrix written "(a&amp;b@c&amp;d)" becomes a
+		/// pmatrix; '@' separates rows.
+		/// </summary>
+		static void Render(string tex, string path)
+		{
+			if (path == null) return;
+			File.Delete(path);
+			if (string.IsNullOrEmpty(tex)) return;
+			tex = Regex.Replace(tex, @"\(([^()]*[&@][^()]*)\)", @"\begin{pmatrix}$1\end{pmatrix}").Replace("@", "\\\\");
+			string texFile = Path.ChangeExtension(path, ".tex");
+			File.WriteAllText(texFile, tex);
+			ProcessStartInfo si = new ProcessStartInfo("mimetex", "-e \"" + path + "\" -f \"" + texFile + "\"");
+			si.UseShellExecute = false;
+			si.RedirectStandardOutput = true;
+			using (Process p = Process.Start(si)) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
+		}
+
+		static void Show(PictureBox box, string path)
+		{
+			box.Image = path != null && File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : null;
+		}
+
+		/// <summary>Writes the session row (date, topic, set number, answered, right) to Score.mdb.</summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			timer1.Stop();
+			base.OnFormClosed(e);
+		}
+
+		/// <summary>
+		/// Takes the coefficient matrix out of an augmented matrix text "a&b&p@c&d&q": every row
+		/// without its last entry ("a&b@c&d").
+		/// </summary>
+		protected string selectCmat(string mat)
+		{
+			string[] rows = mat.Split('@');
+			for (int i = 0; i < rows.Length; i++)
+				rows[i] = rows[i].Substring(0, Math.Max(0, rows[i].LastIndexOf('&')));
+			return string.Join("@", rows);
+		}
+
+		/// <summary>
+		/// Reads the solution off a reduced (Gauss-Jordan) augmented matrix text: the last entry of
+		/// each row, joined by '@'.
+		/// </summary>
+		protected string solveEqn(string mat)
+		{
+			string[] rows = mat.Split('@');
+			for (int i = 0; i < rows.Length; i++)
+				rows[i] = rows[i].Substring(rows[i].LastIndexOf('&') + 1);
+			return string.Join("@", rows);
+		}
+	}
+}
