@@ -328,5 +328,23 @@ namespace SylaRex
 			return genList;
 
 		}
+
+		/// <summary>
+		/// A random matrix of integers -5..5 as "a&amp;b@c&amp;d" text: rows split by '@', entries
+		/// by '&amp;'.
+		/// </summary>
+		public string generateMatrix(int rows, int cols)
+		{
+			Random rand = new Random();
+			string mat = "";
+			for (int i = 0; i < rows; i++)
+			{
+				for (int j = 0; j < cols; j++)
+				{
+					mat += (j == 0 ? (i == 0 ? "" : "@") : "&") + rand.Next(-5, 6);
+				}
+			}
+			return mat;
+		}
 	}
 }

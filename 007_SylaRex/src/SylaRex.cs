@@ -1496,5 +1496,146 @@ namespace SylaRex
 
             return asp;
         }
+
+        /// <summary>
+        /// The linear system of an augmented matrix text "a&amp;b&amp;c@d&amp;e&amp;f" as TeX
+        /// lines joined by "\\", e.g. "2x-y=3\\x+4y=0"; the unknowns are x, y, z, w.
+        /// </summary>
+        public string generateMatEqn(string mat)
+        {
+            string[] rows = mat.Split('@');
+            string eqn = "";
+            for (int i = 0; i < rows.Length; i++)
+            {
+                string[] a = rows[i].Split('&');
+                string lhs = "";
+                for (int j = 0; j < a.Length - 1; j++)
+                {
+                    int c = int.Parse(a[j]);
+                    if (c != 0)
+                    {
+                        lhs += (c < 0 ? "-" : (lhs == "" ? "" : "+")) + (Math.Abs(c) == 1 ? "" : Math.Abs(c).ToString()) + "xyzw".Substring(j, 1);
+                    }
+                }
+                eqn += (i == 0 ? "" : "\\\\") + (lhs == "" ? "0" : lhs) + "=" + a[a.Length - 1];
+            }
+            return eqn;
+        }
+
+        /// <summary>
+        /// Forward elimination: each leading entry made 1, the entries below it 0.
+        /// </summary>
+        public string gaussianElimination(string mat)
+        {
+            return eliminate(mat, 1);
+        }
+
+        /// <summary>
+        /// The reduced row echelon form: leading entries 1, all other entries of their columns 0.
+        /// </summary>
+        public string gaussjordanElimination(string mat)
+        {
+            return eliminate(mat, 2);
+        }
+
+        /// <summary>
+        /// The first step only: the first column's leading entry made 1 and the entries below it 0.
+        /// </summary>
+        public string gaussianOnce(string mat)
+        {
+            return eliminate(mat, 0);
+        }
+
+        /// <summary>
+        /// Row reduction in exact fractions p/q (q &gt; 0) of an integer matrix text; stage 0 treats
+        /// the first column only, 1 clears below the pivots, 2 also above. Entries come back as
+        /// "3", "-\frac{1}{2}", in the same "a&amp;b@c&amp;d" form.
+        /// </summary>
+        private string eliminate(string mat, int stage)
+        {
+            for (int i = 0; i < xrow.Length; i++)
+            {
+                xrow[i] = null;
+            }
+            xmateqn = null;
+
+            string[] rows = mat.Split('@');
+            int n = rows.Length, m = rows[0].Split('&').Length;
+            long[,] p = new long[n, m], q = new long[n, m];
+            for (int i = 0; i < n; i++)
+            {
+                string[] a = rows[i].Split('&');
+                for (int j = 0; j < m; j++)
+                {
+                    p[i, j] = long.Parse(a[j]);
+                    q[i, j] = 1;
+                }
+            }
+
+            int r = 0;
+            for (int c = 0; c < (stage == 0 ? 1 : m) && r < n; c++)
+            {
+                int k = r;
+                while (k < n && p[k, c] == 0)
+                {
+                    k++;
+                }
+                if (k == n)
+                {
+                    continue;
+                }
+                for (int j = 0; j < m; j++)
+                {
+                    long t = p[r, j]; p[r, j] = p[k, j]; p[k, j] = t;
+                    t = q[r, j]; q[r, j] = q[k, j]; q[k, j] = t;
+                }
+                long pp = p[r, c], pq = q[r, c];
+                for (int j = 0; j < m; j++)
+                {
+                    setFrac(p, q, r, j, p[r, j] * pq, q[r, j] * pp);
+                }
+                for (int i = (stage == 2 ? 0 : r + 1); i < n; i++)
+                {
+                    long fp = p[i, c], fq = q[i, c];
+                    if (i == r || fp == 0)
+                    {
+                        continue;
+                    }
+                    for (int j = 0; j < m; j++)
+                    {
+                        setFrac(p, q, i, j, p[i, j] * fq * q[r, j] - fp * p[r, j] * q[i, j], q[i, j] * fq * q[r, j]);
+                    }
+                }
+                r++;
+            }
+
+            string res = "";
+            for (int i = 0; i < n; i++)
+            {
+                for (int j = 0; j < m; j++)
+                {
+                    res += (j == 0 ? (i == 0 ? "" : "@") : "&") + (q[i, j] == 1 ? p[i, j].ToString() : (p[i, j] < 0 ? "-" : "") + "\\frac{" + Math.Abs(p[i, j]) + "}{" + q[i, j] + "}");
+                }
+            }
+            return res;
+        }
+
+        /// <summary>
+        /// Stores a/b in lowest terms with a positive denominator.
+        /// </summary>
+        private void setFrac(long[,] p, long[,] q, int i, int j, long a, long b)
+        {
+            long g = Math.Abs(a), h = Math.Abs(b);
+            while (h != 0)
+            {
+                long t = g % h; g = h; h = t;
+            }
+            if (b < 0)
+            {
+                g = -g;
+            }
+            p[i, j] = a / g;
+            q[i, j] = b / g;
+        }
     }
 }
