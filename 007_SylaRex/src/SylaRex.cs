@@ -1279,7 +1279,7 @@ namespace SylaRex
                 // det(A - xI) for a 3x3 matrix: -x^3 + trace*x^2 + (sum of products of
                 // off-diagonal pairs - sum of products of diagonal pairs)*x + det. Any other row
                 // count returns an empty string.
-                asp = String.Format("{0:-#x^3}", 1) + String.Format("{0:+#x^2;-#x^2;#}", ((m[1, 1]) + (m[2, 2]) + (m[3, 3]))) + String.Format("{0:+#x;-#x;#}", ((m[1, 2]) * (m[2, 1]) + (m[1, 3]) * (m[3, 1]) + (m[2, 3]) * (m[3, 2]) - (m[1, 1] * m[2, 2]) - (m[1, 1] * m[3, 3]) - (m[2, 2] * m[3, 3])) + String.Format("{0:+#;-#;#}", (-((m[1, 2] * m[2, 1] * m[3, 3])) + m[1, 1] * m[2, 2] * m[3, 3] - m[1, 3] * m[2, 2] * m[3, 1] + (m[1, 2] * m[2, 3] * m[3, 1]) + m[1, 3] * m[2, 1] * m[3, 2] - m[1, 1] * m[2, 3] * m[3, 2])));
+                asp = String.Format("{0:-#x^3}", 1) + String.Format("{0:+#x^2;-#x^2;#}", ((m[1, 1]) + (m[2, 2]) + (m[3, 3]))) + String.Format("{0:+#x;-#x;#}", ((m[1, 2]) * (m[2, 1]) + (m[1, 3]) * (m[3, 1]) + (m[2, 3]) * (m[3, 2]) - (m[1, 1] * m[2, 2]) - (m[1, 1] * m[3, 3]) - (m[2, 2] * m[3, 3]))) + String.Format("{0:+#;-#;#}", (-((m[1, 2] * m[2, 1] * m[3, 3])) + m[1, 1] * m[2, 2] * m[3, 3] - m[1, 3] * m[2, 2] * m[3, 1] + (m[1, 2] * m[2, 3] * m[3, 1]) + m[1, 3] * m[2, 1] * m[3, 2] - m[1, 1] * m[2, 3] * m[3, 2]));
 
 
                             }
