@@ -736,7 +736,7 @@ namespace JCALC
 		/// 多項式の導関数の計算
 		/// </summary>
 		private void menuItemDiffPoly_Click(object sender, System.EventArgs e) {
-			CAMLProb.DiffPolynomial pb = new CAMLProb.DiffPolynomial();
+			CAMLProb.DiffPolynomialE pb = new CAMLProb.DiffPolynomialE();
 			// Setting MdiParent keeps the child inside this window, which works because
 			// IsMdiContainer is true. Without it the exercise would open as a separate top-level
 			// window.
@@ -845,7 +845,7 @@ namespace JCALC
 		/// 関数の極限値
 		/// </summary>
 		private void menuItemLimFct_Click(object sender, System.EventArgs e) {
-			CAMLProb.LimitFunction pb = new CAMLProb.LimitFunction();
+			CAMLProb.LimitFunctionE pb = new CAMLProb.LimitFunctionE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -865,7 +865,7 @@ namespace JCALC
 		/// </summary>
 		private void menuItemExp_Click(object sender, System.EventArgs e) {
 
-			CAMLProb.ExponentialEqn pb = new CAMLProb.ExponentialEqn();
+			CAMLProb.ExponentialEqnE pb = new CAMLProb.ExponentialEqnE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -876,7 +876,7 @@ namespace JCALC
 		/// 数列の極限値
 		/// </summary>
 		private void menuItemSeqLim_Click(object sender, System.EventArgs e) {
-			CAMLProb.LimitSequence pb = new CAMLProb.LimitSequence();
+			CAMLProb.LimitSequenceE pb = new CAMLProb.LimitSequenceE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -910,7 +910,7 @@ namespace JCALC
 		/// 三角関数の積分
 		/// </summary>
 		private void menuItemIntegTrig_Click(object sender, System.EventArgs e) {
-			CAMLProb.IntegratingTrig pb = new CAMLProb.IntegratingTrig();
+			CAMLProb.IntegratingTrigE pb = new CAMLProb.IntegratingTrigE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -935,7 +935,7 @@ namespace JCALC
 		#region 偏微分
 
 		private void mItemPartialDiffComp_Click(object sender, System.EventArgs e) {
-			CAMLProb.PartialDiffCompFct pb = new CAMLProb.PartialDiffCompFct();
+			CAMLProb.PartialDiffCompFctE pb = new CAMLProb.PartialDiffCompFctE();
 			pb.MdiParent=this;
 			pb.Show();
 
@@ -1003,7 +1003,7 @@ namespace JCALC
 		/// </summary>
 		private void menuItem1_Click(object sender, System.EventArgs e) {
 			String targetUrl;
-			targetUrl = "http://203.0.113.10/JCALC/WebJCALC.aspx";
+			targetUrl = System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(FormMain).Assembly.Location).AppSettings.Settings["UploadUrl"].Value;
 			// The upload page is passed to Help.ShowHelp as an address, so it is shown outside
 			// this program rather than in a child form.
 			System.Windows.Forms.Help.ShowHelp(this, targetUrl);
@@ -1032,7 +1032,7 @@ namespace JCALC
 			// This handler belongs to the integration menu (partial fractions sits between
 			// substitution and integration by parts), even though it is placed in the graph region
 			// here.
-			CAMLProb.IntegrationByPartialFractions pb = new CAMLProb.IntegrationByPartialFractions();
+			CAMLProb.IntegrationByPartialFractionsE pb = new CAMLProb.IntegrationByPartialFractionsE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1046,7 +1046,7 @@ namespace JCALC
 			// Same enlargement as for the trigonometric values exercise, with a height of 740
 			// instead of 750.
 			Form.ActiveForm.Size = new Size(950, 740);
-			CAMLProb.AreaProblem pb = new CAMLProb.AreaProblem();
+			CAMLProb.AreaProblemE pb = new CAMLProb.AreaProblemE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1073,7 +1073,7 @@ namespace JCALC
 		private void mItemPartialDComp_Click(object sender, System.EventArgs e) {
 			// Opens the same PartialDiffCompFct form as mItemPartialDiffComp_Click. The menu item
 			// is wired to this handler.
-			CAMLProb.PartialDiffCompFct pb = new CAMLProb.PartialDiffCompFct();
+			CAMLProb.PartialDiffCompFctE pb = new CAMLProb.PartialDiffCompFctE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1134,13 +1134,13 @@ namespace JCALC
 		}
 
 		private void mItemInverseMatrix_Click(object sender, System.EventArgs e) {
-			CAMLProb.InverseMatrix pb = new CAMLProb.InverseMatrix();
+			CAMLProb.InverseMatrixE pb = new CAMLProb.InverseMatrixE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
 
 		private void mItemEigenValue_Click(object sender, System.EventArgs e) {
-			CAMLProb.EigenValue pb = new CAMLProb.EigenValue();
+			CAMLProb.EigenValueE pb = new CAMLProb.EigenValueE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1186,14 +1186,14 @@ namespace JCALC
 		private void mItemEigenPolynomial_Click(object sender, System.EventArgs e) {
 
 			// The characteristic polynomial item opens the EigenValue form.
-			CAMLProb.EigenValue pb = new CAMLProb.EigenValue();
+			CAMLProb.EigenValueE pb = new CAMLProb.EigenValueE();
 			pb.MdiParent = this;
 			pb.Show();
 		}
 
 		private void mItemEigenVector_Click(object sender, System.EventArgs e) {
 
-			CAMLProb.ExponentialEqn pb = new CAMLProb.ExponentialEqn();
+			CAMLProb.ExponentialEqnE pb = new CAMLProb.ExponentialEqnE();
 			pb.MdiParent = this;
 			pb.Show();
 		}

@@ -887,7 +887,7 @@ namespace JCALC
 
         private void reductionOfMatrixToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.MatrixFactorizationE frm10 = new CAMLProb.MatrixFactorizationE();
+            CAMLProb.MatrixFactorization frm10 = new CAMLProb.MatrixFactorization();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -943,7 +943,7 @@ namespace JCALC
 
         private void MnuItemDomain_Click(object sender, EventArgs e)
         {
-            CAMLProb.FctDomainE frm10 = new CAMLProb.FctDomainE();
+            CAMLProb.FctDomain frm10 = new CAMLProb.FctDomain();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -975,7 +975,7 @@ namespace JCALC
 
         private void inverseTrigFctsValueToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.InverseTrigFctE frm10 = new CAMLProb.InverseTrigFctE();
+            CAMLProb.InverseTrigFct frm10 = new CAMLProb.InverseTrigFct();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1021,7 +1021,7 @@ namespace JCALC
 
         private void trigFctsinCosTanToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.DiffTrigE frm10 = new CAMLProb.DiffTrigE();
+            CAMLProb.DiffTrig frm10 = new CAMLProb.DiffTrig();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1035,14 +1035,14 @@ namespace JCALC
 
         private void inverseTrigFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.DiffInvTrigE frm10 = new CAMLProb.DiffInvTrigE();
+            CAMLProb.DiffInvTrig frm10 = new CAMLProb.DiffInvTrig();
             frm10.MdiParent = this;
             frm10.Show();
         }
 
         private void productRuleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.DiffProductE frm10 = new CAMLProb.DiffProductE();
+            CAMLProb.DiffProduct frm10 = new CAMLProb.DiffProduct();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1074,14 +1074,14 @@ namespace JCALC
 
         private void basicFormulaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.IndefiniteIntegralE frm10 = new CAMLProb.IndefiniteIntegralE();
+            CAMLProb.IndefiniteIntegral frm10 = new CAMLProb.IndefiniteIntegral();
             frm10.MdiParent = this;
             frm10.Show();
         }
 
         private void uSubstitutionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.IntegrationBySubstitutionE frm10 = new CAMLProb.IntegrationBySubstitutionE();
+            CAMLProb.IntegrationBySubstitution frm10 = new CAMLProb.IntegrationBySubstitution();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1095,7 +1095,7 @@ namespace JCALC
 
         private void byPartsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.IntegrationByPartsE frm10 = new CAMLProb.IntegrationByPartsE();
+            CAMLProb.IntegrationByParts frm10 = new CAMLProb.IntegrationByParts();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1163,14 +1163,14 @@ namespace JCALC
         /// </summary>
         private void totalDerivativesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.TotalDerivativesE frm10 = new CAMLProb.TotalDerivativesE();
+            CAMLProb.TotalDerivatives frm10 = new CAMLProb.TotalDerivatives();
             frm10.MdiParent = this;
             frm10.Show();
         }
 
         private void tangentPlaneToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.TangentPlaneE frm10 = new CAMLProb.TangentPlaneE();
+            CAMLProb.TangentPlane frm10 = new CAMLProb.TangentPlane();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1204,7 +1204,7 @@ namespace JCALC
         {
             // This item opens no child window. Help.ShowHelp is given an http address, so the page
             // opens in the system's browser outside this container, and no MdiParent is involved.
-            string tempURL = "http://203.0.113.13/JCALC/WebJCALC.aspx";
+            string tempURL = System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(FormMainE).Assembly.Location).AppSettings.Settings["UploadUrl"].Value;
             Help.ShowHelp(this, tempURL);
         }
 
