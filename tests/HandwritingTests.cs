@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using CAMLProb;
@@ -61,5 +62,31 @@ public class HandwritingTests
             + "<msubsup><mrow><mi>a</mi></mrow><mrow><mn>1</mn></mrow><mrow><mn>2</mn></mrow></msubsup>"
             + "<mfrac><mrow><mn>1</mn></mrow><mrow><mi>n</mi></mrow></mfrac>"
             + "<msqrt><mn>2.5</mn></msqrt></mrow></math>", doc.OuterXml);
+    }
+
+    [Fact]
+    public void ExerciseGradesTheHandwrittenAnswerAndOpensScratch()
+    {
+        using (var f = new DegToRad())
+        {
+            f.Show();
+            Reflect.Get<Button>(f, "btnStart").PerformClick();
+            var answer = Reflect.Get<string>(f, "anstext");
+            // The keys write the answer as the stand-in reads them: \frac{a}{b} as {a}/{b}.
+            var t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                t.Stop();
+                var h = Application.OpenForms.OfType<HandWrittenRecog>().Single();
+                Type(Reflect.Get<HandwriteMathRecogPanel>(h, "handwriteMathRecogPanel1"), answer.Replace("\\frac", "").Replace("}{", "}/{"));
+                Reflect.Get<Button>(h, "btnOK").PerformClick();
+            };
+            t.Start();
+            Reflect.Get<Button>(f, "btnHandwrite").PerformClick();
+            Reflect.Get<Button>(f, "btnCheck").PerformClick();
+            Assert.Equal(Reflect.Get<string[]>(f, "words")[0], Reflect.Get<Label>(f, "lblRightAnswer").Text);
+            Reflect.Get<Button>(f, "btnScratch").PerformClick();
+            Assert.True(Application.OpenForms.OfType<Scratch>().Single().Visible);
+        }
     }
 }

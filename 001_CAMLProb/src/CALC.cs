@@ -37,6 +37,7 @@ namespace CAMLProb
 		int step;           // the question being answered; answers.Length once the problem is over
 		bool allRight;
 		internal int tried, correct;
+		internal Button btnHandwrite, btnScratch;
 
 		public CALC()
 		{
@@ -59,6 +60,8 @@ namespace CAMLProb
 			btnMoreHint = Btn(195, 340, 110, ShowMoreHint);
 			btnAnswer = Btn(310, 340, 90, ShowAnswer);
 			btnDraw = Btn(405, 340, 90, ShowExplanation);
+			btnHandwrite = Btn(500, 340, 62, Handwrite);
+			btnScratch = Btn(345, 3, 90, delegate { new Scratch().Show(this); });
 			lblRightAnswer = Lab(0, 370, 562, 22);
 			lblRightAnswer.Font = new Font(Font, FontStyle.Bold);
 			lblHint = Lab(0, 396, 562, 18);
@@ -72,6 +75,8 @@ namespace CAMLProb
 			timer1.Tick += TimeUp;
 			Controls.AddRange(new Control[] { SetTime, QuestionNumber, InputSolution, InputSolution3 });
 			SetCaptions("制限時間(分)", "問題数", "出題", "答え合わせ", "ヒント", "詳しいヒント", "解答", "解説");
+			btnHandwrite.Text = "手書き";
+			btnScratch.Text = "計算用紙";
 			ClientSize = new Size(564, 688);
 			Font = new Font("IPAGothic", 9F);
 		}
@@ -248,6 +253,13 @@ namespace CAMLProb
 		{
 			timer1.Stop();
 			base.OnFormClosed(e);
+		}
+
+		/// <summary>Opens the handwriting window; on OK the formula written there becomes the answer, as TeX.</summary>
+		void Handwrite()
+		{
+			using (HandWrittenRecog f = new HandWrittenRecog())
+				if (f.ShowDialog(this) == DialogResult.OK) InputSolution.Text = f.InputText;
 		}
 
 		/// <summary>

@@ -18,6 +18,8 @@ namespace CAMLProb
 			historySql = "INSERT INTO t_StudyRecord (StudyDate, Subjects, Questions, TriedNoQuestions, CorrectAnsNo) VALUES (?, ?, ?, ?, ?)";
 			btnDelete = Btn(699, 16, 61, delegate { InputSolution.Clear(); });
 			btnDelete.Text = "Delete";
+			btnHandwrite.Text = "Handwrite";
+			btnScratch.Text = "Scratch";
 			ClientSize = new Size(935, 691);
 		}
 	}
