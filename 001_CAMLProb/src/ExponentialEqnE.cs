@@ -1,11 +1,13 @@
 namespace CAMLProb
 {
+    using System;
     using System.Windows.Forms;
     using System.ComponentModel;
+    using SylaRex;
 
     /// <summary>
-    /// Exponential equation screen. It overrides neither Probgens nor the image paths, so ECALC's
-    /// versions apply.
+    /// Exponential equation screen. It does not override the image paths, so ECALC's versions
+    /// apply.
     /// </summary>
     public class ExponentialEqnE : ECALC
     {
@@ -56,6 +58,77 @@ namespace CAMLProb
             this.ResumeLayout(false);
             this.PerformLayout();
 
+        }
+
+        /// <summary>
+        /// Makes an equation whose sides are powers of one base c (2 or 3): r = 0 gives
+        /// c^{px+q} = c^k, r = 1 gives (1/c)^{px+q} = c^k, r = 2 gives (c^m)^{x+q} = (c^n)^{x+s}.
+        /// </summary>
+        protected override void Probgens()
+        {
+            try
+            {
+                int timeask = (int)SetTime.Value;
+                timer1.Interval = timeask * 60000;
+
+                Random r1 = new Random();
+                int r = r1.Next(0, 3);
+                int c = r1.Next(2, 4);
+                int p = r1.Next(1, 4);
+                int q = r1.Next(-3, 4);
+                int k = r1.Next(1, 5);
+                string expo = (p == 1 ? "x" : p + "x") + string.Format("{0:+#;-#;#}", q);
+                int num, den;
+
+                lblQuestion.Text = "Solve the following exponential equation";
+                lbl.Text = "x =";
+                htext_1 = "Write both sides as powers of the same base";
+                htext_2 = "Compare the exponents";
+                htext_3 = "The answer is as follows";
+
+                if (r == 0)
+                {
+                    textext = "\\Huge " + c + "^{" + expo + "}=" + Math.Pow(c, k);
+                    hinttext_1 = c + "^{" + expo + "}=" + c + "^{" + k + "}";
+                    hinttext_2 = expo + "=" + k;
+                    num = k - q;
+                    den = p;
+                }
+                else if (r == 1)
+                {
+                    textext = "\\Huge (\\frac{1}{" + c + "})^{" + expo + "}=" + Math.Pow(c, k);
+                    hinttext_1 = c + "^{-(" + expo + ")}=" + c + "^{" + k + "}";
+                    hinttext_2 = "-(" + expo + ")=" + k;
+                    num = -k - q;
+                    den = p;
+                }
+                else
+                {
+                    // The exponents m and n of the two bases differ, so the equation m(x+q) = n(x+s)
+                    // has exactly one root.
+                    int m = r1.Next(1, 4);
+                    int n = r1.Next(1, 4);
+                    while (n == m)
+                    {
+                        n = r1.Next(1, 4);
+                    }
+                    int s = r1.Next(-3, 4);
+                    string e1 = "x" + string.Format("{0:+#;-#;#}", q);
+                    string e2 = "x" + string.Format("{0:+#;-#;#}", s);
+                    textext = "\\Huge " + Math.Pow(c, m) + "^{" + e1 + "}=" + Math.Pow(c, n) + "^{" + e2 + "}";
+                    hinttext_1 = c + "^{" + m + "(" + e1 + ")}=" + c + "^{" + n + "(" + e2 + ")}";
+                    hinttext_2 = m + "(" + e1 + ")=" + n + "(" + e2 + ")";
+                    num = n * s - m * q;
+                    den = m - n;
+                }
+
+                // DecToRat writes the root as an integer or a reduced fraction, e.g. "-\frac{1}{2}".
+                anstext = new DecimalToFrac().DecToRat((double)num / den);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }

@@ -1014,7 +1014,7 @@ namespace JCALC
 
         private void rationalFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.DiffQuotientsE frm10 = new CAMLProb.DiffQuotientsE();
+            CAMLProb.DiffQuotients frm10 = new CAMLProb.DiffQuotients();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1060,7 +1060,7 @@ namespace JCALC
         /// </summary>
         private void applicationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.TangentLineE frm10 = new CAMLProb.TangentLineE();
+            CAMLProb.TangentLine frm10 = new CAMLProb.TangentLine();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1119,7 +1119,7 @@ namespace JCALC
 
         private void improperIntegralToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.ImproperIntegralE frm10 = new CAMLProb.ImproperIntegralE();
+            CAMLProb.ImproperIntegral frm10 = new CAMLProb.ImproperIntegral();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1146,7 +1146,7 @@ namespace JCALC
         /// </summary>
         private void comparisonTestToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.RatioTestE frm10 = new CAMLProb.RatioTestE();
+            CAMLProb.RatioTest frm10 = new CAMLProb.RatioTest();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1184,7 +1184,7 @@ namespace JCALC
 
         private void doubleIntegralToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.RegionE frm10 = new CAMLProb.RegionE();
+            CAMLProb.Region frm10 = new CAMLProb.Region();
             frm10.MdiParent = this;
             frm10.Show();
         }
