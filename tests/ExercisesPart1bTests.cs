@@ -1,0 +1,90 @@
+using System;
+using System.Collections;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using CAMLProb;
+using SylaRex;
+using Xunit;
+
+// DiffQuotients, TangentLine, ImproperIntegral, RatioTest, Region and ExponentialEqnE: a problem made
+// by the form's own start button, its answer checked against the problem numerically and then
+// typed back and graded by the form.
+public class ExercisesPart1bTests
+{
+    static readonly EvaluateExpression ev = new EvaluateExpression();
+    static readonly SylaRex.SylaRex sr = new SylaRex.SylaRex();
+
+    // Value of TeX text at x (and y, n), read by the program's own parser and evaluator.
+    static double At(string tex, double x, double y = 0)
+    {
+        return new EvaluateEqn().Parse(sr.Pars(tex), new Hashtable { { "x", x.ToString() }, { "y", y.ToString() }, { "n", x.ToString() } });
+    }
+
+    static void Close(double want, double got, double tol)
+    {
+        Assert.True(Math.Abs(want - got) <= tol * Math.Max(1, Math.Abs(want)), want + " != " + got);
+    }
+
+    [Theory]
+    [InlineData(typeof(DiffQuotients))]
+    [InlineData(typeof(TangentLine))]
+    [InlineData(typeof(ImproperIntegral))]
+    [InlineData(typeof(RatioTest))]
+    [InlineData(typeof(Region))]
+    [InlineData(typeof(ExponentialEqnE))]
+    public void AnswerFitsTheProblemAndIsGradedRight(Type form)
+    {
+        using (var f = (Form)Activator.CreateInstance(form))
+        {
+            f.Show();
+            Reflect.Get<Button>(f, "btnStart").PerformClick();
+            string t = Reflect.Get<string>(f, "textext"), ans = Reflect.Get<string>(f, "anstext");
+            string rest = t.Substring(t.IndexOf('=') + 1);
+            Match m;
+            double sum = 0;
+            switch (form.Name)
+            {
+                case "DiffQuotients":   // \Huge f(x)=\frac{..}{..}
+                    Close(sr.NumericalDiff(rest, 1.123), ev.EvaluateExp(ans), 1e-4);
+                    break;
+                case "TangentLine":     // \Huge y=f\quad(x=p)
+                    m = Regex.Match(rest, @"(.+)\\quad\(x=(-?\d)\)");
+                    double p = double.Parse(m.Groups[2].Value);
+                    Close(At(m.Groups[1].Value, p) + sr.NumericalDiff(m.Groups[1].Value, p) * (1.123 - p), ev.EvaluateExp(ans), 1e-4);
+                    break;
+                case "ImproperIntegral": // \int_{a}^{b}f dx with b = \infty, or 1 with f unbounded at 0
+                    m = Regex.Match(t, @"\\int_\{(\d)\}\^\{(.+?)\}(.+)dx$");
+                    if (m.Groups[2].Value == "1")
+                        for (double h = 1; h > 1e-12; h /= 2) sum += sr.Integrate(m.Groups[3].Value, h / 2, h);
+                    else
+                        for (double w = 1, a = double.Parse(m.Groups[1].Value); w < 1e7; a += w, w *= 2) sum += sr.Integrate(m.Groups[3].Value, a, a + w);
+                    if (ans == "\\infty") Assert.True(sum > 10, "integral " + sum);
+                    else Close(sum, ev.EvaluateExp(ans), 1e-3);
+                    break;
+                case "RatioTest":       // the terms 1001..2000 add up to almost nothing only when it converges
+                    string term = t.Substring(t.IndexOf("^{\\infty}") + 9);
+                    for (int n = 1001; n <= 2000; n++) sum += At(term, n);
+                    Assert.Equal(sum < 0.01 ? "収束" : "発散", ans);
+                    break;
+                case "Region":          // \iint_{D}(f)dxdy, D = {0 <= x <= a, 0 <= y <= g(x)}: midpoint sums
+                    m = Regex.Match(t, @"\((.+)\)dxdy.*\\leq x\\leq (\d),\\ 0\\leq y\\leq (.+)\\\}");
+                    double xa = double.Parse(m.Groups[2].Value);
+                    for (int i = 0; i < 60; i++)
+                    {
+                        double x = (i + 0.5) * xa / 60, top = At(m.Groups[3].Value, x);
+                        for (int j = 0; j < 60; j++) sum += At(m.Groups[1].Value, x, (j + 0.5) * top / 60) * xa / 60 * top / 60;
+                    }
+                    Close(sum, ev.EvaluateExp(ans), 1e-3);
+                    break;
+                default:                // ExponentialEqnE: both sides agree at the root
+                    string[] side = t.Replace("\\Huge ", "").Split('=');
+                    double root = ev.EvaluateExp(ans);
+                    Close(At(side[1], root), At(side[0], root), 1e-9);
+                    break;
+            }
+            Reflect.Get<TextBox>(f, "InputSolution").Text = ans;
+            Reflect.Get<Button>(f, "btnCheck").PerformClick();
+            Assert.Equal(Reflect.Get<string[]>(f, "words")[0], Reflect.Get<Label>(f, "lblRightAnswer").Text);
+        }
+    }
+}
