@@ -47,7 +47,7 @@ public class ExercisesPart1bTests
                 case "DiffQuotients":   // \Huge f(x)=\frac{..}{..}
                     Close(sr.NumericalDiff(rest, 1.123), ev.EvaluateExp(ans), 1e-4);
                     break;
-                case "TangentLine":     // \Huge y=f\quad(x=p)
+                case "TangentLine":     // \Large y=f\quad(x=p)
                     m = Regex.Match(rest, @"(.+)\\quad\(x=(-?\d)\)");
                     double p = double.Parse(m.Groups[2].Value);
                     Close(At(m.Groups[1].Value, p) + sr.NumericalDiff(m.Groups[1].Value, p) * (1.123 - p), ev.EvaluateExp(ans), 1e-4);

@@ -113,11 +113,18 @@ namespace CAMLProb
                         n = r1.Next(1, 4);
                     }
                     int s = r1.Next(-3, 4);
+                    while (q == 0 || s == 0)
+                    {
+                        q = r1.Next(-3, 4);
+                        s = r1.Next(-3, 4);
+                    }
                     string e1 = "x" + string.Format("{0:+#;-#;#}", q);
                     string e2 = "x" + string.Format("{0:+#;-#;#}", s);
                     textext = "\\Huge " + Math.Pow(c, m) + "^{" + e1 + "}=" + Math.Pow(c, n) + "^{" + e2 + "}";
-                    hinttext_1 = c + "^{" + m + "(" + e1 + ")}=" + c + "^{" + n + "(" + e2 + ")}";
-                    hinttext_2 = m + "(" + e1 + ")=" + n + "(" + e2 + ")";
+                    string m1 = (m == 1 ? "" : m.ToString()) + "(" + e1 + ")";
+                    string n1 = (n == 1 ? "" : n.ToString()) + "(" + e2 + ")";
+                    hinttext_1 = c + "^{" + m1 + "}=" + c + "^{" + n1 + "}";
+                    hinttext_2 = m1 + "=" + n1;
                     num = n * s - m * q;
                     den = m - n;
                 }

@@ -77,6 +77,7 @@ namespace CAMLProb
 				int k = rand.Next(1,4);
 				string cs = c == 1 ? "" : c.ToString();
 				double val = 0;
+				DecimalToFrac dtof = new DecimalToFrac();
 
 				lblQuestion.Text = "次の広義積分を求めよ（発散するときは∞と答えよ）";
 				lbl.Text = "解答";
@@ -105,7 +106,7 @@ namespace CAMLProb
 					string ef = "e^{-" + (k == 1 ? "" : k.ToString()) + "x}";
 					textext = @"\Huge \int_{0}^{\infty}" + cs + ef + "dx";
 					hinttext_1 = @"\int_{0}^{\infty}" + cs + ef + @"dx=\lim_{t\to\infty}\int_{0}^{t}" + cs + ef + "dx";
-					hinttext_2 = @"F(x)=-\frac{" + c + "}{" + k + "}" + ef;
+					hinttext_2 = "F(x)=-" + (c == k ? "" : dtof.DecToRat(c / (double)k)) + ef;
 					val = c / (double)k;
 				}
 				else if(r == 2)
@@ -113,7 +114,7 @@ namespace CAMLProb
 					string den = "x^{2}+" + k * k;
 					textext = @"\Huge \int_{0}^{\infty}\frac{" + c + "}{" + den + "}dx";
 					hinttext_1 = @"\int_{0}^{\infty}\frac{" + c + "}{" + den + @"}dx=\lim_{t\to\infty}\int_{0}^{t}\frac{" + c + "}{" + den + "}dx";
-					hinttext_2 = @"F(x)=\frac{" + c + "}{" + k + @"}\tan^{-1}\frac{x}{" + k + "}";
+					hinttext_2 = "F(x)=" + (c == k ? "" : dtof.DecToRat(c / (double)k)) + @"\tan^{-1}" + (k == 1 ? "x" : @"\frac{x}{" + k + "}");
 					// tan^{-1} t → π/2 (t → ∞)
 					val = c * Math.PI / (2 * k);
 				}
@@ -132,7 +133,7 @@ namespace CAMLProb
 				else
 				{
 					// DecToRat は 1 の係数も書くので ("\frac{1\pi}{4}")、それだけ消す
-					anstext = new DecimalToFrac().DecToRat(val).Replace(@"{1\pi", @"{\pi");
+					anstext = dtof.DecToRat(val).Replace(@"{1\pi", @"{\pi");
 					if(anstext == @"1\pi")
 					{
 						anstext = @"\pi";

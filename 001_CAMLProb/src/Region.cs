@@ -76,8 +76,9 @@ namespace CAMLProb
 				int a = rand.Next(1,r == 2 ? 3 : 4);
 				int b = rand.Next(1,4);
 				int p = rand.Next(1,4);
-				int q = rand.Next(0,4);
-				string f = (p == 1 ? "" : p.ToString()) + "x" + (q == 0 ? "" : "+" + (q == 1 ? "" : q.ToString()) + "y");
+				int q = rand.Next(1,4);
+				string f = (p == 1 ? "" : p.ToString()) + "x+" + (q == 1 ? "" : q.ToString()) + "y";
+				DecimalToFrac dtof = new DecimalToFrac();
 				string g;
 				string inner;
 				double val;
@@ -86,33 +87,33 @@ namespace CAMLProb
 				{
 					g = b.ToString();
 					// ∫_0^b (px+qy)dy = pbx + qb^2/2
-					inner = p * b + @"x+\frac{" + q * b * b + "}{2}";
+					inner = (p * b == 1 ? "" : (p * b).ToString()) + "x+" + dtof.DecToRat(q * b * b / 2.0);
 					val = (p * a * a * b + q * a * b * b) / 2.0;
 				}
 				else if(r == 1)
 				{
 					g = "x";
 					// ∫_0^x (px+qy)dy = (2p+q)x^2/2
-					inner = @"\frac{" + (2 * p + q) + "}{2}x^{2}";
+					inner = dtof.DecToRat((2 * p + q) / 2.0) + "x^{2}";
 					val = (2 * p + q) * a * a * a / 6.0;
 				}
 				else
 				{
 					g = "x^{2}";
 					// ∫_0^{x^2} (px+qy)dy = px^3 + qx^4/2
-					inner = p + @"x^{3}+\frac{" + q + "}{2}x^{4}";
+					inner = (p == 1 ? "" : p.ToString()) + "x^{3}+" + (q == 2 ? "" : dtof.DecToRat(q / 2.0)) + "x^{4}";
 					val = (5 * p * a * a * a * a + 2 * q * a * a * a * a * a) / 20.0;
 				}
 
 				lblQuestion.Text = "次の2重積分を求めよ";
 				lbl.Text = "解答";
-				textext = @"\Large \iint_{D}(" + f + @")dxdy,\ D=\{(x,y)|0\leq x\leq " + a + @",\ 0\leq y\leq " + g + @"\}";
+				textext = @"\large \iint_{D}(" + f + @")dxdy,\ D=\{0\leq x\leq " + a + @",\ 0\leq y\leq " + g + @"\}";
 				htext_1 = "累次積分に直すと";
 				hinttext_1 = @"\int_{0}^{" + a + @"}\left(\int_{0}^{" + g + "}(" + f + @")dy\right)dx";
 				htext_2 = "y について積分すると";
 				hinttext_2 = @"\int_{0}^{" + a + "}(" + inner + ")dx";
 				htext_3 = "正解は次のようになります";
-				anstext = new DecimalToFrac().DecToRat(val);
+				anstext = dtof.DecToRat(val);
 			}
 			catch(Exception ex)
 			{

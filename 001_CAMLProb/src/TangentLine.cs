@@ -99,7 +99,7 @@ namespace CAMLProb
 
 				lblQuestion.Text = "次の曲線上の x = " + p + " の点における接線の方程式を求めよ";
 				lbl.Text = "y =";
-				textext = @"\Huge y=" + f + @"\quad(x=" + p + ")";
+				textext = @"\Large y=" + f + @"\quad(x=" + p + ")";
 				htext_1 = "接線の方程式は";
 				hinttext_1 = "y-f(" + p + ")=f'(" + p + ")(x" + Term(-p,"") + ")";
 				htext_2 = "導関数と接点の値を求めると";
