@@ -6,8 +6,7 @@ using SylaRex;
 namespace CAMLProb
 {
 	/// <summary>
-	/// Inverse-matrix form. Its problem generation is not overridden here, so this class only sets
-	/// up the window and chooses the temp image file names.
+	/// Inverse-matrix form: the inverse of a generated 2x2 or 3x3 matrix, in exact fractions.
 	/// </summary>
 	public class InverseMatrixE : ECALC
     {        
@@ -19,6 +18,58 @@ namespace CAMLProb
         public InverseMatrixE()
         {
               InitializeComponent();
+        }
+
+        /// <summary>
+        /// Builds a 2x2 or 3x3 matrix with a nonzero determinant and asks for its inverse, the
+        /// transposed cofactor matrix divided by the determinant.
+        /// </summary>
+        protected override void Probgens()
+        {
+            try
+            {
+                timer1.Interval = (int)SetTime.Value * 60000;
+                int n = new System.Random().Next(2, 4);
+                GenerateProblems gp = new GenerateProblems();
+                SylaRex.SylaRex sr = new SylaRex.SylaRex();
+                string mat;
+                int det;
+                do
+                {
+                    mat = gp.generateMatrix(n, n);
+                    det = sr.determinant(mat);
+                } while (det == 0);
+                int[,] cof = MatrixText.Parse(sr.cofactor(mat));
+
+                lblQuestion.Text = "Find the inverse of the following matrix";
+                textext = "A=(" + mat + ")";
+                htext_1 = "The inverse is the transpose of the cofactor matrix divided by |A|";
+                hinttext_1 = "A^{-1}=\\frac{1}{|A|}(" + MatrixText.Build(n, n, (i, j) => "\\Delta_{" + (j + 1) + (i + 1) + "}") + ")";
+                htext_2 = "The determinant and the transposed cofactor matrix are";
+                hinttext_2 = "|A|=" + det + ",\\ (" + MatrixText.Build(n, n, (i, j) => cof[j, i].ToString()) + ")";
+                anstext = "(" + MatrixText.Build(n, n, (i, j) => Frac(cof[j, i], det)) + ")";
+            }
+            catch (System.Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+        }
+
+        /// <summary>
+        /// p/q in lowest terms: "2", "\frac{1}{2}" or "-\frac{1}{2}".
+        /// </summary>
+        private static string Frac(int p, int q)
+        {
+            int g = Gcd(System.Math.Abs(p), System.Math.Abs(q));
+            if (q < 0) { p = -p; q = -q; }
+            p /= g; q /= g;
+            if (q == 1) return p.ToString();
+            return (p < 0 ? "-" : "") + "\\frac{" + System.Math.Abs(p) + "}{" + q + "}";
+        }
+
+        private static int Gcd(int a, int b)
+        {
+            return b == 0 ? a : Gcd(b, a % b);
         }
 
         /// <summary>

@@ -825,7 +825,7 @@ namespace JCALC
             // A new window is created on every click and no reference is kept, so repeated clicks
             // open several independent copies. A form opened with Show is disposed when the
             // learner closes it.
-            CAMLProb.MatrixE frm10 = new CAMLProb.MatrixE();
+            CAMLProb.Matrix frm10 = new CAMLProb.Matrix();
             // Setting MdiParent requires this form to have IsMdiContainer set to true, which
             // InitializeComponent does; without it the assignment throws. Setting it before Show
             // makes the window appear inside the main window from the start. The same pattern is
@@ -859,14 +859,14 @@ namespace JCALC
 
         private void byDefinitionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.DeterminantByDefinitionE frm10 = new CAMLProb.DeterminantByDefinitionE();
+            CAMLProb.DeterminantByDefinition frm10 = new CAMLProb.DeterminantByDefinition();
             frm10.MdiParent = this;
             frm10.Show();
         }
 
         private void mnuItemVectorOp_Click(object sender, EventArgs e)
         {
-            CAMLProb.VectorE frm10 = new CAMLProb.VectorE();
+            CAMLProb.Vector frm10 = new CAMLProb.Vector();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -894,7 +894,7 @@ namespace JCALC
 
         private void cofactorExpansionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.DeterminantE frm10 = new CAMLProb.DeterminantE();
+            CAMLProb.Determinant frm10 = new CAMLProb.Determinant();
             frm10.MdiParent = this;
             frm10.Show();
         }
