@@ -37,17 +37,17 @@ namespace CAMLProb
 
 				lblQuestion1.Text = "A+B を求めよ．";
 				hinttext_1 = "対応する成分どうしを足す";
-				dhinttext_1 = "(" + MatrixText.Build(n, n, (i, j) => a[i, j] + "+" + MatrixText.Paren(b[i, j])) + ")";
+				dhinttext_1 = MatrixText.Tex(MatrixText.Build(n, n, (i, j) => a[i, j] + "+" + MatrixText.Paren(b[i, j])));
 				anstext1 = "(" + MatrixText.Build(n, n, (i, j) => (a[i, j] + b[i, j]).ToString()) + ")";
 
 				lblQuestion2.Text = k + "A-B を求めよ．";
 				hinttext_2 = "A の各成分を" + k + "倍し，B の対応する成分を引く";
-				dhinttext_2 = "(" + MatrixText.Build(n, n, (i, j) => k + "\\times" + MatrixText.Paren(a[i, j]) + "-" + MatrixText.Paren(b[i, j])) + ")";
+				dhinttext_2 = MatrixText.Tex(MatrixText.Build(n, n, (i, j) => k + "\\times" + MatrixText.Paren(a[i, j]) + "-" + MatrixText.Paren(b[i, j])));
 				anstext2 = "(" + MatrixText.Build(n, n, (i, j) => (k * a[i, j] - b[i, j]).ToString()) + ")";
 
 				lblQuestion3.Text = "積 AB を求めよ．";
 				hinttext_3 = "(i,j)成分は A の第i行と B の第j列の対応する成分の積の和";
-				dhinttext_3 = "(" + MatrixText.Build(n, n, (i, j) =>
+				dhinttext_3 = MatrixText.Tex(MatrixText.Build(n, n, (i, j) =>
 				{
 					string s = "";
 					for (int l = 0; l < n; l++)
@@ -55,7 +55,7 @@ namespace CAMLProb
 						s += (l > 0 ? "+" : "") + MatrixText.Paren(a[i, l]) + "\\times" + MatrixText.Paren(b[l, j]);
 					}
 					return s;
-				}) + ")";
+				}));
 				anstext3 = "(" + MatrixText.Build(n, n, (i, j) =>
 				{
 					int s = 0;

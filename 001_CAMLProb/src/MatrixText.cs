@@ -39,6 +39,12 @@ namespace CAMLProb
 			return string.Join("@", r);
 		}
 
+		/// <summary>括弧を含む成分の行列を TeX の pmatrix にする（"(a&amp;b@c&amp;d)" の略記は括弧を含められない）．</summary>
+		public static string Tex(string mat)
+		{
+			return "\\begin{pmatrix}" + mat.Replace("@", "\\\\") + "\\end{pmatrix}";
+		}
+
 		/// <summary>負の数を括弧で囲む（式の中に書くため）．</summary>
 		public static string Paren(int v)
 		{

@@ -43,12 +43,12 @@ namespace CAMLProb
 
 				lblQuestion1.Text = "和 a+b を求めよ．";
 				hinttext_1 = "成分ごとに足す";
-				dhinttext_1 = "(" + MatrixText.Build(dim, 1, (i, j) => a[i, 0] + "+" + MatrixText.Paren(b[i, 0])) + ")";
+				dhinttext_1 = MatrixText.Tex(MatrixText.Build(dim, 1, (i, j) => a[i, 0] + "+" + MatrixText.Paren(b[i, 0])));
 				anstext1 = "(" + MatrixText.Build(dim, 1, (i, j) => (a[i, 0] + b[i, 0]).ToString()) + ")";
 
 				lblQuestion2.Text = "差 a-b を求めよ．";
 				hinttext_2 = "成分ごとに引く";
-				dhinttext_2 = "(" + MatrixText.Build(dim, 1, (i, j) => a[i, 0] + "-" + MatrixText.Paren(b[i, 0])) + ")";
+				dhinttext_2 = MatrixText.Tex(MatrixText.Build(dim, 1, (i, j) => a[i, 0] + "-" + MatrixText.Paren(b[i, 0])));
 				anstext2 = "(" + MatrixText.Build(dim, 1, (i, j) => (a[i, 0] - b[i, 0]).ToString()) + ")";
 
 				lblQuestion3.Text = "内積 a・b を求めよ．";
