@@ -27,8 +27,10 @@ namespace CAMLProb
 				int n = r.Next(2, 4);
 				int k = r.Next(2, 6);
 				GenerateProblems gp = new GenerateProblems();
-				string ma = gp.generateMatrix(n, n);
-				string mb = gp.generateMatrix(n, n);
+				// A, B を1回で作る（2n 行の行列の上半分が A，下半分が B）．
+				string[] rows = gp.generateMatrix(2 * n, n).Split('@');
+				string ma = string.Join("@", rows, 0, n);
+				string mb = string.Join("@", rows, n, n);
 				int[,] a = MatrixText.Parse(ma);
 				int[,] b = MatrixText.Parse(mb);
 

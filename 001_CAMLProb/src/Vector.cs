@@ -26,8 +26,10 @@ namespace CAMLProb
 				Random r = new Random();
 				int dim = r.Next(2, 4);
 				GenerateProblems gp = new GenerateProblems();
-				string va = gp.generateMatrix(dim, 1);
-				string vb = gp.generateMatrix(dim, 1);
+				// a, b を1回で作る（2行の行列の各行を列ベクトルにする）．
+				string[] ab = gp.generateMatrix(2, dim).Split('@');
+				string va = ab[0].Replace('&', '@');
+				string vb = ab[1].Replace('&', '@');
 				int[,] a = MatrixText.Parse(va);
 				int[,] b = MatrixText.Parse(vb);
 				int dot = 0;
