@@ -15,11 +15,13 @@ public class EvaluatorTests
     }
 
     [Fact]
-    public void EvaluatorRejectsWhatItCannotRead()
+    public void UnreadableTextHasNoValueSoMatricesAreComparedEntryByEntry()
     {
         var ev = new EvaluateExpression();
-        Assert.Throws<FormatException>(() => ev.EvaluateExp("(x+1"));
-        Assert.Throws<FormatException>(() => ev.EvaluateExp("x+q"));
+        Assert.True(double.IsNaN(ev.EvaluateExp("(x+1")));
+        Assert.True(double.IsNaN(ev.EvaluateExp("x+q")));
+        Assert.Equal(1, ev.MatchFct("(1&0.5@3&4)", "(1&\\frac{1}{2}@3&4)"));
+        Assert.NotEqual(1, ev.MatchFct("(1&2@3&5)", "(1&2@3&4)"));
     }
 
     [Fact]

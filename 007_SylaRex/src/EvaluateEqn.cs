@@ -8,6 +8,8 @@ namespace SylaRex
 	/// 演算子 + - * / ^ (右結合)、単項マイナス、括弧、関数 sin cos tan asin acos atan asec acsc
 	/// exp ln sqrt abs、定数 pi、変数 (値は文字列で Hashtable に渡される) を読む。
 	/// 並べて書いた項 ("2(1)/cos(x)" など) は掛け算とする。
+	/// 読めない式 (行列の "(a&b@c&d)" など) の値は NaN: MatchFct は答えをまず数値で比べ、
+	/// 等しくなければ行列として比べる。
 	/// </summary>
 	public class EvaluateEqn
 	{
@@ -20,10 +22,17 @@ namespace SylaRex
 			this.s = expr.Replace(" ", "").Replace("{", "(").Replace("}", ")");
 			this.pos = 0;
 			this.vars = vars;
-			double v = Sum();
-			if (pos < s.Length)
-				throw new FormatException("評価できない文字: " + s.Substring(pos));
-			return v;
+			try
+			{
+				double v = Sum();
+				if (pos < s.Length)
+					throw new FormatException("評価できない文字: " + s.Substring(pos));
+				return v;
+			}
+			catch (FormatException)
+			{
+				return double.NaN;
+			}
 		}
 
 		private char Peek()
