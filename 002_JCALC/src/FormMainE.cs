@@ -843,7 +843,7 @@ namespace JCALC
 
         private void equationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.CalculatingEqnE frm10 = new CAMLProb.CalculatingEqnE();
+            CAMLProb.CalculatingEqn frm10 = new CAMLProb.CalculatingEqn();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -918,14 +918,14 @@ namespace JCALC
         /// </summary>
         private void sToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.RecurrenceE frm10 = new CAMLProb.RecurrenceE();
+            CAMLProb.Recurrece frm10 = new CAMLProb.Recurrece();
             frm10.MdiParent = this;
             frm10.Show();
         }
 
         private void functionsValueToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.FctValueE frm10 = new CAMLProb.FctValueE();
+            CAMLProb.FctValue frm10 = new CAMLProb.FctValue();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -936,7 +936,7 @@ namespace JCALC
         /// </summary>
         private void logarithmicFctToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            CAMLProb.CalculatingLogE frm10 = new CAMLProb.CalculatingLogE();
+            CAMLProb.CalculatingLog frm10 = new CAMLProb.CalculatingLog();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -968,7 +968,7 @@ namespace JCALC
         /// </summary>
         private void trigFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.TrigFctValueE frm10 = new CAMLProb.TrigFctValueE();
+            CAMLProb.TrigFctValue frm10 = new CAMLProb.TrigFctValue();
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1007,7 +1007,7 @@ namespace JCALC
         /// </summary>
         private void logarithmicFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CAMLProb.LogEqnE frm10 = new CAMLProb.LogEqnE();
+            CAMLProb.LogEqn frm10 = new CAMLProb.LogEqn();
             frm10.MdiParent = this;
             frm10.Show();
         }

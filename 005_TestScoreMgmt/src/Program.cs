@@ -1609,7 +1609,7 @@ namespace TestScoreMgmt
 
             System.Data.DataView dataView = new System.Data.DataView(
                dataSet.Tables["t_学習履歴"],
-                "学習項目='指数方程式'",
+                "学習項目='対数の計算'",
                 "",
                 System.Data.DataViewRowState.CurrentRows);
             dataGridView1.DataSource = dataView;
