@@ -1,10 +1,14 @@
+extern alias mgmt;
 using System;
 using System.Collections;
+using System.Data;
+using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CAMLProb;
 using SylaRex;
 using Xunit;
+using Db = mgmt::System.Data.OleDb;
 
 // Issue 7, first half: each new exercise, started through its real Start button, gives an answer
 // that is right for its problem (checked through the evaluator) and graded right when typed back.
@@ -81,5 +85,36 @@ public class ExercisesPart1aTests
                 a = Val(m.Groups[2].Value.Replace("a_{n}", "(" + a + ")"), 0);
             }
         });
+    }
+
+    // The history viewer's 対数の計算 item shows the rows recorded under CalculatingLog's topic.
+    [Fact]
+    public void HistoryViewerShowsCalculatingLogRows()
+    {
+        string home = Environment.CurrentDirectory, dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Directory.CreateDirectory(dir);
+        Environment.CurrentDirectory = dir;
+        try
+        {
+            using (var cn = new Db.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=Score.mdb;"))
+            using (var cmd = new Db.OleDbCommand("INSERT INTO t_学習履歴 (日付,学習項目,設定問題数,解答問題数,正解数) VALUES (?,?,?,?,?)", cn))
+            {
+                cn.Open();
+                foreach (object v in new object[] { DateTime.Now, new CalculatingLog().Text, 5, 5, 4 })
+                    cmd.Parameters.AddWithValue("?", v);
+                cmd.ExecuteNonQuery();
+            }
+            using (var f = new TestScoreMgmt.FormMgmt())
+            {
+                f.Show();
+                Reflect.Get<MenuItem>(f, "mItemLogCalc").PerformClick();
+                Assert.Single((DataView)Reflect.Get<DataGridView>(f, "dataGridView1").DataSource);
+            }
+        }
+        finally
+        {
+            Environment.CurrentDirectory = home;
+            Directory.Delete(dir, true);
+        }
     }
 }
