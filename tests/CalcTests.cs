@@ -1,33 +1,85 @@
+extern alias mgmt;
 using System;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using CAMLProb;
 using Xunit;
+using Db = mgmt::System.Data.OleDb;
 
-public class CalcTests
+// Each test runs in a fresh folder of its own, where the history row goes to a new Score.mdb.
+public class CalcTests : IDisposable
 {
+    readonly string home = Environment.CurrentDirectory;
+    readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+    public CalcTests()
+    {
+        Directory.CreateDirectory(dir);
+        Environment.CurrentDirectory = dir;
+    }
+
+    public void Dispose()
+    {
+        Environment.CurrentDirectory = home;
+        Directory.Delete(dir, true);
+    }
+
+    static T Get<T>(Form f, string name) { return Reflect.Get<T>(f, name); }
+
+    static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); }
+
     [Theory]
     [InlineData(typeof(CalculatingNumber))]
     [InlineData(typeof(DiffTrig))]
-    [InlineData(typeof(PartialDifferentiationE))]
+    [InlineData(typeof(PartialDifferentiation))]
+    [InlineData(typeof(LimitSequenceE))]
+    [InlineData(typeof(EigenValueE))]
     [InlineData(typeof(TaylorE))]
+    [InlineData(typeof(MatrixEqn))]
     public void ExerciseGradesItsOwnAnswer(Type form)
     {
         using (var f = (Form)Activator.CreateInstance(form))
         {
             f.Show();
-            Reflect.Get<Button>(f, "btnStart").PerformClick();
+            Click(f, "btnStart");
             Assert.True(File.Exists((string)Reflect.Call(f, "GetGifFilePath")));
-            var three = Reflect.Get<string>(f, "dhinttext_1") != null;
-            var input = Reflect.Get<TextBox>(f, "InputSolution");
-            input.Text = Reflect.Get<string>(f, three ? "anstext1" : "anstext");
-            Reflect.Get<Button>(f, "btnCheck").PerformClick();
-            var result = Reflect.Get<Label>(f, "lblRightAnswer");
-            Assert.EndsWith(Reflect.Get<string[]>(f, "words")[0], result.Text);
-            input.Text = "12345";
-            if (!three) Reflect.Get<Button>(f, "btnStart").PerformClick();
-            Reflect.Get<Button>(f, "btnCheck").PerformClick();
-            Assert.EndsWith(Reflect.Get<string[]>(f, "words")[1], result.Text);
+            var three = Get<string>(f, "dhinttext_1") != null;
+            Get<TextBox>(f, "InputSolution").Text = Get<string>(f, three ? "anstext1" : "anstext");
+            Click(f, "btnCheck");
+            var words = Get<string[]>(f, "words");
+            Assert.EndsWith(words[0], Get<Label>(f, "lblRightAnswer").Text);
+            Get<TextBox>(f, "InputSolution").Text = "12345";
+            if (!three) Click(f, "btnStart");
+            Click(f, "btnCheck");
+            Assert.EndsWith(words[1], Get<Label>(f, "lblRightAnswer").Text);
         }
+    }
+
+    [Theory]
+    [InlineData(typeof(CalculatingNumber), "SELECT * FROM t_学習履歴")]
+    [InlineData(typeof(CalculatingNumberE), "SELECT * FROM t_StudyRecord")]
+    public void TimedOutProblemCountsWrongInTheSessionRow(Type form, string sql)
+    {
+        var f = (Form)Activator.CreateInstance(form);
+        f.Show();
+        Click(f, "btnStart");
+        Get<TextBox>(f, "InputSolution").Text = Get<string>(f, "anstext");
+        Click(f, "btnCheck");
+        Click(f, "btnStart");
+        var timer = Get<Timer>(f, "timer1");
+        Assert.Equal(3 * 60000, timer.Interval);
+        timer.Interval = 10;
+        for (int i = 0; i < 200 && Get<PictureBox>(f, "picAnswer").Image == null; i++)
+        {
+            System.Threading.Thread.Sleep(10);
+            Application.DoEvents();
+        }
+        Assert.Equal(Get<string[]>(f, "words")[2], Get<Label>(f, "lblRightAnswer").Text);
+        Click(f, "btnCheck");
+        f.Close();
+        var ds = new DataSet();
+        new Db.OleDbDataAdapter(sql, new Db.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=Score.mdb;")).Fill(ds, "t");
+        Assert.Equal(new object[] { f.Text, 5L, 2L, 1L }, new ArraySegment<object>(ds.Tables["t"].Rows[0].ItemArray, 1, 4));
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data.OleDb;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -46,27 +47,27 @@ namespace CAMLProb
 			lblNumber = Lab(135, 8, 55, 18);
 			btnStart = Btn(250, 3, 90, Start);
 			lblQuestion = Lab(0, 34, 562, 20);
-			ProblemDisplay = Pic(0, 56, 562, 100);
-			picGraph = Pic(0, 160, 562, 83);
-			lblQuestion1 = Lab(0, 246, 562, 18);
-			lblQuestion2 = Lab(0, 266, 562, 18);
-			lblQuestion3 = Lab(0, 286, 562, 18);
-			lbl = Lab(0, 312, 95, 22);
-			InputSolution = new TextBox { Location = new Point(100, 310), Size = new Size(460, 24) };
-			InputSolution3 = new TextBox { Location = new Point(100, 310), Size = new Size(460, 24), Visible = false };
-			btnCheck = Btn(0, 340, 95, Check);
-			btnHint = Btn(100, 340, 90, ShowHint);
-			btnMoreHint = Btn(195, 340, 110, ShowMoreHint);
-			btnAnswer = Btn(310, 340, 90, ShowAnswer);
-			btnDraw = Btn(405, 340, 90, ShowExplanation);
-			lblRightAnswer = Lab(0, 370, 562, 22);
+			ProblemDisplay = Pic(0, 56, 562, 110);
+			picGraph = Pic(0, 168, 562, 83);
+			lblQuestion1 = Lab(0, 256, 562, 18);
+			lblQuestion2 = Lab(0, 276, 562, 18);
+			lblQuestion3 = Lab(0, 296, 562, 18);
+			lbl = Lab(0, 330, 156, 24);
+			InputSolution = new TextBox { Location = new Point(0, 358), Size = new Size(562, 24) };
+			InputSolution3 = new TextBox { Location = new Point(0, 358), Size = new Size(562, 24), Visible = false };
+			btnCheck = Btn(0, 390, 95, Check);
+			btnHint = Btn(100, 390, 90, ShowHint);
+			btnMoreHint = Btn(195, 390, 110, ShowMoreHint);
+			btnAnswer = Btn(310, 390, 90, ShowAnswer);
+			btnDraw = Btn(405, 390, 90, ShowExplanation);
+			lblRightAnswer = Lab(0, 420, 562, 22);
 			lblRightAnswer.Font = new Font(Font, FontStyle.Bold);
-			lblHint = Lab(0, 396, 562, 18);
-			picHint = Pic(0, 416, 562, 70);
-			lblMoreHint = Lab(0, 490, 562, 18);
-			picMoreHint = Pic(0, 510, 562, 70);
-			lblAnswer = Lab(0, 584, 562, 18);
-			picAnswer = Pic(0, 604, 562, 80);
+			lblHint = Lab(0, 446, 562, 18);
+			picHint = Pic(0, 466, 562, 60);
+			lblMoreHint = Lab(0, 530, 562, 18);
+			picMoreHint = Pic(0, 550, 562, 60);
+			lblAnswer = Lab(0, 614, 562, 18);
+			picAnswer = Pic(0, 634, 562, 54);
 			picDrawGraph = Pic(570, 34, 355, 650);
 			timer1 = new Timer();
 			timer1.Tick += TimeUp;
@@ -247,6 +248,16 @@ namespace CAMLProb
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
 			timer1.Stop();
+			using (OleDbConnection cn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=Score.mdb;"))
+			{
+				cn.Open();
+				using (OleDbCommand cmd = new OleDbCommand(historySql, cn))
+				{
+					foreach (object v in new object[] { DateTime.Now, Text, (int)QuestionNumber.Value, tried, correct })
+						cmd.Parameters.AddWithValue("?", v);
+					cmd.ExecuteNonQuery();
+				}
+			}
 			base.OnFormClosed(e);
 		}
 
