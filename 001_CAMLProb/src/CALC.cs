@@ -38,6 +38,7 @@ namespace CAMLProb
 		int step;           // the question being answered; answers.Length once the problem is over
 		bool allRight;
 		internal int tried, correct;
+		internal Button btnHandwrite, btnScratch;
 
 		public CALC()
 		{
@@ -60,6 +61,8 @@ namespace CAMLProb
 			btnMoreHint = Btn(195, 390, 110, ShowMoreHint);
 			btnAnswer = Btn(310, 390, 90, ShowAnswer);
 			btnDraw = Btn(405, 390, 90, ShowExplanation);
+			btnHandwrite = Btn(500, 390, 62, Handwrite);
+			btnScratch = Btn(345, 3, 90, delegate { new Scratch().Show(this); });
 			lblRightAnswer = Lab(0, 420, 562, 22);
 			lblRightAnswer.Font = new Font(Font, FontStyle.Bold);
 			lblHint = Lab(0, 446, 562, 18);
@@ -73,6 +76,8 @@ namespace CAMLProb
 			timer1.Tick += TimeUp;
 			Controls.AddRange(new Control[] { SetTime, QuestionNumber, InputSolution, InputSolution3 });
 			SetCaptions("制限時間(分)", "問題数", "出題", "答え合わせ", "ヒント", "詳しいヒント", "解答", "解説");
+			btnHandwrite.Text = "手書き";
+			btnScratch.Text = "計算用紙";
 			ClientSize = new Size(564, 688);
 			Font = new Font("IPAGothic", 9F);
 		}
@@ -259,6 +264,13 @@ namespace CAMLProb
 				}
 			}
 			base.OnFormClosed(e);
+		}
+
+		/// <summary>Opens the handwriting window; on OK the formula written there becomes the answer, as TeX.</summary>
+		void Handwrite()
+		{
+			using (HandWrittenRecog f = new HandWrittenRecog())
+				if (f.ShowDialog(this) == DialogResult.OK) InputSolution.Text = f.InputText;
 		}
 
 		/// <summary>
