@@ -76,6 +76,8 @@ public class JcalcTests
             "Matrix InverseMatrixE MatrixEqn MatrixFactorization Determinant DeterminantByDefinition " +
             "EigenValueE ExponentialEqnE FormHowTo FormKinyuurei FormMgmt fclsDrawGraph",
             Open(j, Leaves(j.Menu).Select(i => Tuple.Create(i.Text, (Action)i.PerformClick))));
+        // The exercises open inside the window's MDI area, which must fill it to show them.
+        Assert.True(Reflect.Get<MdiClient>(j, "mdi_container").Height > j.ClientSize.Height / 2);
         var e = new JCALC.FormMainE();
         Assert.Equal("CalculatingNumberE CalculatingEqn Recurrece FctValue CalculatingLog FctDomain " +
             "CompositeFctE DegToRadE TrigFctValue InverseTrigFct LimitSequenceE LimitFunctionE " +
@@ -87,6 +89,7 @@ public class JcalcTests
             "Matrix InverseMatrixE MatrixEqnE MatrixFactorization Determinant DeterminantByDefinition " +
             "EigenValueE - FormMgmtE DrawGraphE - -",
             Open(e, Leaves(e.MainMenuStrip.Items).Select(i => Tuple.Create(i.Text, (Action)i.PerformClick))));
+        Assert.True(Reflect.Get<MdiClient>(e, "mdi_container").Height > e.ClientSize.Height / 2);
     }
 
     [Fact]
