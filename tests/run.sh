@@ -3,7 +3,7 @@
 # Ends with the line "N passed, N failed"; exits non-zero when a build or test fails.
 set -eu
 cd "$(dirname "$0")/.."
-PKGS="mono-devel xvfb xauth mimetex fonts-ipafont-gothic libmono-sqlite4.0-cil"
+PKGS="mono-devel xvfb xauth mimetex fonts-ipafont-gothic libmono-sqlite4.0-cil dillo"
 if ! dpkg -s $PKGS >/dev/null 2>&1; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $PKGS >/dev/null
