@@ -49,10 +49,37 @@ public class CalcTests : IDisposable
             Click(f, "btnCheck");
             var words = Get<string[]>(f, "words");
             Assert.EndsWith(words[0], Get<Label>(f, "lblRightAnswer").Text);
+            Assert.DoesNotContain(words[1], Get<Label>(f, "lblRightAnswer").Text);
             Get<TextBox>(f, "InputSolution").Text = "12345";
             if (!three) Click(f, "btnStart");
             Click(f, "btnCheck");
             Assert.EndsWith(words[1], Get<Label>(f, "lblRightAnswer").Text);
+        }
+    }
+
+    static string Grade(Form f, string typed)
+    {
+        Get<TextBox>(f, "InputSolution").Text = typed;
+        Click(f, "btnCheck");
+        return Get<Label>(f, "lblRightAnswer").Text;
+    }
+
+    // Question 3 typed back, with 3! worked out, and with a wrong term (2! for 3!).
+    [Fact]
+    public void TaylorGradesAnswersWithFactorials()
+    {
+        using (var f = new Taylor())
+        {
+            f.Show();
+            Get<NumericUpDown>(f, "QuestionNumber").Value = 100;
+            var w = Get<string[]>(f, "words");
+            foreach (var q3 in new[] { "3!", "6", "2!" })
+            {
+                do Click(f, "btnStart"); while (!Get<string>(f, "anstext3").Contains("3!"));
+                Assert.Equal("問1: " + w[0], Grade(f, Get<string>(f, "anstext1")));
+                Assert.Equal("問2: " + w[0], Grade(f, Get<string>(f, "anstext2")));
+                Assert.Equal("問3: " + w[q3 == "2!" ? 1 : 0], Grade(f, Get<string>(f, "anstext3").Replace("3!", q3)));
+            }
         }
     }
 

@@ -5,7 +5,7 @@ namespace SylaRex
 {
 	/// <summary>
 	/// SylaRex.Pars の出力を数値として評価する。
-	/// 演算子 + - * / ^ (右結合)、単項マイナス、括弧、関数 sin cos tan asin acos atan asec acsc
+	/// 演算子 + - * / ^ (右結合)、整数の階乗 ! (^ より強い)、単項マイナス、括弧、関数 sin cos tan asin acos atan asec acsc
 	/// exp ln sqrt abs、定数 pi、変数 (値は文字列で Hashtable に渡される) を読む。
 	/// 並べて書いた項 ("2(1)/cos(x)" など) は掛け算とする。
 	/// 読めない式 (行列の "(a&b@c&d)" など) の値は NaN: MatchFct は答えをまず数値で比べ、
@@ -83,13 +83,28 @@ namespace SylaRex
 
 		private double Power()
 		{
-			double b = Primary();
+			double b = Factorial(Primary());
 			if (Peek() == '^')
 			{
 				pos++;
 				return Math.Pow(b, Unary());
 			}
 			return b;
+		}
+
+		// 後置の階乗: 3!, (n+1)!
+		private double Factorial(double v)
+		{
+			while (Peek() == '!')
+			{
+				pos++;
+				if (v < 0 || v != Math.Floor(v))
+					throw new FormatException("整数でない数の階乗: " + v);
+				double f = 1;
+				for (double i = 2; i <= v && !double.IsInfinity(f); i++) f *= i;
+				v = f;
+			}
+			return v;
 		}
 
 		private double Primary()
