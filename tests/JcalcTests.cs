@@ -87,7 +87,7 @@ public class JcalcTests
             "IntegratingTrigE DefiniteIntegralE ImproperIntegral AreaProblemE SeriesSumE RatioTest " +
             "PartialDifferentiationE TotalDerivatives TangentPlane PartialDiffCompFctE Region Vector " +
             "Matrix InverseMatrixE MatrixEqnE MatrixFactorization Determinant DeterminantByDefinition " +
-            "EigenValueE - FormMgmtE DrawGraphE - -",
+            "EigenValueE - FormMgmtE DrawGraphE FormHowTo FormKinyuurei",
             Open(e, Leaves(e.MainMenuStrip.Items).Select(i => Tuple.Create(i.Text, (Action)i.PerformClick))));
         Assert.True(Reflect.Get<MdiClient>(e, "mdi_container").Height > e.ClientSize.Height / 2);
     }

@@ -39,11 +39,16 @@ public class ScoreMgmtTests : IDisposable
         }
     }
 
-    static DataGridView Pick(Form f, string item)
+    static void Click(Form f, string item)
     {
         f.Show();
         object menu = Reflect.Get<object>(f, item);
         if (menu is MenuItem) ((MenuItem)menu).PerformClick(); else ((ToolStripMenuItem)menu).PerformClick();
+    }
+
+    static DataGridView Pick(Form f, string item)
+    {
+        Click(f, item);
         return Reflect.Get<DataGridView>(f, "dataGridView1");
     }
 
@@ -73,6 +78,25 @@ public class ScoreMgmtTests : IDisposable
             var grid = Pick(f, "arithmeticToolStripMenuItem");
             Assert.Single((DataView)grid.DataSource);
             Assert.Equal("Arithmetic", grid.Rows[0].Cells["Subjects"].Value);
+        }
+    }
+
+    // An exercise opened from a main window's menu and closed shows in that window's viewer, under
+    // the item of its topic; the English InverseTrig Fct item no longer shows polynomial rows.
+    [Theory]
+    [InlineData(typeof(JCALC.FormMainE), "trigFctToolStripMenuItem", "studyHistoryToolStripMenuItem", "trigFctsValueToolStripMenuItem", "Trig Fct's Value")]
+    [InlineData(typeof(JCALC.FormMain), "menuItemSeqLim", "mItemGrade", "menuItemSeqLim", "数列の極限値")]
+    [InlineData(typeof(JCALC.FormMainE), "inverseTrigFctToolStripMenuItem", "studyHistoryToolStripMenuItem", "inverseTrigFctsToolStripMenuItem", "Differentiating Inverse Trig Function")]
+    public void SessionShowsInTheViewerOfItsMainWindow(Type main, string exercise, string viewer, string item, string topic)
+    {
+        Run("INSERT INTO t_StudyRecord (StudyDate,Subjects,Questions,TriedNoQuestions,CorrectAnsNo) VALUES (?,?,?,?,?)", DateTime.Now, "Differentiating Polynomials", 5, 5, 5);
+        using (var f = (Form)Activator.CreateInstance(main))
+        {
+            Click(f, exercise);
+            Application.OpenForms[Application.OpenForms.Count - 1].Close();
+            Click(f, viewer);
+            var rows = (DataView)Pick(Application.OpenForms[Application.OpenForms.Count - 1], item).DataSource;
+            Assert.Equal(topic, ((DataRowView)Assert.Single(rows))[1]);
         }
     }
 

@@ -31,8 +31,11 @@ namespace CAMLProb
 		internal Button btnStart, btnCheck, btnHint, btnMoreHint, btnAnswer;
 		// Right, wrong, time is up, all problems done, question N
 		internal string[] words = { "正解です", "不正解です", "時間切れです．解答を見てください", "全問終了しました", "問{0}: " };
-		// History row: table and columns of Score.mdb
-		internal string historySql = "INSERT INTO t_学習履歴 (日付, 学習項目, 設定問題数, 解答問題数, 正解数) VALUES (?, ?, ?, ?, ?)";
+		// History row: table and columns of Score.mdb, Japanese and English
+		const string JapaneseSql = "INSERT INTO t_学習履歴 (日付, 学習項目, 設定問題数, 解答問題数, 正解数) VALUES (?, ?, ?, ?, ?)";
+		internal const string EnglishSql = "INSERT INTO t_StudyRecord (StudyDate, Subjects, Questions, TriedNoQuestions, CorrectAnsNo) VALUES (?, ?, ?, ?, ?)";
+		internal string historySql = JapaneseSql;
+		string topic;       // the topic of the history row; the title where none is given
 
 		string[] answers;   // the answer of each question of the current problem
 		int step;           // the question being answered; answers.Length once the problem is over
@@ -249,6 +252,16 @@ namespace CAMLProb
 			box.Image = path != null && File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : null;
 		}
 
+		/// <summary>
+		/// Records the session under the topic that the opening main window's history viewer reads,
+		/// in t_StudyRecord where english, else in t_学習履歴.
+		/// </summary>
+		public void RecordAs(string topic, bool english)
+		{
+			this.topic = topic;
+			historySql = english ? EnglishSql : JapaneseSql;
+		}
+
 		/// <summary>Writes the session row (date, topic, set number, answered, right) to Score.mdb.</summary>
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
@@ -258,7 +271,7 @@ namespace CAMLProb
 				cn.Open();
 				using (OleDbCommand cmd = new OleDbCommand(historySql, cn))
 				{
-					foreach (object v in new object[] { DateTime.Now, Text, (int)QuestionNumber.Value, tried, correct })
+					foreach (object v in new object[] { DateTime.Now, topic ?? Text, (int)QuestionNumber.Value, tried, correct })
 						cmd.Parameters.AddWithValue("?", v);
 					cmd.ExecuteNonQuery();
 				}

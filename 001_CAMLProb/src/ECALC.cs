@@ -15,7 +15,7 @@ namespace CAMLProb
 		{
 			SetCaptions("Time (min)", "Questions", "Start", "Check", "Hint", "More hint", "Answer", "Explanation");
 			words = new[] { "Right!", "Wrong.", "Time is up. See the answer.", "All questions are done.", "Q{0}: " };
-			historySql = "INSERT INTO t_StudyRecord (StudyDate, Subjects, Questions, TriedNoQuestions, CorrectAnsNo) VALUES (?, ?, ?, ?, ?)";
+			historySql = EnglishSql;
 			btnDelete = Btn(699, 16, 61, delegate { InputSolution.Clear(); });
 			btnDelete.Text = "Delete";
 			btnHandwrite.Text = "Handwrite";

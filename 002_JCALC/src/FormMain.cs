@@ -736,6 +736,7 @@ namespace JCALC
 		/// </summary>
 		private void menuItemDiffPoly_Click(object sender, System.EventArgs e) {
 			CAMLProb.DiffPolynomialE pb = new CAMLProb.DiffPolynomialE();
+			pb.RecordAs("整式の導関数", false);
 			// Setting MdiParent keeps the child inside this window, which works because
 			// IsMdiContainer is true. Without it the exercise would open as a separate top-level
 			// window.
@@ -845,6 +846,7 @@ namespace JCALC
 		/// </summary>
 		private void menuItemLimFct_Click(object sender, System.EventArgs e) {
 			CAMLProb.LimitFunctionE pb = new CAMLProb.LimitFunctionE();
+			pb.RecordAs("関数の極限値", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -865,6 +867,7 @@ namespace JCALC
 		private void menuItemExp_Click(object sender, System.EventArgs e) {
 
 			CAMLProb.ExponentialEqnE pb = new CAMLProb.ExponentialEqnE();
+			pb.RecordAs("指数方程式", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -876,6 +879,7 @@ namespace JCALC
 		/// </summary>
 		private void menuItemSeqLim_Click(object sender, System.EventArgs e) {
 			CAMLProb.LimitSequenceE pb = new CAMLProb.LimitSequenceE();
+			pb.RecordAs("数列の極限値", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -910,6 +914,7 @@ namespace JCALC
 		/// </summary>
 		private void menuItemIntegTrig_Click(object sender, System.EventArgs e) {
 			CAMLProb.IntegratingTrigE pb = new CAMLProb.IntegratingTrigE();
+			pb.RecordAs("三角関数の積分", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1032,6 +1037,7 @@ namespace JCALC
 			// substitution and integration by parts), even though it is placed in the graph region
 			// here.
 			CAMLProb.IntegrationByPartialFractionsE pb = new CAMLProb.IntegrationByPartialFractionsE();
+			pb.RecordAs("部分分数分解", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1046,6 +1052,7 @@ namespace JCALC
 			// instead of 750.
 			Form.ActiveForm.Size = new Size(950, 740);
 			CAMLProb.AreaProblemE pb = new CAMLProb.AreaProblemE();
+			pb.RecordAs("積分応用", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1073,6 +1080,7 @@ namespace JCALC
 			// Opens the same PartialDiffCompFct form as mItemPartialDiffComp_Click. The menu item
 			// is wired to this handler.
 			CAMLProb.PartialDiffCompFctE pb = new CAMLProb.PartialDiffCompFctE();
+			pb.RecordAs("合成関数の偏微分", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1134,6 +1142,7 @@ namespace JCALC
 
 		private void mItemInverseMatrix_Click(object sender, System.EventArgs e) {
 			CAMLProb.InverseMatrixE pb = new CAMLProb.InverseMatrixE();
+			pb.RecordAs("逆行列", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1159,6 +1168,7 @@ namespace JCALC
 
 		private void mItemGauss_Click(object sender, System.EventArgs e) {
 			CAMLProb.MatrixEqn pb = new CAMLProb.MatrixEqn();
+			pb.RecordAs("消去法", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1186,6 +1196,7 @@ namespace JCALC
 
 			// The characteristic polynomial item opens the EigenValue form.
 			CAMLProb.EigenValueE pb = new CAMLProb.EigenValueE();
+			pb.RecordAs("固有多項式", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}
@@ -1193,6 +1204,7 @@ namespace JCALC
 		private void mItemEigenVector_Click(object sender, System.EventArgs e) {
 
 			CAMLProb.ExponentialEqnE pb = new CAMLProb.ExponentialEqnE();
+			pb.RecordAs("固有ベクトル", false);
 			pb.MdiParent = this;
 			pb.Show();
 		}

@@ -770,12 +770,14 @@ namespace JCALC
             this.howToUseToolStripMenuItem.Name = "howToUseToolStripMenuItem";
             this.howToUseToolStripMenuItem.Size = new System.Drawing.Size(255, 22);
             this.howToUseToolStripMenuItem.Text = "How To Use";
+            this.howToUseToolStripMenuItem.Click += new System.EventHandler(this.howToUseToolStripMenuItem_Click);
             // 
             // howToWriteMathExpressionToolStripMenuItem
             // 
             this.howToWriteMathExpressionToolStripMenuItem.Name = "howToWriteMathExpressionToolStripMenuItem";
             this.howToWriteMathExpressionToolStripMenuItem.Size = new System.Drawing.Size(255, 22);
             this.howToWriteMathExpressionToolStripMenuItem.Text = "How To Write Math Expression";
+            this.howToWriteMathExpressionToolStripMenuItem.Click += new System.EventHandler(this.howToWriteMathExpressionToolStripMenuItem_Click);
             // 
             // FormMainE
             // 
@@ -826,6 +828,7 @@ namespace JCALC
             // open several independent copies. A form opened with Show is disposed when the
             // learner closes it.
             CAMLProb.Matrix frm10 = new CAMLProb.Matrix();
+            frm10.RecordAs("Matrix", true);
             // Setting MdiParent requires this form to have IsMdiContainer set to true, which
             // InitializeComponent does; without it the assignment throws. Setting it before Show
             // makes the window appear inside the main window from the start. The same pattern is
@@ -844,6 +847,7 @@ namespace JCALC
         private void equationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.CalculatingEqn frm10 = new CAMLProb.CalculatingEqn();
+            frm10.RecordAs("Solving Equation", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -860,6 +864,7 @@ namespace JCALC
         private void byDefinitionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.DeterminantByDefinition frm10 = new CAMLProb.DeterminantByDefinition();
+            frm10.RecordAs("Determinant by Definition", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -867,6 +872,7 @@ namespace JCALC
         private void mnuItemVectorOp_Click(object sender, EventArgs e)
         {
             CAMLProb.Vector frm10 = new CAMLProb.Vector();
+            frm10.RecordAs("Vector", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -881,6 +887,7 @@ namespace JCALC
         private void gaussianEliminationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.MatrixEqnE frm10 = new CAMLProb.MatrixEqnE();
+            frm10.RecordAs("System of Equations", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -888,6 +895,7 @@ namespace JCALC
         private void reductionOfMatrixToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.MatrixFactorization frm10 = new CAMLProb.MatrixFactorization();
+            frm10.RecordAs("Reducing Matrix", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -895,6 +903,7 @@ namespace JCALC
         private void cofactorExpansionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.Determinant frm10 = new CAMLProb.Determinant();
+            frm10.RecordAs("Determinant of Cofactor Expansion", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -919,6 +928,7 @@ namespace JCALC
         private void sToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.Recurrece frm10 = new CAMLProb.Recurrece();
+            frm10.RecordAs("RecurrenceEqns", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -926,6 +936,7 @@ namespace JCALC
         private void functionsValueToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.FctValue frm10 = new CAMLProb.FctValue();
+            frm10.RecordAs("Value of Function", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -937,6 +948,7 @@ namespace JCALC
         private void logarithmicFctToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             CAMLProb.CalculatingLog frm10 = new CAMLProb.CalculatingLog();
+            frm10.RecordAs("Log Equation", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -944,6 +956,7 @@ namespace JCALC
         private void MnuItemDomain_Click(object sender, EventArgs e)
         {
             CAMLProb.FctDomain frm10 = new CAMLProb.FctDomain();
+            frm10.RecordAs("Domain of Function", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -969,6 +982,7 @@ namespace JCALC
         private void trigFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.TrigFctValue frm10 = new CAMLProb.TrigFctValue();
+            frm10.RecordAs("Trig Fct's Value", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -976,6 +990,7 @@ namespace JCALC
         private void inverseTrigFctsValueToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.InverseTrigFct frm10 = new CAMLProb.InverseTrigFct();
+            frm10.RecordAs("Inverse Trig Function", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1008,6 +1023,7 @@ namespace JCALC
         private void logarithmicFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.LogEqn frm10 = new CAMLProb.LogEqn();
+            frm10.RecordAs("Logarithmic Equation", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1015,6 +1031,7 @@ namespace JCALC
         private void rationalFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.DiffQuotients frm10 = new CAMLProb.DiffQuotients();
+            frm10.RecordAs("Quotient Rule", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1022,6 +1039,7 @@ namespace JCALC
         private void trigFctsinCosTanToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.DiffTrig frm10 = new CAMLProb.DiffTrig();
+            frm10.RecordAs("Differentiating Basic Trig Function", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1036,6 +1054,7 @@ namespace JCALC
         private void inverseTrigFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.DiffInvTrig frm10 = new CAMLProb.DiffInvTrig();
+            frm10.RecordAs("Differentiating Inverse Trig Function", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1043,6 +1062,7 @@ namespace JCALC
         private void productRuleToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.DiffProduct frm10 = new CAMLProb.DiffProduct();
+            frm10.RecordAs("Product Rule", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1050,6 +1070,7 @@ namespace JCALC
         private void compositeFctToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.DiffCompositeFctE frm10 = new CAMLProb.DiffCompositeFctE();
+            frm10.RecordAs("Differentiating Composite Function", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1061,6 +1082,7 @@ namespace JCALC
         private void applicationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.TangentLine frm10 = new CAMLProb.TangentLine();
+            frm10.RecordAs("Tangent Line", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1068,6 +1090,7 @@ namespace JCALC
         private void taylorsExpansionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.TaylorE frm10 = new CAMLProb.TaylorE();
+            frm10.RecordAs("Taylor Expansion", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1075,6 +1098,7 @@ namespace JCALC
         private void basicFormulaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.IndefiniteIntegral frm10 = new CAMLProb.IndefiniteIntegral();
+            frm10.RecordAs("Indefinite Integral", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1082,6 +1106,7 @@ namespace JCALC
         private void uSubstitutionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.IntegrationBySubstitution frm10 = new CAMLProb.IntegrationBySubstitution();
+            frm10.RecordAs("Integration by Substitution", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1096,6 +1121,7 @@ namespace JCALC
         private void byPartsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.IntegrationByParts frm10 = new CAMLProb.IntegrationByParts();
+            frm10.RecordAs("Integration by Parts", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1120,6 +1146,7 @@ namespace JCALC
         private void improperIntegralToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.ImproperIntegral frm10 = new CAMLProb.ImproperIntegral();
+            frm10.RecordAs("Improper Integral", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1130,6 +1157,7 @@ namespace JCALC
         private void applicationToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             CAMLProb.AreaProblemE frm10 = new CAMLProb.AreaProblemE();
+            frm10.RecordAs("Application", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1147,6 +1175,7 @@ namespace JCALC
         private void comparisonTestToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.RatioTest frm10 = new CAMLProb.RatioTest();
+            frm10.RecordAs("Ratio Test", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1154,6 +1183,7 @@ namespace JCALC
         private void derivativesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.PartialDifferentiationE frm10 = new CAMLProb.PartialDifferentiationE();
+            frm10.RecordAs("Partial Differentiation", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1164,6 +1194,7 @@ namespace JCALC
         private void totalDerivativesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.TotalDerivatives frm10 = new CAMLProb.TotalDerivatives();
+            frm10.RecordAs("Total Differential", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1171,6 +1202,7 @@ namespace JCALC
         private void tangentPlaneToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.TangentPlane frm10 = new CAMLProb.TangentPlane();
+            frm10.RecordAs("Tangent Plane", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1178,6 +1210,7 @@ namespace JCALC
         private void compositeFunctionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.PartialDiffCompFctE frm10 = new CAMLProb.PartialDiffCompFctE();
+            frm10.RecordAs("Partil Differentiation of Composite Functions", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1185,6 +1218,7 @@ namespace JCALC
         private void doubleIntegralToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CAMLProb.Region frm10 = new CAMLProb.Region();
+            frm10.RecordAs("Region", true);
             frm10.MdiParent = this;
             frm10.Show();
         }
@@ -1217,6 +1251,21 @@ namespace JCALC
             TestScoreMgmt.FormMgmtE frm = new TestScoreMgmt.FormMgmtE();
             frm.MdiParent = this;
             frm.Show();
+        }
+
+        /// <summary>
+        /// The help windows open outside this container, as in FormMain.
+        /// </summary>
+        private void howToUseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CAMLProb.FormHowTo frm10 = new CAMLProb.FormHowTo();
+            frm10.Show();
+        }
+
+        private void howToWriteMathExpressionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CAMLProb.FormKinyuurei frm10 = new CAMLProb.FormKinyuurei();
+            frm10.Show();
         }
     }
 }
