@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using SylaRex;
 using Xunit;
@@ -37,6 +39,33 @@ public class EvaluatorTests
             Assert.Equal(-2f, x[0]);
             Assert.Equal(4f, y[0], 4);
             Assert.Equal(x[200] * x[200], y[200], 4);
+        }
+    }
+
+    [Theory]
+    [InlineData(typeof(MathDraw.fclsDrawGraph))]
+    [InlineData(typeof(MathDraw.DrawGraphE))]
+    public void GraphStaysInJcalcWindowUntilDeleted(Type type)
+    {
+        using (var main = new JCALC.FormMainE())
+        {
+            var f = (Form)Activator.CreateInstance(type);
+            f.MdiParent = main;
+            main.Show();
+            f.Show();
+            Reflect.Get<TextBox>(f, "txtbEnterEqn").Text = "x^2";
+            Reflect.Get<TextBox>(f, "txtbIntervalx").Text = "-2,2";
+            Reflect.Get<Button>(f, "btnDrawGraph").PerformClick();
+            var pic = Reflect.Get<PictureBox>(f, "picGraph");
+            // Column c is x = c / 90 - 2, drawn in dark blue near row 180 - 90 x^2.
+            Func<bool> curve = () => pic.Image != null && new[] { 90, 135, 225, 270 }.All(c =>
+                Enumerable.Range(-1, 3).Any(d => ((Bitmap)pic.Image).GetPixel(c, (int)Math.Round(180 - 90 * Math.Pow(c / 90.0 - 2, 2)) + d).ToArgb() == Color.DarkBlue.ToArgb()));
+            Assert.True(curve());
+            f.Refresh();
+            Application.DoEvents();
+            Assert.True(curve());
+            Reflect.Get<Button>(f, "btnClear").PerformClick();
+            Assert.False(curve());
         }
     }
 }

@@ -40,6 +40,13 @@ namespace MathDraw
 		}
 
 		#region UDF
+		// Draws on a bitmap shown as picGraph's image, so that the picture outlives repaints.
+		private Graphics graphImage()
+		{
+			if (picGraph.Image == null) picGraph.Image = new Bitmap(360, 360);
+			picGraph.Invalidate();
+			return Graphics.FromImage(picGraph.Image);
+		}
 		private void plotAxis(string xInterval ) 
 		{
 			xInterval = xInterval.Replace("\\","");
@@ -66,7 +73,7 @@ namespace MathDraw
 				xscale = (float)(18.0 / xScaleFactor);
 
 				
-				Graphics gObj = picGraph.CreateGraphics();
+				Graphics gObj = graphImage();
 				FontFamily fontFam = new FontFamily("Trebuchet MS");
 				// GraphicsUnit.Document is 1/300 inch, so size 30 is 0.1 inch.
 				Font fontObj = new Font(fontFam,30, GraphicsUnit.Document);
@@ -162,7 +169,7 @@ namespace MathDraw
 				xCount = 0;
 				yCount = 0;
 
-				Graphics gObj = picGraph.CreateGraphics();
+				Graphics gObj = graphImage();
 				FontFamily fontFam = new FontFamily("Trebuchet MS");
 				Font fontObj = new Font(fontFam,30, GraphicsUnit.Document);
 				float i = (float)0.0;
@@ -281,7 +288,7 @@ namespace MathDraw
 		}
 		private void drawGraph() 
 		{
-			Graphics gObj = picGraph.CreateGraphics();
+			Graphics gObj = graphImage();
 			Pen penObj = new Pen(Color.DarkBlue, 1);
 
 			try 
@@ -305,7 +312,7 @@ namespace MathDraw
 		}
 		private void draw2DGraph() 
 		{
-			Graphics gObj = picGraph.CreateGraphics();
+			Graphics gObj = graphImage();
 			Pen penObj = new Pen(Color.DarkBlue, 1);
 
 			try 
@@ -332,7 +339,7 @@ namespace MathDraw
 		}
 		private void draw3DGraph() 
 		{
-			Graphics gObj = picGraph.CreateGraphics();
+			Graphics gObj = graphImage();
 			Pen penObj = new Pen(Color.DarkBlue, 1);
 
 			try 
@@ -388,9 +395,8 @@ namespace MathDraw
 		}
 		private void btnClear_Click(object sender, System.EventArgs e)
 		{
-			// Drawings made through CreateGraphics are not repainted, so invalidating the panel
-			// erases them. Covering the window can erase them too.
-			picGraph.Invalidate();
+			// Drops the picture and disposes its bitmap.
+			using (picGraph.Image) picGraph.Image = null;
 		}
 
 		#endregion

@@ -248,6 +248,14 @@ namespace MathDraw
 			Application.Run(new fclsDrawGraph());
 		}
 
+        // Draws on a bitmap shown as picGraph's image, so that the picture outlives repaints.
+        Graphics graphImage()
+        {
+            if (picGraph.Image == null) picGraph.Image = new Bitmap(360, 360);
+            picGraph.Invalidate();
+            return Graphics.FromImage(picGraph.Image);
+        }
+
         void plotAxis(string xInterval)
         {
             xInterval =	xInterval.Replace("\\", "");
@@ -271,9 +279,7 @@ namespace MathDraw
                 // zero, which yields Infinity rather than throwing.
                 xScaleFactor = 360 / (endxValue - beginxValue);
                 xscale = 18/ xScaleFactor;
-                // CreateGraphics draws straight onto the control with no backing image, so the
-                // next repaint erases it; btnClear_Click relies on that.
-                Graphics gr =  picGraph.CreateGraphics();
+                Graphics gr =  graphImage();
                 FontFamily ffm = new FontFamily("Trebuchet MS");
                 // Document units are 1/300 inch, so size 30 is one tenth of an inch.
                 Font fnt = new Font(ffm, 30, GraphicsUnit.Document);
@@ -367,7 +373,7 @@ namespace MathDraw
                 xCount = 0;
                 yCount = 0;
 
-                Graphics gr =  picGraph.CreateGraphics();
+                Graphics gr =  graphImage();
                 FontFamily ffm = new FontFamily("Trebuchet MS");
                 Font fnt = new Font(ffm, 30, GraphicsUnit.Document);
 
@@ -478,7 +484,7 @@ namespace MathDraw
 
         void drawGraph()
         {
-            Graphics gr =  picGraph.CreateGraphics();
+            Graphics gr =  graphImage();
             Pen dp = new Pen(Color.DarkBlue, 1);
 
             try
@@ -507,7 +513,7 @@ namespace MathDraw
 
         void draw2DGraph()
         {
-            Graphics gr =  picGraph.CreateGraphics();
+            Graphics gr =  graphImage();
             Pen dp = new Pen(Color.DarkBlue, 1);
             try
             {
@@ -515,7 +521,7 @@ namespace MathDraw
                 {
                     // A segment is skipped when its start lies outside the visible band of plus or
                     // minus 180 pixels. Its end point may still fall outside and is clipped by the
-                    // control.
+                    // bitmap.
                     if(yValue[j] * yScaleFactor < 180 && yValue[j] * yScaleFactor > -180)
                     {
                         float dgrValueX = (xValue[j] * xScaleFactor) + 180;
@@ -534,7 +540,7 @@ namespace MathDraw
 
         void draw3DGraph()
         {
-            Graphics gr =  picGraph.CreateGraphics();
+            Graphics gr =  graphImage();
             Pen dp = new Pen(Color.DarkBlue, 1);
              
             try
@@ -590,8 +596,8 @@ namespace MathDraw
 
         private void btnClear_Click(object sender, System.EventArgs e)
         {
-            // Invalidate forces a repaint, which erases everything drawn through CreateGraphics.
-            picGraph.Invalidate();
+            // Drops the picture and disposes its bitmap.
+            using (picGraph.Image) picGraph.Image = null;
         }
 
         private void fclsDrawGraph_Load(object sender, System.EventArgs e)
