@@ -2,6 +2,7 @@ extern alias mgmt;
 using System;
 using System.Data;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CAMLProb;
 using Xunit;
@@ -79,6 +80,65 @@ public class CalcTests : IDisposable
                 Assert.Equal("問1: " + w[0], Grade(f, Get<string>(f, "anstext1")));
                 Assert.Equal("問2: " + w[0], Grade(f, Get<string>(f, "anstext2")));
                 Assert.Equal("問3: " + w[q3 == "2!" ? 1 : 0], Grade(f, Get<string>(f, "anstext3").Replace("3!", q3)));
+            }
+        }
+    }
+
+    // Twenty integrals typed back as shown, "+ C" and all, are right; a wrong term with "+ C" is wrong.
+    [Fact]
+    public void IntegralTypedWithPlusCIsRight()
+    {
+        using (var f = new IntegratingTrigE())
+        {
+            f.Show();
+            Get<NumericUpDown>(f, "QuestionNumber").Value = 100;
+            var w = Get<string[]>(f, "words");
+            for (int i = 0; i < 20; i++)
+            {
+                Click(f, "btnStart");
+                Assert.Equal(w[0], Grade(f, Get<string>(f, "anstext")));
+            }
+            Click(f, "btnStart");
+            Assert.Equal(w[1], Grade(f, "x^{3}+ C"));
+        }
+    }
+
+    // A zero middle coefficient of f: the answer as shown, and without its "+0(g)" term, is right.
+    [Theory]
+    [InlineData(typeof(CompositeFct))]
+    [InlineData(typeof(CompositeFctE))]
+    public void CompositeAnswerWithZeroMiddleTermIsRight(Type form)
+    {
+        using (var f = (Form)Activator.CreateInstance(form))
+        {
+            f.Show();
+            Get<NumericUpDown>(f, "QuestionNumber").Value = 100;
+            var w = Get<string[]>(f, "words");
+            foreach (bool shown in new[] { true, false })
+            {
+                do Click(f, "btnStart"); while (!Regex.IsMatch(Get<string>(f, "anstext"), @"\)\^2\+?0\("));
+                var ans = Get<string>(f, "anstext");
+                Assert.Equal(w[0], Grade(f, shown ? ans : Regex.Replace(ans, @"(?<=\^2)\+?0\([^()]*\)", "")));
+            }
+        }
+    }
+
+    // With a = 0 only one kind of problem exists; every Start, six with a = 0 among them, shows one.
+    [Theory]
+    [InlineData(typeof(DefiniteIntegral))]
+    [InlineData(typeof(DefiniteIntegralE))]
+    public void DefiniteIntegralWithZeroAShowsAProblem(Type form)
+    {
+        using (var f = (Form)Activator.CreateInstance(form))
+        {
+            f.Show();
+            Get<NumericUpDown>(f, "QuestionNumber").Value = 100;
+            for (int zeros = 0; zeros < 6; )
+            {
+                Click(f, "btnStart");
+                if (Get<int>(f, "a") == 0) zeros++;
+                Assert.Contains("\\int_", Get<string>(f, "textext"));
+                Assert.NotEmpty(Get<string>(f, "anstext"));
             }
         }
     }

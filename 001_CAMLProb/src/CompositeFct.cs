@@ -154,8 +154,8 @@ namespace CAMLProb
 					}
 					this.hinttext_2 = "g(x) =" + f2;
 					// Format "#;-#;#0" prints a coefficient of 1 as "1", giving "1(...)^2"; a zero
-					// p or q still leaves "0(...)" in the answer.
-					this.anstext = string.Format("{0:#;-#;#0}",p1) + @"(" + f2 + @")^2" + string.Format("{0:+#;-#;#0}",q1) + @"(" + f2 + @")" + string.Format("{0:+#;-#;#}",r1);
+					// p or q still leaves "0(...)" or "+0(...)" in the answer.
+					this.anstext = string.Format("{0:#;-#;#0}",p1) + @"(" + f2 + @")^2" + string.Format("{0:+#;-#;+0}",q1) + @"(" + f2 + @")" + string.Format("{0:+#;-#;#}",r1);
 
 				}
 				else if(this.r1 == 1)
@@ -174,7 +174,7 @@ namespace CAMLProb
 						this.textext = @"\Huge f(x) =" + f1 + @",\ g(x) = " + f2;
 					}
 					this.hinttext_2 = "g(x) = " + f2;
-					this.anstext = @"\frac{1}{" + string.Format("{0:#;-#;#0}",p1) + @"(" + f2 + @")^2" + string.Format("{0:+#;-#;#0}",q1) + @"(" + f2 + @")" + string.Format("{0:+#;-#;#}",r1) + "}";
+					this.anstext = @"\frac{1}{" + string.Format("{0:#;-#;#0}",p1) + @"(" + f2 + @")^2" + string.Format("{0:+#;-#;+0}",q1) + @"(" + f2 + @")" + string.Format("{0:+#;-#;#}",r1) + "}";
 
 				}
 			}

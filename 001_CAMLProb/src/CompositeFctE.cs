@@ -99,11 +99,11 @@ namespace CAMLProb
 						textext = "\\Huge f(x) =" +fofx +",\\ g(x) ="+gofx;
 					}
 					hinttext_2 = "g(x) =" + gofx;
-					// Here the zero section is "#0", so a zero coefficient prints as "0" rather
+					// Here the zero section is "#0" ("+0" for c), so a zero coefficient prints rather
 					// than vanishing. This keeps the factor in front of "(g)" visible. For
 					// example, a=0 and c=2 give "0(g)^2+2(g)". The constant term still drops out
 					// when it is 0.
-					anstext = string.Format("{0:#;-#;#0}",a) + "(" + gofx + ")^2" + string.Format("{0:+#;-#;#0}",c) + "(" + gofx + ")" + string.Format("{0:+#;-#;#}",e1);
+					anstext = string.Format("{0:#;-#;#0}",a) + "(" + gofx + ")^2" + string.Format("{0:+#;-#;+0}",c) + "(" + gofx + ")" + string.Format("{0:+#;-#;#}",e1);
 				}
 				else if(r1==1)    //if f(x) is not a real number function
 				{
@@ -123,7 +123,7 @@ namespace CAMLProb
 						textext = "\\Huge f(x) =" +fofx +",\\ g(x) = "+gofx;
 					}
 					hinttext_2 = "g(x) = " + gofx;
-					anstext = "\\frac{1}{" + string.Format("{0:#;-#;#0}",a) + "(" + gofx + ")^2" + string.Format("{0:+#;-#;#0}",c) + "(" + gofx + ")" + string.Format("{0:+#;-#;#}",e1) + "}";
+					anstext = "\\frac{1}{" + string.Format("{0:#;-#;#0}",a) + "(" + gofx + ")^2" + string.Format("{0:+#;-#;+0}",c) + "(" + gofx + ")" + string.Format("{0:+#;-#;#}",e1) + "}";
 				}
 			}catch(Exception ex) 
 			 {

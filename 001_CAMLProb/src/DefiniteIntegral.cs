@@ -122,9 +122,9 @@ namespace CAMLProb
 					b = rd.Next(-4,5);
 				}
 
-				// r1 ranges 0..3, selects the branch and indexes the GenFunc and IGenFunc lists,
+				// r1 ranges 0..3 (0 when a is 0), selects the branch and indexes the GenFunc and IGenFunc lists,
 				// which must therefore hold at least four entries.
-				r1 = rd.Next(0,4);
+				r1 = a == 0 ? 0 : rd.Next(0,4);
 				r2 = rd.Next(0,5);
 			
 				int ai = rd.Next(-4,5);

@@ -78,9 +78,9 @@ namespace CAMLProb
 					b = rd.Next(-4, 5);
 				}
 
-				// r1 is 0..3 and picks the branch below; it also indexes the lists returned by
+				// r1 is 0..3 (0 when a is 0) and picks the branch below; it also indexes the lists returned by
 				// GenFunc and IGenFunc, so both must hold at least four entries.
-				r1 = rd.Next(0,4);
+				r1 = a == 0 ? 0 : rd.Next(0,4);
 				r2 = rd.Next(0,5);
 
 				int ai = rd.Next(-4,5);	//答えの積分下端値
@@ -100,8 +100,7 @@ namespace CAMLProb
 				lblQuestion.Text = "Work out the following integral";
 				lbl.Text = "Answer";
 
-				// With a zero only r1 == 0 produces a question; for other r1 the text fields keep
-				// their values from the previous call.
+				// With a zero only r1 == 0 produces a question, so r1 is 0 then.
 				if(a == 0)
 				{
 					if(r1 == 0)

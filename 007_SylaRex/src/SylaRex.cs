@@ -818,6 +818,7 @@ namespace SylaRex
 
             // 文字列削除
             str = str.Replace("+ C", "");
+            str = str.Replace("+C", "");
             str = str.Replace("\\", "");
             // "infty" becomes a large finite number. "-infty" is already handled by this line,
             // because the minus sign stays in front of the number.
