@@ -143,6 +143,22 @@ public class CalcTests : IDisposable
         }
     }
 
+    [Fact]
+    public void ExerciseShowsItsPicturesWholeInsideTheWindow()
+    {
+        using (var f = new ImproperIntegral())
+        {
+            f.Show();
+            Click(f, "btnStart");
+            var p = Get<PictureBox>(f, "ProblemDisplay");
+            Assert.True(p.SizeMode == PictureBoxSizeMode.Zoom || p.Image.Width <= p.Width && p.Image.Height <= p.Height);
+            Click(f, "btnDraw");
+            var d = Get<PictureBox>(f, "picDrawGraph");
+            Assert.NotNull(d.Image);
+            Assert.True(d.Right <= f.ClientSize.Width && d.Bottom <= f.ClientSize.Height);
+        }
+    }
+
     [Theory]
     [InlineData(typeof(CalculatingNumber), "SELECT * FROM t_学習履歴")]
     [InlineData(typeof(CalculatingNumberE), "SELECT * FROM t_StudyRecord")]

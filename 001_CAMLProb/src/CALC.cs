@@ -149,7 +149,7 @@ namespace CAMLProb
 				Render(dhinttext_1, GetQuestion1HintPath());
 				Render(dhinttext_2, GetQuestion2HintPath());
 				Render(dhinttext_3, GetQuestion3HintPath());
-				Render(Lines("(1)\\ " + anstext1, "(2)\\ " + anstext2, "(3)\\ " + anstext3), GetAnsFilePath());
+				Render("(1)\\ " + anstext1 + " \\quad (2)\\ " + anstext2 + " \\quad (3)\\ " + anstext3, GetAnsFilePath());
 				Render(Lines(dhinttext_1, dhinttext_2, dhinttext_3, anstext3), GetExpFilePath());
 			}
 			else
@@ -247,9 +247,16 @@ namespace CAMLProb
 			using (Process p = Process.Start(si)) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
 		}
 
-		static void Show(PictureBox box, string path)
+		/// <summary>
+		/// Shows the image whole: one larger than the box is scaled down to fit; the window grows
+		/// to hold a box that reaches beyond it.
+		/// </summary>
+		void Show(PictureBox box, string path)
 		{
 			box.Image = path != null && File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : null;
+			if (box.Image == null) return;
+			box.SizeMode = box.Image.Width > box.Width || box.Image.Height > box.Height ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage;
+			ClientSize = new Size(Math.Max(ClientSize.Width, box.Right), Math.Max(ClientSize.Height, box.Bottom));
 		}
 
 		/// <summary>
