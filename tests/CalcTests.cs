@@ -159,6 +159,21 @@ public class CalcTests : IDisposable
         }
     }
 
+    [Fact]
+    public void HintLabelLiesBesideTheHintPicture()
+    {
+        using (var f = new CompositeFct())
+        {
+            f.Show();
+            Click(f, "btnStart");
+            Click(f, "btnHint");
+            var p = Get<PictureBox>(f, "picHint");
+            var drawn = new System.Drawing.Rectangle(p.Left + (p.Width - p.Image.Width) / 2, p.Top + (p.Height - p.Image.Height) / 2, p.Image.Width, p.Image.Height);
+            Assert.False(Get<Label>(f, "lblHint").Bounds.IntersectsWith(drawn));
+            Assert.Equal(60, p.Height);
+        }
+    }
+
     [Theory]
     [InlineData(typeof(CalculatingNumber), "SELECT * FROM t_学習履歴")]
     [InlineData(typeof(CalculatingNumberE), "SELECT * FROM t_StudyRecord")]

@@ -93,7 +93,7 @@ namespace CAMLProb
 
 		Label Lab(int x, int y, int w, int h)
 		{
-			Label l = new Label { Location = new Point(x, y), Size = new Size(w, h) };
+			Label l = new Label { Location = new Point(x, y), Size = new Size(w, h), AutoSize = true };
 			Controls.Add(l);
 			return l;
 		}
@@ -248,15 +248,27 @@ namespace CAMLProb
 		}
 
 		/// <summary>
-		/// Shows the image whole: one larger than the box is scaled down to fit; the window grows
-		/// to hold a box that reaches beyond it.
+		/// Shows the image whole: the box begins under a label that lies on the image as drawn; an
+		/// image larger than the box is scaled down to fit; the window grows to hold a box that
+		/// reaches beyond it.
 		/// </summary>
 		void Show(PictureBox box, string path)
 		{
 			box.Image = path != null && File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : null;
 			if (box.Image == null) return;
-			box.SizeMode = box.Image.Width > box.Width || box.Image.Height > box.Height ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage;
+			foreach (Control c in Controls)
+				if (c is Label && c.Text != "" && c.Bounds.IntersectsWith(Fit(box))) box.Bounds = Rectangle.FromLTRB(box.Left, c.Bottom, box.Right, box.Bottom);
+			Fit(box);
 			ClientSize = new Size(Math.Max(ClientSize.Width, box.Right), Math.Max(ClientSize.Height, box.Bottom));
+		}
+
+		/// <summary>Scales an image larger than the box down to fit (Zoom), else centres it; returns where it is drawn.</summary>
+		static Rectangle Fit(PictureBox box)
+		{
+			box.SizeMode = box.Image.Width > box.Width || box.Image.Height > box.Height ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.CenterImage;
+			float k = Math.Min(1, Math.Min((float)box.Width / box.Image.Width, (float)box.Height / box.Image.Height));
+			Size s = new Size((int)(box.Image.Width * k), (int)(box.Image.Height * k));
+			return new Rectangle(box.Left + (box.Width - s.Width) / 2, box.Top + (box.Height - s.Height) / 2, s.Width, s.Height);
 		}
 
 		/// <summary>
