@@ -174,6 +174,18 @@ public class CalcTests : IDisposable
         }
     }
 
+    [Fact]
+    public void PolynomialMoreHintWritesPrimesAsTeX()
+    {
+        using (var f = new DiffPolynomialE())
+        {
+            f.Show();
+            Click(f, "btnStart");
+            var hint = Get<string>(f, "hinttext_2");
+            Assert.Equal(Regex.Matches(hint, "prime").Count, Regex.Matches(hint, @"\^\\prime").Count);
+        }
+    }
+
     [Theory]
     [InlineData(typeof(CalculatingNumber), "SELECT * FROM t_学習履歴")]
     [InlineData(typeof(CalculatingNumberE), "SELECT * FROM t_StudyRecord")]

@@ -231,20 +231,34 @@ namespace CAMLProb
 
 		/// <summary>
 		/// Renders TeX into a GIF file with mimetex. A matrix written "(a&amp;b@c&amp;d)" becomes a
-		/// pmatrix; '@' separates rows.
+		/// pmatrix; '@' separates rows. Japanese text, which mimetex has no glyphs for, is taken out
+		/// and drawn under mimetex's picture of the rest.
 		/// </summary>
 		static void Render(string tex, string path)
 		{
 			if (path == null) return;
 			File.Delete(path);
 			if (string.IsNullOrEmpty(tex)) return;
+			string ja = "";
+			tex = Regex.Replace(tex, @"[\u3000-\u9fff]+", m => { ja += m.Value; return ""; });
 			tex = Regex.Replace(tex, @"\(([^()]*[&@][^()]*)\)", @"\begin{pmatrix}$1\end{pmatrix}").Replace("@", "\\\\");
 			string texFile = Path.ChangeExtension(path, ".tex");
 			File.WriteAllText(texFile, tex);
 			ProcessStartInfo si = new ProcessStartInfo("mimetex", "-e \"" + path + "\" -f \"" + texFile + "\"");
 			si.UseShellExecute = false;
 			si.RedirectStandardOutput = true;
-			using (Process p = Process.Start(si)) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
+			if (tex != "") using (Process p = Process.Start(si)) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
+			if (ja == "") return;
+			using (Font font = new Font("IPAGothic", 14F, GraphicsUnit.Pixel))
+			using (Image rest = File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : new Bitmap(1, 1))
+			using (Bitmap b = new Bitmap(Math.Max(rest.Width, TextRenderer.MeasureText(ja, font).Width), rest.Height + font.Height))
+			using (Graphics g = Graphics.FromImage(b))
+			{
+				g.Clear(SystemColors.Control);
+				g.DrawImage(rest, 0, 0);
+				g.DrawString(ja, font, Brushes.Black, 0, rest.Height);
+				b.Save(path, System.Drawing.Imaging.ImageFormat.Gif);
+			}
 		}
 
 		/// <summary>

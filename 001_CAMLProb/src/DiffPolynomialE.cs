@@ -64,7 +64,7 @@ namespace CAMLProb
 
 				hinttext_1 = "(" + string.Format("{0:#x^3;-#x^3;#}",a) + ")\'+(" + string.Format("{0:+#x^2;-#x^2;#}",b) + ")\'+(" + string.Format("{0:+#x;-#x;#}",c) + ")\'+(" + string.Format("{0:+#;-#;#}",d) + ")\'";
 				// The constant d is left out because its derivative is 0.
-				hinttext_2 = string.Format("{0:#(x^3)^\\prime;-#(x^3)^\\prime;#}",a) + string.Format("{0:+#(x^2)^\\prime;-#(x^2)^\\prime;#}",b) + string.Format("{0:+#x^\\prime;-#x^\\prime;#}",c);
+				hinttext_2 = string.Format("{0:#(x^3)^\\\\prime;-#(x^3)^\\\\prime;#}",a) + string.Format("{0:+#(x^2)^\\\\prime;-#(x^2)^\\\\prime;#}",b) + string.Format("{0:+#x^\\\\prime;-#x^\\\\prime;#}",c);
 				lbl.Text = "f'(x) =";
 				// When a, b and c are all 0, every derivative term formats as empty, so "0" is
 				// written instead.
