@@ -250,7 +250,7 @@ namespace CAMLProb
 			if (tex != "") using (Process p = Process.Start(si)) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
 			if (ja == "") return;
 			using (Font font = new Font("IPAGothic", 14F, GraphicsUnit.Pixel))
-			using (Image rest = File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : new Bitmap(1, 1))
+			using (Image rest = Load(path) ?? new Bitmap(1, 1))
 			using (Bitmap b = new Bitmap(Math.Max(rest.Width, TextRenderer.MeasureText(ja, font).Width), rest.Height + font.Height))
 			using (Graphics g = Graphics.FromImage(b))
 			{
@@ -268,12 +268,18 @@ namespace CAMLProb
 		/// </summary>
 		void Show(PictureBox box, string path)
 		{
-			box.Image = path != null && File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : null;
+			box.Image = Load(path);
 			if (box.Image == null) return;
 			foreach (Control c in Controls)
 				if (c is Label && c.Text != "" && c.Bounds.IntersectsWith(Fit(box))) box.Bounds = Rectangle.FromLTRB(box.Left, c.Bottom, box.Right, box.Bottom);
 			Fit(box);
 			ClientSize = new Size(Math.Max(ClientSize.Width, box.Right), Math.Max(ClientSize.Height, box.Bottom));
+		}
+
+		/// <summary>Reads the image of a file that exists, without holding the file open; else null.</summary>
+		static Image Load(string path)
+		{
+			return path != null && File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : null;
 		}
 
 		/// <summary>Scales an image larger than the box down to fit (Zoom), else centres it; returns where it is drawn.</summary>
