@@ -158,10 +158,10 @@ namespace SylaRex
 			string result;
 
 			string[] func = {"0","e^{x}","(-\\sin{x})","(-\\cos{x})","2\\sec^{2}{x}\\tan{x}",
-								"\\sec{x}\\tan{x} + \\sec^{3}{x}","\\csc{x}\\cot^{2}{x} + csc^{3}{x}",
-								"2\\csc^{2}{x}\\cot{x}","(-\\frac{x}{(1 - x^{2})^{3/2}}","(-\\frac{2x}{(1 + x^{2})^{2}}",
-								"(-\\frac{2}{x^2})","2\\cos{2x}","(-2\\cos{2x})",
-								"2\\sec^{2}{x}(\\sec^{2}{x} + \\tan^{2}{x})"};
+								"\\sec{x}\\tan^{2}{x} + \\sec^{3}{x}","\\csc{x}\\cot^{2}{x} + \\csc^{3}{x}",
+								"2\\csc^{2}{x}\\cot{x}","\\frac{x}{(1 - x^{2})^{3/2}}","(-\\frac{2x}{(1 + x^{2})^{2}})",
+								"(-\\frac{1}{x^2})","2\\cos{2x}","(-2\\cos{2x})",
+								"2\\sec^{2}{x}(\\sec^{2}{x} + 2\\tan^{2}{x})"};
 
 			foreach (string fun in func)
 			{
@@ -181,11 +181,11 @@ namespace SylaRex
 			ArrayList genList = new ArrayList();
 			string result;
 
-			string[] func = {"0","e^{x}","(-\\cos{x})","\\sin{x}","4\\sec^{2}{x}\\tan^{2}{x} + 2sec^{4}{x}",
-								"\\sec{x}\\tan{x} + \\sec^{3}{x}","\\csc{x}\\cot^{2}{x} + csc^{3}{x}",
-								"2\\csc^{2}{x}\\cot{x}","(-\\frac{x}{(1 - x^{2})^{3/2}}","(-\\frac{2x}{(1 + x^{2})^{2}}",
-								"(-\\frac{2}{x^2})","2\\cos{2x}","(-2\\cos{2x})",
-								"2\\sec^{2}{x}(\\sec^{2}{x} + \\tan^{2}{x})"};
+			string[] func = {"0","e^{x}","(-\\cos{x})","\\sin{x}","4\\sec^{2}{x}\\tan^{2}{x} + 2\\sec^{4}{x}",
+								"\\sec{x}\\tan^{3}{x} + 5\\sec^{3}{x}\\tan{x}","(-\\csc{x}\\cot^{3}{x} - 5\\csc^{3}{x}\\cot{x})",
+								"(-4\\csc^{2}{x}\\cot^{2}{x} - 2\\csc^{4}{x})","\\frac{1 + 2x^{2}}{(1 - x^{2})^{5/2}}","\\frac{6x^{2} - 2}{(1 + x^{2})^{3}}",
+								"\\frac{2}{x^3}","(-4\\sin{2x})","4\\sin{2x}",
+								"8\\sec^{2}{x}\\tan{x}(2\\sec^{2}{x} + \\tan^{2}{x})"};
 
 			foreach (string fun in func)
 			{
@@ -253,10 +253,10 @@ namespace SylaRex
 			ArrayList genList = new ArrayList();
 			string result;
 
-			// Some prefixes stop inside an open "\\frac{1}{sqrt{" group, so the caller must supply
+			// Some prefixes stop inside an open "\\frac{1}{\\sqrt{" group, so the caller must supply
 			// the rest of the denominator and the closing braces.
 			string[] func = {"x^","e^"," \\cos","-\\sin","\\sec^{2}","\\sec","-\\csc","-\\csc^{2}",
-								"\\frac{1}{sqrt{1 - ","\\frac{1}{1+ ","-\\frac{1}{sqrt{1 -","\\frac{1}"};
+								"\\frac{1}{\\sqrt{1 - ","\\frac{1}{1+ ","-\\frac{1}{\\sqrt{1 -","\\frac{1}"};
 
 			foreach (string fun in func)
 			{
@@ -300,8 +300,8 @@ namespace SylaRex
 			string result;
 
 			string[] func = {"\\frac{x^2}{2}","e^{x}","-\\cos{x}","\\sin{x}","\\log|\\sec{x}|","\\log|\\sec{x} + \\tan{x}|",
-								"-\\log|\\csc{x} + \\cot{x}|","\\log|sin{x}|","\\frac{1}{\\sqrt{1 - x^2}}","\\frac{1}{1+x^2}",
-								"\\frac{1}{x}"};
+								"-\\log|\\csc{x} + \\cot{x}|","\\log|\\sin{x}|","x\\sin^{-1}{x} + \\sqrt{1 - x^{2}}","x\\tan^{-1}{x} - \\frac{1}{2}\\log(1 + x^{2})",
+								"x\\log{x} - x"};
 
 			foreach (string fun in func)
 			{
@@ -317,7 +317,7 @@ namespace SylaRex
 			ArrayList genList = new ArrayList();
 			string result;
 
-			string[] func = {"\\frac{x^3}{6}","e^{x}","-\\sin{x}","-\\cos{x}","\\log|\\sec{x}|","\\log|\\sec{x} + \\tan{x}|"};
+			string[] func = {"\\frac{x^3}{6}","e^{x}","-\\sin{x}","-\\cos{x}","\\int\\log|\\sec{x}|dx","\\int\\log|\\sec{x} + \\tan{x}|dx"};
 
 			foreach (string fun in func)
 			{

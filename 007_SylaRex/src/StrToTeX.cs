@@ -10,7 +10,7 @@ namespace SylaRex
         /// <summary>
         /// Every Replace works on the output of the previous one, so reordering changes results:
         /// "sqrt" runs before "sqrtx", and the later "sqrtx" pattern then also matches inside
-        /// "\\sqrtx".
+        /// "\\sqrtx"; the line after it takes the doubled backslash before "sqrt{x}" back to one.
         /// </summary>
         public string ToTeX(string str)
         {
@@ -23,6 +23,8 @@ namespace SylaRex
             str = str.Replace("∞", "\\infty");
             // Already-converted "∞" means the bare "-∞" pattern can no longer occur here.
             str = str.Replace("-∞", "-\\infty");
+            str = str.Replace("asinx", "\\sin^{-1}{x}");
+            str = str.Replace("atanx", "\\tan^{-1}{x}");
             str = str.Replace("sinx", "\\sin{x}");
             // Rewrites forms already written as "sin{x}", including the output of the line above;
             // the collapse below removes the doubled backslash this can leave.
@@ -42,9 +44,7 @@ namespace SylaRex
             str = str.Replace("int{x}", "\\int{x}");
             str = str.Replace("sqrt", "\\sqrt");
             str = str.Replace("sqrtx", "\\sqrt{x}");
-            str = str.Replace("sqrt{x}", "\\sqrt{x}");
-            str = str.Replace("asinx", "\\sin^{-1}{x}");
-            str = str.Replace("atanx", "\\tan^{-1}{x}");
+            str = str.Replace("\\\\sqrt{x}", "\\sqrt{x}");
             str = str.Replace("logx", "\\log{x}");
             str = str.Replace("log{x}", "\\log{x}");
             str = str.Replace("siny", "\\sin{y}");
