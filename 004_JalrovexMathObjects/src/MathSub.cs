@@ -61,9 +61,9 @@ namespace Jalrovex.MathObjects
 
 
             point.X += base.GetRectangle(g, font).Width;
-            // The subscript's top is 3/4 of the font height down from the base's top;
-            // GetSubLowerSpace must use the same ratio for the heights to agree.
-            point.Y += GetSmallFontSize(font.Height);
+            // The subscript's top is 3/4 of the base's height down from the base's top, as
+            // GetSubLowerSpace reckons it, so the heights agree.
+            point.Y += GetSmallFontSize(base.GetRectangle(g, font).Height);
 
             using (Font smallFont = CreateSmallFont(font))
             {

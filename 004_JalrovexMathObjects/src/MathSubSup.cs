@@ -151,8 +151,8 @@ namespace Jalrovex.MathObjects
 
 				Sup.Draw(g, posi, f, brush);
 				
-				// The subscript's offset uses font.Height, not the base row's height.
-				posi.Y = p.Y + supSpace + GetSmallFontSize(font.Height);
+				// The subscript's offset uses the base row's height, as GetSubLowerSpace does.
+				posi.Y = p.Y + supSpace + GetSmallFontSize(base.GetRectangle(g, font).Height);
 				Sub.Draw(g, posi, f, brush);
 				
 			}

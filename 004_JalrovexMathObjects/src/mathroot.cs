@@ -147,8 +147,9 @@ namespace Jalrovex.MathObjects
 
 				g.DrawLines(pen, points);
 		
-				// The base is drawn from the bar's left end.
-				posi = points[2];
+				// The base is drawn from the bar's left end and from the top p, as the row's Draw
+				// lowers it by GetUpper, one margin under the bar.
+				posi = new Point(points[2].X, p.Y);
 			}
 
 			base.Draw(g, posi, font, brush);
