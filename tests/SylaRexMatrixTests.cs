@@ -52,5 +52,8 @@ public class SylaRexMatrixTests
     {
         string xml = "<math><mfrac><mrow><mn>1</mn></mrow><mrow><msup><mi>x</mi><mn>2</mn></msup></mrow></mfrac></math>";
         Assert.Equal("\\frac{1}{x^{2}}", new XmlToTeX.XmlToTeX().Convert(xml));
+        // A later power, and one on the same letter, each keep their exponent.
+        Assert.Equal("x^{2}+1+y^{3}", new XmlToTeX.XmlToTeX().Convert("<math><msup><mi>x</mi><mn>2</mn></msup><mo>+</mo><mn>1</mn><mo>+</mo><msup><mi>y</mi><mn>3</mn></msup></math>"));
+        Assert.Equal("x^{2}+x^{3}", new XmlToTeX.XmlToTeX().Convert("<math><msup><mi>x</mi><mn>2</mn></msup><mo>+</mo><msup><mi>x</mi><mn>3</mn></msup></math>"));
     }
 }

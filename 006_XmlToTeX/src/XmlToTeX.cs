@@ -63,19 +63,18 @@ namespace XmlToTeX
                         if (char.IsNumber(str.Substring(i).Substring(npos + 2, 1),0))//next after ^{ is a number
                         {
                             int num = int.Parse(str.Substring(i).Substring(npos + 2, 1));
-                            // Replace acts on every matching occurrence from i onward, not just
-                            // the first. Only one character moves, so for "^{12" the result is
-                            // "1^{2".
-                            str = str.Substring(0, i) + str.Substring(i).Replace("^{" + num.ToString(), num.ToString() + "^{");
-                            // Together with the i++ below, this advances past the four rewritten
-                            // characters.
-                            i += 3;
+                            // Only this power is rewritten, and only one character moves, so for
+                            // "^{12" the result is "1^{2".
+                            str = str.Substring(0, i + npos) + num.ToString() + "^{" + str.Substring(i + npos + 3);
+                            // Together with the i++ below, this moves past the four rewritten
+                            // characters of the match.
+                            i += npos + 3;
                         }
                         else if (char.IsLetter(str.Substring(i).Substring(npos + 2, 1), 0))//next after ^{ is a letter
                         {
                             string _char = str.Substring(i).Substring(npos + 2, 1);
-                            str = str.Substring(0, i) + str.Substring(i).Replace("^{" + _char, _char + "^{");
-                            i += 3;
+                            str = str.Substring(0, i + npos) + _char + "^{" + str.Substring(i + npos + 3);
+                            i += npos + 3;
                         }
                         else//next after ^{ is an operator
                         {
