@@ -186,7 +186,7 @@ namespace SylaRex
                         else
                         {
                             res += str_bottom;
-                            str = res;
+                            str = str.Substring(0, sum_idx) + "(" + res + ")" + sigma_tmp;
                         }
                     }
                 }                    
@@ -529,7 +529,7 @@ namespace SylaRex
                     }
                 }
             }
-            return "0";
+            return EvalEqn(str, lim).ToString();
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace SylaRex
 
             // When both first derivatives are within 1e-4 of zero, it falls back to the ratio of
             // second derivatives.
-            while (Math.Abs(numDiff) < 0.0001 && Math.Abs(denDiff) < 0.0001)
+            if (Math.Abs(numDiff) < 0.0001 && Math.Abs(denDiff) < 0.0001)
             {
                 numDiff = SecondNumericalDiff(num, a);
                 denDiff = SecondNumericalDiff(den, a);
@@ -593,7 +593,7 @@ namespace SylaRex
                         if (left_bracket == 0)
                         {
                             // The offset of 5 skips "d/dx(".
-                            str_bottom = str.Substring(ddx_idx + 5, idx - 5);
+                            str_bottom = str.Substring(ddx_idx + 5, idx - ddx_idx - 5);
                             break;
                         }
                     }
@@ -892,8 +892,9 @@ namespace SylaRex
                         idx--;
                         
                         // The replacement is longer than one character. idx then moves past only
-                        // the first digit, and the digits that follow contain no "e".
-                        str_symbol = str_symbol.Replace("e", "2.718281828459045");
+                        // the opening parenthesis, and the digits that follow contain no "e". The
+                        // parentheses keep a coefficient such as the 2 in "2e" a factor of its own.
+                        str_symbol = str_symbol.Replace("e", "(2.718281828459045)");
 
                         str = str.Substring(0, idx) + str_symbol + str.Substring(idx + 1);
                     }
@@ -1066,9 +1067,7 @@ namespace SylaRex
                 // trig^ (^を消すため) ->　trig値 に変える.
                 if (str.IndexOf("sec^") >= 0)
                 {
-                    // This search looks for "sec^(" while the check above looks for "sec^", so it
-                    // only matches once the exponent braces are already parentheses.
-                    int startidx = str.IndexOf("sec^(");
+                    int startidx = str.IndexOf("sec^");
                     int left_p_cnt = 0;
 
                     // (次のカッコを消す)
@@ -1132,14 +1131,15 @@ namespace SylaRex
                 }            
 
                 // Reciprocal functions are rewritten as 1 divided by the base function. This runs
-                // after the "^" handling, which still expects the three-letter names.
+                // after the "^" handling, which still expects the three-letter names. The inverse
+                // functions asec and acsc keep their names, which the evaluator reads.
                 if (str.IndexOf("sec") >= 0)
                 {
-                    str = str.Replace("sec", "(1)/cos");
+                    str = System.Text.RegularExpressions.Regex.Replace(str, "(?<!a)sec", "(1)/cos");
                 }
                 if (str.IndexOf("csc") >= 0)
                 {
-                    str = str.Replace("csc", "(1)/sin");
+                    str = System.Text.RegularExpressions.Regex.Replace(str, "(?<!a)csc", "(1)/sin");
                 }
                 if (str.IndexOf("cot") >= 0)
                 {
@@ -1208,7 +1208,9 @@ namespace SylaRex
                 }
 
                 // Only the first "frac" is removed on each pass. Its "}{" becomes ")/(", and the
-                // outer braces become parentheses. The Replace calls act on the whole string.
+                // outer braces become parentheses. The Replace calls act on the whole string; ")("
+                // becomes ")/(" only for a fraction written in parentheses, as in "frac(1)(x)",
+                // so that a product such as "(x+1)(x+2)" stays a product.
                 if (str.IndexOf("frac") >= 0)
                 {
                     int startidx = str.IndexOf("frac");
@@ -1218,7 +1220,8 @@ namespace SylaRex
                     // {}->() に変える
                     str = str.Substring(0, startidx) + str.Substring(startidx + 4);
                     str = str.Replace("}{", ")/(");
-                    str = str.Replace(")(", ")/(");
+                    if (str.Substring(startidx).StartsWith("("))
+                        str = str.Replace(")(", ")/(");
 
                     // {} -> ()に
                     str = replaceBracket(str, startidx, left_p_cnt);
