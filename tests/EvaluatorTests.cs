@@ -26,10 +26,12 @@ public class EvaluatorTests
         Assert.NotEqual(1, ev.MatchFct("(1&2@3&5)", "(1&2@3&4)"));
     }
 
-    [Fact]
-    public void GraphToolComputesTheTypedCurve()
+    [Theory]
+    [InlineData(typeof(MathDraw.fclsDrawGraph))]
+    [InlineData(typeof(MathDraw.DrawGraphE))]
+    public void GraphToolComputesTheTypedCurve(Type type)
     {
-        using (var f = new MathDraw.fclsDrawGraph())
+        using (var f = (Form)Activator.CreateInstance(type))
         {
             f.Show();
             Reflect.Get<TextBox>(f, "txtbEnterEqn").Text = "x^2";
@@ -39,6 +41,20 @@ public class EvaluatorTests
             Assert.Equal(-2f, x[0]);
             Assert.Equal(4f, y[0], 4);
             Assert.Equal(x[200] * x[200], y[200], 4);
+            // A range from 0 starts at the left edge (column c is x = c / 90), without and with a
+            // y range (0 to 20 on rows 360 to 0); a sum is expanded with a y range too.
+            foreach (var t in new[] { Tuple.Create("x^2", "", (Func<double, double>)(v => 180 - 90 * v * v)),
+                Tuple.Create("\\sum_{k=1}^{2}x^k", "0,20", (Func<double, double>)(v => (20 - v - v * v) * 18)) })
+            {
+                Reflect.Get<Button>(f, "btnClear").PerformClick();
+                Reflect.Get<TextBox>(f, "txtbEnterEqn").Text = t.Item1;
+                Reflect.Get<TextBox>(f, "txtbIntervalx").Text = "0,4";
+                Reflect.Get<TextBox>(f, "txtbIntervaly").Text = t.Item2;
+                Reflect.Get<Button>(f, "btnDrawGraph").PerformClick();
+                var pic = (Bitmap)Reflect.Get<PictureBox>(f, "picGraph").Image;
+                Assert.All(new[] { 45, 90 }, c => Assert.Contains(Enumerable.Range(-1, 3), d =>
+                    pic.GetPixel(c, (int)Math.Round(t.Item3(c / 90.0)) + d).ToArgb() == Color.DarkBlue.ToArgb()));
+            }
         }
     }
 

@@ -78,12 +78,14 @@ namespace MathDraw
 				// GraphicsUnit.Document is 1/300 inch, so size 30 is 0.1 inch.
 				Font fontObj = new Font(fontFam,30, GraphicsUnit.Document);
 				
-				// Leftmost label is minus half the span, rounded: -10 for "-10,10". Labels assume
-				// the range is centred on zero, matching the axes at pixel 180.
-				xcoordValue = (float)Math.Floor(180.0 / xScaleFactor + 0.5);
+				// Leftmost label is the left end, rounded: -10 for "-10,10".
+				xcoordValue = (float)Math.Floor(0.5 - beginxValue);
 				// Grid step in pixels; xscale * xScaleFactor is 18 before rounding.
 				revxScaleFactor = (float)Math.Floor(xscale * xScaleFactor + 0.5);
 				xcoordValue *= (float)-1.0;
+				// Row 180 stays y = 0 with the x scale, so the top row is half the span; each y
+				// label is ycoordValue minus the x label of the same step.
+				ycoordValue = (float)Math.Floor(180.0 / xScaleFactor + 0.5) + xcoordValue;
 				xCount = 0;
 				i = (float)0.0;
 				while (i <= 360) 
@@ -95,10 +97,10 @@ namespace MathDraw
 					{
 						xcoord = String.Format("{0:f0}", xcoordValue);
 						xcoordValue += xscale;
-						// The y labels mirror the x labels because, without a y range, the curve
-						// uses the x scale for both axes.
+						// The y labels count down from the top row by the x labels' steps because,
+						// without a y range, the curve uses the x scale for both axes.
 						double yyy = double.Parse(xcoord);
-						yyy = yyy * -1;
+						yyy = ycoordValue - yyy;
                         ycoord = String.Format("{0:f0}", yyy);
     				}
 					else
@@ -106,7 +108,7 @@ namespace MathDraw
 						xcoord = String.Format("{0:f1}", xcoordValue);
 						xcoordValue += xscale;
 						double yyy = double.Parse(xcoord);
-						yyy = yyy * -1;
+						yyy = ycoordValue - yyy;
                         ycoord = String.Format("{0:f1}", yyy);
 					}
 
@@ -122,6 +124,7 @@ namespace MathDraw
 					i += revxScaleFactor;
 						
 				}
+				gObj.Dispose(); fontObj.Dispose(); fontFam.Dispose();
 			}
 			catch (Exception e) 
 			{
@@ -159,10 +162,10 @@ namespace MathDraw
 				yScaleFactor = (float)(360.0 / (endyValue - beginyValue));
 				yscale = (float)(18.0 / yScaleFactor);
 				
-				xcoordValue = (float)Math.Floor(180.0 / xScaleFactor + 0.5);
-				// The top label is plus half the y span, and it counts down because screen y grows
-				// downward.
-				ycoordValue = (float)Math.Floor(180.0 / yScaleFactor + 0.5);
+				xcoordValue = (float)Math.Floor(0.5 - beginxValue);
+				// The top label is the upper end of the y range, and it counts down because screen
+				// y grows downward.
+				ycoordValue = (float)Math.Floor(endyValue + 0.5);
 				revxScaleFactor = (float)Math.Floor(xscale * xScaleFactor + 0.5);
 				revyScaleFactor = (float)Math.Floor(yscale * yScaleFactor + 0.5);
 				xcoordValue *= (float) -1.0;
@@ -219,9 +222,10 @@ namespace MathDraw
 						
 				}
 
-				// The axes sit at pixel 180, the panel centre, whatever the ranges are.
-				gObj.DrawLine(Pens.Black, 180, 0, 180, 360);
-				gObj.DrawLine(Pens.Black, 0, 180, 360, 180);
+				// The axes sit where x = 0 and y = 0 fall in the ranges.
+				gObj.DrawLine(Pens.Black, -beginxValue * xScaleFactor, 0, -beginxValue * xScaleFactor, 360);
+				gObj.DrawLine(Pens.Black, 0, endyValue * yScaleFactor, 360, endyValue * yScaleFactor);
+				gObj.Dispose(); fontObj.Dispose(); fontFam.Dispose();
 
 			}
 			catch (Exception e) 
@@ -232,10 +236,12 @@ namespace MathDraw
 		}
 		private void evaluateEqn(string str, string xInterval) 
 		{
+			// A sample that is not reached keeps no value (NaN) rather than the previous draw's.
+			for (int i = 0;i < 360;i++) yValue[i] = float.NaN;
 			try 
 			{
 				SylaRex.SylaRex YP1 = new SylaRex.SylaRex();
-				// Sigma runs before Pars here, while the y-range path calls only Pars.
+				// Sigma runs before Pars.
 				str = YP1.Sigma(str);
 				SylaRex.SylaRex YP2 = new SylaRex.SylaRex();
 				str = YP2.Pars(str);
@@ -250,8 +256,8 @@ namespace MathDraw
 					// the samples run -10, -9.944, ... 9.944, one step short of the end.
 					xValue[i] = beginxValue+ i / xScaleFactor;
 					xVal.Add("x",xValue[i].ToString());
-					// A failing evaluation ends the loop, and later entries keep their values from
-					// the previous draw.
+					// A failing evaluation ends the loop, and later entries keep NaN, which is not
+					// drawn.
 					yValue[i] = (float)YM.Parse(str,xVal);
 	
 				}
@@ -264,9 +270,11 @@ namespace MathDraw
 		}
 		private void evaluateEqn(string str, string xInterval, string yInterval) 
 		{
+			for (int i = 0;i < 360;i++) yValue[i] = float.NaN;
 			try 
 			{
 				SylaRex.SylaRex YP = new SylaRex.SylaRex();
+				str = YP.Sigma(str);
 				str = YP.Pars(str);
 				SylaRex.EvaluateEqn YM = new SylaRex.EvaluateEqn();
                 
@@ -295,10 +303,10 @@ namespace MathDraw
 			{
 				for (int i = 0;i < 359;i++)
 				{
-					// Maps x=0 to the panel centre; y reuses xScaleFactor so both axes share one
-					// scale.
-					float x1 = xValue[i] * xScaleFactor + 180;
-					float x2 = xValue[i+1] * xScaleFactor + 180;
+					// Maps the left end of the x range to pixel 0; y reuses xScaleFactor so both axes
+					// share one scale.
+					float x1 = (xValue[i] - beginxValue) * xScaleFactor;
+					float x2 = (xValue[i+1] - beginxValue) * xScaleFactor;
 					float y1 = 180 - yValue[i] * xScaleFactor;
 					float y2 = 180 - yValue[i+1] * xScaleFactor;
 					gObj.DrawLine(penObj, x1, y1, x2, y2);
@@ -308,7 +316,7 @@ namespace MathDraw
 			{
 				MessageBox.Show(e.Message);
 			}
-		
+			gObj.Dispose(); penObj.Dispose();
 		}
 		private void draw2DGraph() 
 		{
@@ -321,12 +329,12 @@ namespace MathDraw
 				{
 					// A segment is kept only when its start point lies strictly inside the panel
 					// vertically; the end point is not checked.
-					if ((yValue[i] * yScaleFactor < 180) && (yValue[i] * yScaleFactor > -180))
+					if (((endyValue - yValue[i]) * yScaleFactor > 0) && ((endyValue - yValue[i]) * yScaleFactor < 360))
 					{
-						float x1 = xValue[i] * xScaleFactor + 180;
-						float x2 = xValue[i+1] * xScaleFactor + 180;
-						float y1 = 180 - yValue[i] * yScaleFactor;
-						float y2 = 180 - yValue[i+1] * yScaleFactor;
+						float x1 = (xValue[i] - beginxValue) * xScaleFactor;
+						float x2 = (xValue[i+1] - beginxValue) * xScaleFactor;
+						float y1 = (endyValue - yValue[i]) * yScaleFactor;
+						float y2 = (endyValue - yValue[i+1]) * yScaleFactor;
 						gObj.DrawLine(penObj, x1, y1, x2, y2);
 					}
 				}
@@ -335,7 +343,7 @@ namespace MathDraw
 			{
 				MessageBox.Show(e.Message);
 			}
-		
+			gObj.Dispose(); penObj.Dispose();
 		}
 		private void draw3DGraph() 
 		{

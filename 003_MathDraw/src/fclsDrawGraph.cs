@@ -284,12 +284,15 @@ namespace MathDraw
                 // Document units are 1/300 inch, so size 30 is one tenth of an inch.
                 Font fnt = new Font(ffm, 30, GraphicsUnit.Document);
 
-                // Half the range width, rounded and then negated, gives the leftmost label. For
-                // "-10,10", 180 / 18 = 10, so labels start at -10 and step by xscale.
-                xcoordValue = (float)Math.Floor(180/xScaleFactor + .5);
+                // The left end, rounded, gives the leftmost label. For "-10,10" labels start at
+                // -10 and step by xscale.
+                xcoordValue = (float)Math.Floor(.5 - beginxValue);
                 // xscale * xScaleFactor is 18 up to rounding, so grid lines fall every 18 pixels.
                 revxScaleFactor = (float)Math.Floor(xscale * xScaleFactor + .5);
                 xcoordValue = -xcoordValue;
+                // Row 180 stays y = 0 with the x scale, so the top row is half the range width;
+                // each y label is ycoordValue minus the x label of the same step.
+                ycoordValue = (float)Math.Floor(180/xScaleFactor + .5) + xcoordValue;
   
                 xCount = 0;
                 for(i = 0; i <= 360; i += revxScaleFactor)
@@ -299,9 +302,9 @@ namespace MathDraw
                         xcoord = String.Format("{0:f0}",xcoordValue);
                         xcoordValue += xscale;
                         double dbl = (double.Parse(xcoord));
-                        dbl = -dbl;
-                        // The y labels reuse the x values negated, so the top of the picture reads
-                        // 10 for "-10,10".
+                        dbl = ycoordValue - dbl;
+                        // The y labels count down from the top row by the x labels' steps, so the
+                        // top of the picture reads 10 for "-10,10".
                         ycoord = String.Format("{0:f0}", dbl);
                     }
                     else
@@ -309,14 +312,15 @@ namespace MathDraw
                         xcoord = String.Format("{0:f1}",xcoordValue);
                         xcoordValue += xscale;
                         double dbl = (double.Parse(xcoord));
-                        dbl = -dbl;
+                        dbl = ycoordValue - dbl;
                         ycoord = String.Format("{0:f1}", dbl);
                     }
                     // At most one label and one grid line are drawn per 18 pixels, even when the
                     // step is smaller.
                     if(i >= 18 * xCount)
                     {
-                        // 183 and 182 place the labels just off the axes at pixel 180.
+                        // 183 places the x labels just under row 180 (y = 0); the y labels stand
+                        // at column 182.
                         gr.DrawString(xcoord, fnt, SystemBrushes.WindowText, i, 183);
                         gr.DrawString(ycoord,fnt,SystemBrushes.WindowText,182, i);
                         gr.DrawLine(Pens.Gray,i,0,i,360);
@@ -324,6 +328,7 @@ namespace MathDraw
                         xCount++;
                     }
                 }
+                gr.Dispose(); fnt.Dispose(); ffm.Dispose();
             }
 
             catch(Exception exp)
@@ -361,9 +366,10 @@ namespace MathDraw
                 yScaleFactor = 360 / (endyValue - beginyValue);
                 yscale = 18/ yScaleFactor;
 
-                xcoordValue = (float)Math.Floor(180/xScaleFactor + .5);
-                // The top y label is plus half the y range, and it decreases by yscale going down.
-                ycoordValue = (float)Math.Floor(180/yScaleFactor + .5);
+                xcoordValue = (float)Math.Floor(.5 - beginxValue);
+                // The top y label is the upper end of the y range, and it decreases by yscale
+                // going down.
+                ycoordValue = (float)Math.Floor(endyValue + .5);
 
                 revxScaleFactor = (float)Math.Floor(xscale * xScaleFactor + .5);
                 revyScaleFactor = (float)Math.Floor(yscale * yScaleFactor + .5);
@@ -415,9 +421,11 @@ namespace MathDraw
                         yCount++;
                     }
                 }
-                // The axes are drawn after the grid so they lie on top of it.
-                gr.DrawLine(Pens.Black, 180, 0, 180, 360);
-                gr.DrawLine(Pens.Black, 0, 180, 360, 180);
+                // The axes are drawn after the grid so they lie on top of it, where x = 0 and
+                // y = 0 fall.
+                gr.DrawLine(Pens.Black, -beginxValue * xScaleFactor, 0, -beginxValue * xScaleFactor, 360);
+                gr.DrawLine(Pens.Black, 0, endyValue * yScaleFactor, 360, endyValue * yScaleFactor);
+                gr.Dispose(); fnt.Dispose(); ffm.Dispose();
             }
 
             catch(Exception exp)
@@ -428,20 +436,21 @@ namespace MathDraw
 
         void evaluateEqn(string str, string xInterval)
         {
+            // A sample that is not reached keeps no value (NaN) rather than the previous run's.
+            for(int j = 0; j < 360; j++) yValue[j] = float.NaN;
             try
             {
                 SylaRex.SylaRex SigPars;
                 SigPars = new SylaRex.SylaRex();
-                // Sigma runs first and its result is what Pars receives. The overload taking a y
-                // range skips this step.
+                // Sigma runs first and its result is what Pars receives.
                 str = SigPars.Sigma(str);
                 SylaRex.SylaRex pars;
                 pars = new SylaRex.SylaRex();
                 str = pars.Pars(str);
                 SylaRex.EvaluateEqn mp = new SylaRex.EvaluateEqn();
 
-                // An exception in any sample ends the loop, and the remaining entries keep their
-                // values from the previous run.
+                // An exception in any sample ends the loop, and the remaining entries keep NaN,
+                // which is not drawn.
                 for(int j = 0; j < 360; j++)
                 {
                     Hashtable h = new Hashtable();
@@ -461,10 +470,12 @@ namespace MathDraw
 
         void evaluateEqn(string str, string xInterval, string yInterval)
         {
+            for(int j = 0; j < 360; j++) yValue[j] = float.NaN;
             try
             {
                 SylaRex.SylaRex pars;
                 pars = new SylaRex.SylaRex();
+                str = pars.Sigma(str);
                 str = pars.Pars(str);
                 SylaRex.EvaluateEqn mp = new SylaRex.EvaluateEqn();
                 
@@ -492,10 +503,9 @@ namespace MathDraw
                 // 359 segments join the 360 samples pairwise.
                 for(int j = 0; j < 359; j++)
                 {
-                    // Pixel 180 is always x = 0, so the origin sits at the picture centre whatever
-                    // range was typed.
-                    float dgrValueX = xValue[j] * xScaleFactor + 180;
-                    float dgrValue1X = xValue[j + 1] * xScaleFactor + 180;
+                    // Pixel 0 is the left end of the typed range.
+                    float dgrValueX = (xValue[j] - beginxValue) * xScaleFactor;
+                    float dgrValue1X = (xValue[j + 1] - beginxValue) * xScaleFactor;
                     float dgrValueY;
                     float dgrValue1Y;
                     // Without a y range the y axis reuses xScaleFactor, giving equal units per
@@ -509,6 +519,7 @@ namespace MathDraw
             {
                 MessageBox.Show(exp.Message);
             }
+            gr.Dispose(); dp.Dispose();
         }
 
         void draw2DGraph()
@@ -519,15 +530,15 @@ namespace MathDraw
             {
                 for(int j = 0; j < 359; j++)
                 {
-                    // A segment is skipped when its start lies outside the visible band of plus or
-                    // minus 180 pixels. Its end point may still fall outside and is clipped by the
-                    // bitmap.
-                    if(yValue[j] * yScaleFactor < 180 && yValue[j] * yScaleFactor > -180)
+                    // A segment is skipped when its start lies outside the 360 visible rows below
+                    // the upper end of the y range. Its end point may still fall outside and is
+                    // clipped by the bitmap.
+                    if((endyValue - yValue[j]) * yScaleFactor > 0 && (endyValue - yValue[j]) * yScaleFactor < 360)
                     {
-                        float dgrValueX = (xValue[j] * xScaleFactor) + 180;
-                        float dgrValue1X = (xValue[j + 1] * xScaleFactor) + 180;
-                        float dgrValueY = 180 - (yValue[j] * yScaleFactor);
-                        float dgrValue1Y = 180 - (yValue[j + 1] * yScaleFactor);
+                        float dgrValueX = (xValue[j] - beginxValue) * xScaleFactor;
+                        float dgrValue1X = (xValue[j + 1] - beginxValue) * xScaleFactor;
+                        float dgrValueY = (endyValue - yValue[j]) * yScaleFactor;
+                        float dgrValue1Y = (endyValue - yValue[j + 1]) * yScaleFactor;
                         gr.DrawLine(dp, dgrValueX, dgrValueY, dgrValue1X, dgrValue1Y); 
                     }
                 }
@@ -536,6 +547,7 @@ namespace MathDraw
             {
                 MessageBox.Show(exp.Message);
             }
+            gr.Dispose(); dp.Dispose();
         }
 
         void draw3DGraph()
