@@ -73,11 +73,14 @@ public class ScoreMgmtTests : IDisposable
         const string sql = "INSERT INTO t_StudyRecord (StudyDate,Subjects,Questions,TriedNoQuestions,CorrectAnsNo) VALUES (?,?,?,?,?)";
         Run(sql, DateTime.Now, "Arithmetic", 10, 9, 7);
         Run(sql, DateTime.Now, "Solving Equation", 5, 5, 5);
+        Run(sql, DateTime.Now, "Differentiating Polynomials", 5, 5, 5);
         using (var f = new FormMgmtE())
         {
             var grid = Pick(f, "arithmeticToolStripMenuItem");
             Assert.Single((DataView)grid.DataSource);
             Assert.Equal("Arithmetic", grid.Rows[0].Cells["Subjects"].Value);
+            // No main window records eigenvector sessions in t_StudyRecord: its item shows none.
+            Assert.Empty((DataView)Pick(f, "eigenVectorToolStripMenuItem").DataSource);
         }
     }
 
@@ -100,15 +103,20 @@ public class ScoreMgmtTests : IDisposable
         }
     }
 
-    [Fact]
-    public void LogItemSumsUpTheLogEquationSectionsOfScoreCsv()
+    // Two-digit scores and blank lines are read with LF and with CRLF line ends; the summary
+    // stands beside the grid, not under it.
+    [Theory]
+    [InlineData("\n")]
+    [InlineData("\r\n")]
+    public void LogItemSumsUpTheLogEquationSectionsOfScoreCsv(string newline)
     {
-        File.WriteAllText("Score.csv", "対数方程式\n,A,10\n7\n,B,5\n3\n");
+        File.WriteAllText("Score.csv", "対数方程式\n,A,10\n10\n\n,B,5\n3\n".Replace("\n", newline));
         using (var f = new FormMgmt())
         {
-            Pick(f, "menuItemLog");
-            Assert.Equal(new[] { "Aの成績  10問中正解数は7問", "Bの成績  5問中正解数は3問", "" },
+            var grid = Pick(f, "menuItemLog");
+            Assert.Equal(new[] { "Aの成績  10問中正解数は10問", "Bの成績  5問中正解数は3問", "" },
                 Reflect.Get<TextBox>(f, "txtBox").Lines);
+            Assert.False(grid.Bounds.IntersectsWith(Reflect.Get<TextBox>(f, "txtBox").Bounds));
         }
     }
 

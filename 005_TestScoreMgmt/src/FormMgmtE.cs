@@ -787,7 +787,7 @@ namespace TestScoreMgmt
             OleDbDataAdapter da = new OleDbDataAdapter("SELECT StudyDate,Subjects,Questions,TriedNoQuestions,CorrectAnsNo FROM t_StudyRecord", cn);
             System.Data.DataSet myDataSet = new DataSet("履歴");
             da.Fill(myDataSet, "t_StudyRecord");
-            System.Data.DataView dv = new System.Data.DataView(myDataSet.Tables["t_StudyRecord"], "Subjects='Differentiating Polynomials'", "", System.Data.DataViewRowState.CurrentRows);
+            System.Data.DataView dv = new System.Data.DataView(myDataSet.Tables["t_StudyRecord"], "Subjects='Eigen Vector'", "", System.Data.DataViewRowState.CurrentRows);
             dataGridView1.DataSource = dv;
 
         }

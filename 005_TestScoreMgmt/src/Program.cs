@@ -190,7 +190,7 @@ namespace TestScoreMgmt
             // 
             this.txtBox.Font = new System.Drawing.Font("MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.txtBox.ForeColor = System.Drawing.Color.RoyalBlue;
-            this.txtBox.Location = new System.Drawing.Point(12, 5);
+            this.txtBox.Location = new System.Drawing.Point(558, 5);
             this.txtBox.Multiline = true;
             this.txtBox.Name = "txtBox";
             this.txtBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
@@ -655,7 +655,7 @@ namespace TestScoreMgmt
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(564, 676);
+            this.ClientSize = new System.Drawing.Size(1133, 676);
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.txtBox);
             this.Menu = this.mainMenu1;
@@ -1025,11 +1025,9 @@ namespace TestScoreMgmt
             string strReader = buf;
 
             //成績の抜き出し
-            string[] LineArray = strReader.Split('\n');
-            // Splitting on '\n' alone leaves a trailing '\r' on every line of a CRLF file. That
-            // '\r' counts toward the field lengths tested below, and int.Parse accepts it as
-            // trailing white space. A file that ends in a newline also gives one final empty
-            // element.
+            string[] LineArray = strReader.Replace("\r\n", "\n").Split('\n');
+            // CRLF line ends are read as LF, so no '\r' is left to count toward the field
+            // lengths tested below. A file that ends in a newline gives one final empty element.
             int linecnt = LineArray.Length;
             // All of the file's text is already in LineArray at this point, so the loops below
             // work only on memory.
@@ -1040,7 +1038,7 @@ namespace TestScoreMgmt
             int line = 0;
 
             // Scanning stops at the end of the array or at the first line that is exactly one
-            // space. With CRLF endings such a line reads " \r" and does not stop the scan.
+            // space.
             while (line < linecnt && LineArray[line] != " ") {
 
                 // The heading test is a substring match, so a line with '対数方程式' anywhere in it
@@ -1057,8 +1055,7 @@ namespace TestScoreMgmt
                     // A line stays in the section when its first comma field is empty or one to
                     // two characters long. A first field of three or more characters ends the
                     // section. The last array element is never examined here. For example, "7" and
-                    // "10" stay in. With CRLF endings, "10\r" is three characters long and ends
-                    // the section.
+                    // "10" stay in.
                     while (line < linecnt - 1 &&
                    (lineValue[0] == "" || lineValue[0].Length < 3)) {
                         //空行スキップ
