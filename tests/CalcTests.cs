@@ -143,6 +143,29 @@ public class CalcTests : IDisposable
         }
     }
 
+    [Theory]
+    [InlineData(typeof(DefiniteIntegral))]
+    [InlineData(typeof(DefiniteIntegralE))]
+    public void DefiniteIntegralAnswerIsTheIntegral(Type form)
+    {
+        using (var f = (Form)Activator.CreateInstance(form))
+            for (int i = 0; i < 2000; i++)
+            {
+                Reflect.Call(f, "Probgens");
+                int a = Get<int>(f, "a"), b = Get<int>(f, "b"), c = Get<int>(f, "c"), r1 = Get<int>(f, "r1");
+                var m = Regex.Match(Get<string>(f, "textext"), @"int_\{(-?\d)\}\^\{(\d)\}");
+                double lo = m.Success ? int.Parse(m.Groups[1].Value) : -Math.PI / 2, hi = m.Success ? int.Parse(m.Groups[2].Value) : Math.PI / 2;
+                Func<double, double> y = a == 0 ? (b == -1 ? x => 1 / x : (Func<double, double>)(x => Math.Pow(x, b)))
+                    : r1 == 0 ? x => Math.Pow(Math.Sin(x), a) * Math.Cos(x) : r1 == 1 ? x => Math.Exp(a * x + b)
+                    : r1 == 2 ? x => a * x * x + b * x + c : (Func<double, double>)(x => Math.Cos(a * x + b));
+                double s = 0, h = (hi - lo) / 2000;
+                for (int k = 0; k <= 2000; k++) s += y(lo + k * h) * (k == 0 || k == 2000 ? 1 : 2 + k % 2 * 2) * h / 3;
+                double got = new SylaRex.EvaluateExpression().EvaluateExp(Get<string>(f, "anstext"));
+                Assert.True(Math.Abs(got - s) <= 1e-6 * (1 + Math.Abs(s)), Get<string>(f, "textext") + " = " + s + ", not " + Get<string>(f, "anstext"));
+                Assert.DoesNotContain("dt,", Get<string>(f, "hinttext_2"));
+            }
+    }
+
     [Fact]
     public void ExerciseShowsItsPicturesWholeInsideTheWindow()
     {

@@ -148,6 +148,14 @@ namespace CAMLProb
 				{
 					if(r1 == 0)
 					{
+						// A negative power has its pole at x = 0, so both limits are then drawn
+						// from 1 to 4 and the interval stays clear of it.
+						if(b < 0)
+						{
+							ai = rd.Next(1,5);
+							bi = rd.Next(1,5);
+						}
+
 						// b == -1 would make the power-rule divisor b+1 zero, so the logarithm
 						// primitive is used here.
 						if(b == -1)
@@ -201,17 +209,17 @@ namespace CAMLProb
 							// only -F(a), whose sign the "-#;+#" format flips.
 							if (ai == 0)
 							{
-								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:#;-#;#}",h.ToString()) + ")";
+								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:#;-#;#}",h) + ")";
 							}
 							else if (bi == 0)
 							{
-								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:-#;+#;#}",g.ToString()) + ")";
+								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:-#;+#;#}",g) + ")";
 							}
 
 							else
 							{
-								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:#;-#;#}",h.ToString()) 
-									+ String.Format("{0:-#;+#;#}",g.ToString()) + ")";
+								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:0.###############;-0.###############;#}",h) 
+									+ String.Format("{0:-0.###############;+0.###############;#}",g) + ")";
 							}
 
 							SylaRex.EvaluateExpression constantC = new SylaRex.EvaluateExpression();
@@ -262,7 +270,7 @@ namespace CAMLProb
 						// 1 to 2 gives t from 2 to 5.
 						int a1i = a * ai + b;
 						int b2i = a * bi + b;
-						hinttext_2 = "dt = " + a + "dt,t: " + a1i + "\\rightarrow" + b2i;
+						hinttext_2 = "dt = " + a + "dx,t: " + a1i + "\\rightarrow" + b2i;
 
 						anstext = "\\frac{1}{" + a + "}(" + al[r1] + "{" + b2i + "}" 
 							+"-" + al[r1] + "{" + a1i + "}" + ")";
@@ -293,8 +301,8 @@ namespace CAMLProb
 						{
 							// Multiplying by 1.0 makes the thirds and halves floating-point, so
 							// 1/3 is not truncated to zero.
-							anstext =  String.Format("{0:#;-#;#}",a*1.0/3.0*(bi*bi*bi-ai*ai*ai)) + 
-								String.Format("{0:+#;-#;#}",b*1.0/2.0*(bi*bi-ai*ai)) +
+							anstext =  String.Format("{0:0.###############;-0.###############;#}",a*1.0/3.0*(bi*bi*bi-ai*ai*ai)) + 
+								String.Format("{0:+0.###############;-0.###############;#}",b*1.0/2.0*(bi*bi-ai*ai)) +
 								String.Format("{0:+#;-#;#}",c*(bi-ai));
 						}
 
@@ -313,7 +321,7 @@ namespace CAMLProb
 						htext_2 = "dtと積分範囲をもとめると";
 						int a1i = a * ai + b;
 						int b2i = a * bi + b;
-						hinttext_2 = "dt = " + a + "dt,t: " + a1i + "\\rightarrow" + b2i;
+						hinttext_2 = "dt = " + a + "dx,t: " + a1i + "\\rightarrow" + b2i;
 
 						anstext = "\\frac{1}{" + a + "}(" + il[r1] + "(" + b2i + ")" 
 							+"-" + il[r1] + "(" + a1i + "))";
@@ -321,8 +329,8 @@ namespace CAMLProb
 				}
 
 				// When the two limits are equal the integral is zero, overriding any answer built
-				// above.
-				if(bi == ai)
+				// above, save the sine-power problem, whose limits are fixed at -π/2 and π/2.
+				if(bi == ai && (a == 0 || r1 != 0))
 				{
 					anstext = "0";
 				}

@@ -105,6 +105,14 @@ namespace CAMLProb
 				{
 					if(r1 == 0)
 					{
+						// A negative power has its pole at x = 0, so both limits are then drawn
+						// from 1 to 4 and the interval stays clear of it.
+						if(b < 0)
+						{
+							ai = rd.Next(1,5);
+							bi = rd.Next(1,5);
+						}
+
 						// b == -1 would make the power rule divide by b+1 = 0, so this case
 						// switches to the logarithm form.
 						if(b == -1)
@@ -161,20 +169,20 @@ namespace CAMLProb
 							{
 								// With the lower limit at zero the F(a) term vanishes; for b = 1,
 								// bi = 3 this gives \frac{1}{2}(9).
-								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:#;-#;#}", h.ToString()) + ")";
+								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:#;-#;#}", h) + ")";
 							}
 
 							else if (bi == 0)
 							{
 								// The "-#;+#" format flips the sign so the lower-limit term is
 								// subtracted: g = 8 becomes "-8", g = -8 becomes "+8".
-								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:-#;+#;#}", g.ToString()) + ")";
+								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:-#;+#;#}", g) + ")";
 							}
 
 							else
 							{
-								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:#;-#;#}", h.ToString()) 
-									+ String.Format("{0:-#;+#;#}", g.ToString()) + ")";
+								anstext = "\\frac{1}{" + b2 + "}(" + String.Format("{0:0.###############;-0.###############;#}", h) 
+									+ String.Format("{0:-0.###############;+0.###############;#}", g) + ")";
 							}
 
 							SylaRex.EvaluateExpression constantC = new SylaRex.EvaluateExpression();
@@ -226,7 +234,7 @@ namespace CAMLProb
 						// limits 0..3 this gives t from 1 to 7.
 						int a1i = a * ai + b;
 						int b2i = a * bi + b;
-						hinttext_2 = "dt = " + a + "dt,t: " + a1i + "\\rightarrow" + b2i;
+						hinttext_2 = "dt = " + a + "dx,t: " + a1i + "\\rightarrow" + b2i;
 
 						anstext = "\\frac{1}{" + a + "}(" + al[r1] + "{" + b2i + "}" 
 							+"-" + al[r1] + "{" + a1i + "}" + ")";
@@ -259,8 +267,8 @@ namespace CAMLProb
 						{
 							// a*1.0 forces floating-point division so the cubic term keeps its
 							// fraction before it is formatted.
-							anstext =  String.Format("{0:#;-#;#}",a*1.0/3.0*(bi*bi*bi-ai*ai*ai)) + 
-								String.Format("{0:+#;-#;#}",b*1.0/2.0*(bi*bi-ai*ai)) +
+							anstext =  String.Format("{0:0.###############;-0.###############;#}",a*1.0/3.0*(bi*bi*bi-ai*ai*ai)) + 
+								String.Format("{0:+0.###############;-0.###############;#}",b*1.0/2.0*(bi*bi-ai*ai)) +
 								String.Format("{0:+#;-#;#}",c*(bi-ai));
 						}
 
@@ -278,15 +286,16 @@ namespace CAMLProb
 						htext_2 = "Finding dt and the range of integral";
 						int a1i = a * ai + b;
 						int b2i = a * bi + b;
-						hinttext_2 = "dt = " + a + "dt,t: " + a1i + "\\rightarrow" + b2i;
+						hinttext_2 = "dt = " + a + "dx,t: " + a1i + "\\rightarrow" + b2i;
 
 						anstext = "\\frac{1}{" + a + "}(" + il[r1] + "(" + b2i + ")" 
 							+"-" + il[r1] + "(" + a1i + "))";
 					}
 				}
 
-				// Equal limits force the answer to zero whatever branch ran above.
-				if(bi == ai)
+				// Equal limits force the answer to zero whatever branch ran above, save the
+				// sine-power problem, whose limits are fixed at -π/2 and π/2.
+				if(bi == ai && (a == 0 || r1 != 0))
 				{
 					anstext = "0";
 				}
