@@ -95,7 +95,7 @@ namespace CAMLProb
 						// Both first fractions are put over j1*j2, e.g. 1/2 and 1/3 become 3/6 and
 						// 2/6.
 						hinttext_1 = @"\frac{" + string.Format("{0:#}",i1*j2) + "}{" + string.Format("{0:#}",j1*j2) + "}" + SyMark1[j] + @"\frac{" + string.Format("{0:#}",j1*i2) + "}{" + string.Format("{0:#}",j1*j2) + "}" + SyMark1[j] + @"\frac{" + string.Format("{0:#}",i3) + "}{" + string.Format("{0:#}",j3) + "}";
-						hinttext_2 = @"\frac{" + string.Format("{0:#}",i1*j2-j1*i2) + "}{" + string.Format("{0:#}",j1*j2) + "}" + SyMark1[j] + @"\frac{" + string.Format("{0:#}",i3) + "}{" + string.Format("{0:#}",j3) + "}";
+						hinttext_2 = @"\frac{" + string.Format("{0:0}",i1*j2-j1*i2) + "}{" + string.Format("{0:#}",j1*j2) + "}" + SyMark1[j] + @"\frac{" + string.Format("{0:#}",i3) + "}{" + string.Format("{0:#}",j3) + "}";
 					}
 					else if(j==3){
 						htext_1="分数の割り算を掛け算に直すと";
@@ -137,9 +137,9 @@ namespace CAMLProb
 					textext = @"\Huge \frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "}" + SyMark1[j] + @"(\frac{" + string.Format("{0:#}",i2) + "}{" + string.Format("{0:#}",j2) + "}" + SyMark1[j] + @"\frac{" + string.Format("{0:#}",i3) + "}{" + string.Format("{0:#}",j3) + "})";
 					htext_1="カッコ内を先に計算すると";
 					if(j==1){
-						// The {0:#;-#} format keeps a minus sign on a negative combined numerator;
-						// a zero numerator prints as empty because "#" shows nothing for zero.
-						hinttext_1=@"\frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "}" + SyMark1[1] + @"(\frac{" + string.Format("{0:#;-#}",i2*j3-j2*i3) + "}{" + string.Format("{0:#}",j2*j3) + "})";
+						// The {0:#;-#;0} format keeps a minus sign on a negative combined numerator
+						// and prints a zero numerator as 0.
+						hinttext_1=@"\frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "}" + SyMark1[1] + @"(\frac{" + string.Format("{0:#;-#;0}",i2*j3-j2*i3) + "}{" + string.Format("{0:#}",j2*j3) + "})";
 						htext_2="カッコを外すと";
 						// When the bracket is negative, subtracting it is shown as adding its
 						// absolute value, e.g. 1/2-(-1/6) becomes 1/2+1/6.
@@ -147,7 +147,7 @@ namespace CAMLProb
 							hinttext_2 = @"\frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "}" + SyMark1[0] + @"\frac{" + string.Format("{0:#}",j2*i3-i2*j3) + "}{" + string.Format("{0:#}",j2*j3) + "}";
 						}
 						else
-							hinttext_2 = @"\frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "}" + SyMark1[1] + @"\frac{" + string.Format("{0:#}",i2*j3-j2*i3) + "}{" + string.Format("{0:#}",j2*j3) + "}";
+							hinttext_2 = @"\frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "}" + SyMark1[1] + @"\frac{" + string.Format("{0:0}",i2*j3-j2*i3) + "}{" + string.Format("{0:#}",j2*j3) + "}";
 					}
 					else if(j==2){
 						hinttext_1=@"\frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "}" + SyMark1[2] + @"(\frac{" + string.Format("{0:#;-#}",i2*i3) + "}{" + string.Format("{0:#}",j2*j3) + "})";

@@ -78,7 +78,8 @@ namespace CAMLProb
                 lblQuestion.Text = "Simplify the following equation ";
                 lbl.Text = "Answer";
 
-                // Every operand is at least 1, so the "#" format always prints its digits.
+                // Every operand is at least 1, so the "#" format always prints its digits; a
+                // difference, which can be 0, takes "0".
                 if (optn2 == 0)
                 {
                     //display the numbers and conditions
@@ -98,7 +99,7 @@ namespace CAMLProb
                                 + mark[optn] + @"\frac{" + $"{b * c:#}" + "}{" +
                                 $"{b * d:#}" + "}" + mark[optn] + @"\frac{" + $"{e:#}" + "}{" +
                                 $"{f:#}" + "}";
-                        hinttext_2 = @"\frac{" + $"{(a * d) - (b * c):#}" + "}{" + $"{b * d:#}" + "}"
+                        hinttext_2 = @"\frac{" + $"{(a * d) - (b * c):0}" + "}{" + $"{b * d:#}" + "}"
                                 + mark[optn] + @"\frac{" + $"{e:#}" + "}{" +
                                 $"{f:#}" + "}";
                     }
@@ -168,7 +169,7 @@ namespace CAMLProb
                     {
                         // "#;-#" keeps a minus sign when the inner result is negative.
                         hinttext_1 = @"\frac{" + $"{a:#}" + "}{" + $"{b:#}" + "}" 
-                            +  mark[1] +  @"(\frac{" + $"{c * f - d * e:#;-#}" + "}{" +
+                            +  mark[1] +  @"(\frac{" + $"{c * f - d * e:#;-#;0}" + "}{" +
                                 $"{d * f:#}" + "})";
                         htext_2 = "Removing the parenthesis";
                         // Subtracting a negative inner result is shown as adding its absolute
@@ -180,7 +181,7 @@ namespace CAMLProb
                                     $"{d * f:#}" + "}";
                         else
                             hinttext_2 = @"\frac{" + $"{a:#}" + "}{" + $"{b:#}" + "}" 
-                            +  mark[1] +  @"\frac{" + $"{c * f - d * e:#}" + "}{" +
+                            +  mark[1] +  @"\frac{" + $"{c * f - d * e:0}" + "}{" +
                                     $"{d * f:#}" + "}";
                     }
                     else if(optn == 2)
