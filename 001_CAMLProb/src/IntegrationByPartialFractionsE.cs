@@ -91,7 +91,7 @@ namespace CAMLProb
 
                 htext_3 = "The correct answer is as follows．";
                 // When B is exactly 1, its coefficient is left off the second log term.
-                if (coB == 1)
+                if (coB == 1 && coA != 0)
                 {
                     // Format specifiers have no effect on string arguments. coeA and coeB
                     // therefore appear as ToTeX returned them, with a leading space, and any
@@ -101,11 +101,11 @@ namespace CAMLProb
                 }
                 else
                 {
-                    if (coeB == "0")
+                    if (coB == 0)
                         anstext = " " + String.Format("{0:#}", coeA) + "\\log|x" + String.Format("{0:-#;+#;#}", a) + "| + C";
                     else
                     {
-                        if (coeA == "0")
+                        if (coA == 0)
                             anstext = " " + String.Format("{0:+#;-#;#}", coeB) + "\\log|x" + String.Format("{0:-#;+#;#}", b) + "|+ C";
                         else
                         {
