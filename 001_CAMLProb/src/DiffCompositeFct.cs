@@ -92,13 +92,13 @@ namespace CAMLProb
 		#endregion
     
 
+		private Random ran = new Random();
 		/// <summary>
 		/// Returns an integer from 1 to 5. Zero is rejected so that a coefficient never drops out
-		/// of the exercise. Each call makes its own time-seeded Random.
+		/// of the exercise. Every call draws from the one Random of the form.
 		/// </summary>
 		private int NoZero()
 		{
-			Random ran = new Random();
 			// The upper bound of Next is exclusive, so this draws 0 to 5 and the loop below
 			// rerolls only the zeros.
 			int ran_no = ran.Next(0,6);

@@ -74,17 +74,17 @@ namespace CAMLProb
 			this.PerformLayout();
 		}
 		#endregion
+		private System.Random ram = new Random();
 		/// <summary>
 		/// Returns an integer from -4 to 4 that is never 0, because Random.Next excludes its upper
-		/// bound.
+		/// bound. Every call draws from the one Random of the form.
 		/// </summary>
 		private int noZero()
 		{
-			System.Random r = new Random();
 			// Zero is redrawn so that a and c, used as divisors in the answers, can never be 0.
-			int n  =r.Next(-4,5);
+			int n  =ram.Next(-4,5);
 			while(n==0)
-				n = r.Next(-4,5);
+				n = ram.Next(-4,5);
 			return n;
 		}
 		protected override void Probgens()
