@@ -14,11 +14,11 @@ using Db = mgmt::System.Data.OleDb;
 // that is right for its problem (checked through the evaluator) and graded right when typed back.
 public class ExercisesPart1aTests
 {
-    // Value of a TeX expression at x; \log_{b} is read as \log / \log b.
-    static double Val(string tex, double x)
+    // Value of a TeX expression at x (or at the variable v); \log_{b} is read as \log / \log b.
+    static double Val(string tex, double x, string v = "x")
     {
         tex = Regex.Replace(tex.Replace("\\Huge", ""), @"\\log_\{(\d+)\}", @"\frac{1}{\log{$1}}\log");
-        return new EvaluateEqn().Parse(new SylaRex.SylaRex().Pars(tex), new Hashtable { { "x", x.ToString() } });
+        return new EvaluateEqn().Parse(new SylaRex.SylaRex().Pars(tex), new Hashtable { { v, x.ToString() } });
     }
 
     // Runs several problems; for each calls check(textext, anstext) and types anstext back.
@@ -85,6 +85,24 @@ public class ExercisesPart1aTests
                 a = Val(m.Groups[2].Value.Replace("a_{n}", "(" + a + ")"), 0);
             }
         });
+    }
+
+    // z of x, y with x, y of t: the answer is dz/dt, also where z has no xy or no y^2 term.
+    [Fact]
+    public void PartialDiffCompFctEAnswerIsTheDerivative()
+    {
+        var f = new PartialDiffCompFctE();
+        f.Show();
+        Reflect.Get<NumericUpDown>(f, "QuestionNumber").Value = 100;
+        for (int i = 0, lacking = 0; i < 300 && lacking < 3; i++)
+        {
+            Reflect.Get<Button>(f, "btnStart").PerformClick();
+            Match m = Regex.Match(Reflect.Get<string>(f, "textext"), @"z = (.*),x = (.*),y = (.*)$");
+            string z = m.Groups[1].Value.Replace("x", "(" + m.Groups[2].Value + ")").Replace("y", "(" + m.Groups[3].Value + ")");
+            if (!m.Groups[1].Value.Contains("xy") || !m.Groups[1].Value.Contains("y^2")) lacking++;
+            Assert.Equal((Val(z, 0.3001, "t") - Val(z, 0.2999, "t")) / 0.0002, Val(Reflect.Get<string>(f, "anstext"), 0.3, "t"), 3);
+        }
+        f.Close();
     }
 
     // The history viewer's 対数の計算 item shows the rows recorded under CalculatingLog's topic.

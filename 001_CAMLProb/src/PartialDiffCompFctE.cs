@@ -59,16 +59,17 @@ namespace CAMLProb
 
 		}
 		#endregion
+		private Random ran=new Random();
 		/// <summary>
-		/// Returns a nonzero integer in -4..4 by drawing again until it is not zero.
+		/// Returns a nonzero integer in -4..4 by drawing again until it is not zero, from the one
+		/// Random of the form.
 		/// </summary>
 		private int noZero()
 		{
-			Random rnd=new Random();
-			int a=rnd.Next(-4,5);
+			int a=ran.Next(-4,5);
 			while(a==0)
 			{
-				a=rnd.Next(-4,5);
+				a=ran.Next(-4,5);
 			}
 			return a;
 		}
@@ -124,8 +125,9 @@ namespace CAMLProb
 
 				// dz/dt = (2a x + b y)dx/dt + (b x + 2d y)dy/dt, with x = e1 u(t) and y = f v(t)
 				// substituted in. For example 2a x becomes 2a e1 u, which is where 2*a*e1 comes
-				// from.
-				this.anstext="("+String.Format("{0:#;-#;#}",2*a*e1)+"("+BaseFunc[g]+")"+String.Format("{0:+#;-#;#}",b*f)+"("+BaseFunc[h]+"))("+ZZ_zsubetha+")+("+String.Format("{0:+#;-#;#}",b*e1)+"("+BaseFunc[g]+")"+String.Format("{0:+#;-#;#}",2*d*f)+"("+BaseFunc[h]+"))("+ZZ_zsubomega+")";
+				// from. b or d can be 0: its coefficient then prints as +0, not as nothing, which
+				// would read as 1.
+				this.anstext="("+String.Format("{0:#;-#;#}",2*a*e1)+"("+BaseFunc[g]+")"+String.Format("{0:+#;-#;+0}",b*f)+"("+BaseFunc[h]+"))("+ZZ_zsubetha+")+("+String.Format("{0:+#;-#;+0}",b*e1)+"("+BaseFunc[g]+")"+String.Format("{0:+#;-#;+0}",2*d*f)+"("+BaseFunc[h]+"))("+ZZ_zsubomega+")";
 			}
 			catch(Exception ex)
 			{
