@@ -246,7 +246,9 @@ namespace CAMLProb{
 				Graphics formGraphics;
 				formGraphics = panelScratch.CreateGraphics();
 				formGraphics.DrawLine(myPen,e.X,e.Y,intPreviousX,intPreviousY);
+				formGraphics.Dispose();
 			}	
+			myPen.Dispose();
 			// The position is updated even with no button held, so a new stroke starts from the
 			// last point the mouse moved over.
 			intPreviousX = e.X;
