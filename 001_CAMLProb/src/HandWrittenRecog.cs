@@ -253,8 +253,9 @@ namespace CAMLProb
 					//子要素だけを親要素に付け替える
 					parent.ReplaceChild( child, node );
 
-					// Recursion goes on from the child, so nested single-child mrows are removed
-					// one after another.
+					// Recursion goes on with the child's own children, so the child stays even
+					// when it is a single-child mrow: XmlToTeX reads that mrow as the braces of a
+					// fraction's numerator or denominator.
 					node = child;
 				}
 			}
