@@ -87,4 +87,63 @@ public class ExercisesPart1bTests
             Assert.Equal(Reflect.Get<string[]>(f, "words")[0], Reflect.Get<Label>(f, "lblRightAnswer").Text);
         }
     }
+
+    // A case only some problems reach, made by the form's own Probgens until it arises (field ==
+    // value and the problem matches `when`); then its hint and answer are checked numerically.
+    [Theory]
+    [InlineData(typeof(AreaProblemE), "r1", 1, "")]                                  // g is the line cx+d
+    [InlineData(typeof(DiffCompositeFct), null, 0, @"= x\^\{\+?[2-5]\}e\^")]         // x^b e^{cx+d}
+    [InlineData(typeof(DiffCompositeFctE), null, 0, @"= x\^\{\+?[2-5]\}e\^")]
+    [InlineData(typeof(IntegratingTrigE), "r1", 3, @"\\sin\{x\}\\cos")]              // sin x cos bx
+    [InlineData(typeof(IntegratingTrigE), "r1", 4, @"\\sin\{(\d)x\}\\sin\{\1x\}")]   // sin ax sin ax
+    [InlineData(typeof(IntegrationBySubstitution), "r1", 5, "")]                     // 1/(e^x + e^-x)
+    [InlineData(typeof(IntegrationByParts), "r1", 1, @"e\^\{\dx\}( \\cos|-\\sin)")]  // e^ax cos bx
+    [InlineData(typeof(LimitFunctionE), "xapp", 2, "sqrt")]                          // |sqrt x - sqrt 2|/(x-2)
+    [InlineData(typeof(LimitSequenceE), "d", 0, @"n\^2.*\}\{(\+\d)?\}$")]             // n^2 over f >= 0
+    public void HintsAndAnswerFitTheirCase(Type form, string field, int value, string when)
+    {
+        using (var f = (Form)Activator.CreateInstance(form))
+        {
+            string t = null;
+            for (var w = System.Diagnostics.Stopwatch.StartNew(); t == null && w.ElapsedMilliseconds < 20000; )
+            {
+                Reflect.Call(f, "Probgens");
+                t = Reflect.Get<string>(f, "textext");
+                if (field != null && Reflect.Get<int>(f, field) != value || !Regex.IsMatch(t, when)) t = null;
+            }
+            string ans = Reflect.Get<string>(f, "anstext"), h1 = Reflect.Get<string>(f, "hinttext_1"), h2 = Reflect.Get<string>(f, "hinttext_2");
+            // N writes \sin2x as \sin{2x} and "}(" as "}*(", which the parser reads as sin(2)x and at times as a quotient.
+            Func<string, string> N = s => Regex.Replace(s, @"(\\sin|\\cos) ?(\d)x", "$1{$2x}").Replace("}(", "}*(");
+            string F = ans.Replace("+ C", ""), lim = t.Substring(Math.Max(0, t.IndexOf("\\frac")));
+            Match m = Regex.Match(h2, @"^(-?\d+)\\int_\{(\d)\}\^\{(\d)\}\{\((.+)\)\}dx$");
+            switch (form.Name)
+            {
+                case "AreaProblemE":    // k\int_{c}^{d}(h)dx is the area, and the curve on top is named first
+                    double c = int.Parse(m.Groups[2].Value), d = int.Parse(m.Groups[3].Value);
+                    Close(int.Parse(m.Groups[1].Value) * sr.Integrate(m.Groups[4].Value, c, d), ev.EvaluateExp(ans), 1e-3);
+                    string[] fg = t.Substring(t.IndexOf('=') + 1).Split(new[] { ", g(x) = " }, StringSplitOptions.None);
+                    Assert.Contains(At(fg[0], (c + d) / 2) > At(fg[1], (c + d) / 2) ? "f(x) - g(x)" : "g(x) - f(x)", Reflect.Get<string>(f, "htext_2"));
+                    break;
+                case "IntegratingTrigE": // the product-to-sum hint holds, and the answer differentiates to the integrand
+                    Close(At(h1.Split('=')[0], 0.7), At(h1.Split('=')[1], 0.7), 1e-9);
+                    Close(At(t.Substring(t.IndexOf("\\int\\ ") + 6).Replace("dx", ""), 0.7), sr.NumericalDiff(N(F), 0.7), 1e-4);
+                    break;
+                case "IntegrationByParts": // I = ... - (a^2/b^2) I holds for the answer I
+                    Close(At(N(F), 0.7), At(N(h2.Substring(h2.IndexOf('=') + 1).Replace("I", "(" + F + ")")), 0.7), 1e-9);
+                    break;
+                case "LimitFunctionE":  // the left limit at 2
+                    Close(At(lim, 2 - 1e-7), ev.EvaluateExp(ans), 1e-4);
+                    break;
+                case "LimitSequenceE":  // the sign of the limit
+                    double v = At(lim, 1e4);
+                    Assert.Equal(v > 0 ? "\\infty" : v < 0 ? "-\\infty" : "none", ans);
+                    break;
+                default:                // (x^b)' = .. and t = .., dt = .. dx: the derivative is right
+                    m = Regex.Match(form.Name.StartsWith("Diff") ? h1 : h2, @"^\((.+)\)' = (.+)$|t = (.+), dt = (.+)dx$");
+                    Close(sr.NumericalDiff(m.Groups[1].Value + m.Groups[3].Value, 0.7), At(m.Groups[2].Value + m.Groups[4].Value, 0.7), 1e-4);
+                    break;
+            }
+            Assert.Equal(1, ev.MatchFct(ans, ans));
+        }
+    }
 }

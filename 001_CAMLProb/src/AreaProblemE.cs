@@ -187,22 +187,23 @@ namespace CAMLProb
                     this.htext_1 = "Finding the intersection point of f(x) and g(x)";
                     this.hinttext_1 = "f(x) = g(x) \\Rightarrow x = " + String.Format("{0:#;-#;#0}", c) + ", x =" + String.Format("{0:#;-#;#0}", d);
                     
-                    if (a * c * d > 0)
+                    // Between the roots f - g = a(x - c)(x - d) takes the sign of -a.
+                    if (a < 0)
                     {
                         this.htext_2 = "Using the vertical simple method, the height of the small rectangle is f(x) - g(x). Thus the definite integral is as follows";
                     }
                     else
                     {
-                        this.htext_2 = "Using the vertical simple method, the height of the small rectangle is f(x) - g(x). Thus the definite integral is as follows";
+                        this.htext_2 = "Using the vertical simple method, the height of the small rectangle is g(x) - f(x). Thus the definite integral is as follows";
                     }
                     if (c < d)
                     {
-                        // |a| is used so the hint's integral has the same sign as the area a0.
-                        this.hinttext_2 = String.Format("{0:#;-#;#}", Math.Abs(a)) + "\\int_{" + c + "}^{" + d + "}{(" + h + ")}dx";
+                        // -|a| is used so the hint's integral has the same sign as the area a0.
+                        this.hinttext_2 = String.Format("{0:#;-#;#}", -Math.Abs(a)) + "\\int_{" + c + "}^{" + d + "}{(" + h + ")}dx";
                     }
                     else
                     {
-                        this.hinttext_2 = String.Format("{0:#;-#;#}", Math.Abs(a)) + "\\int_{" + d + "}^{" + c + "}{(" + h + ")}dx";
+                        this.hinttext_2 = String.Format("{0:#;-#;#}", -Math.Abs(a)) + "\\int_{" + d + "}^{" + c + "}{(" + h + ")}dx";
                     }
                     this.htext_3 = "The answer is as follows:";
                     this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(a0));

@@ -245,7 +245,7 @@ namespace CAMLProb
 							// argument. This is why number2 == 1 uses "{...}" and the other cases
 							// use "(...)".
 							this.textext = @"\Huge f(x)g(x) = " + c1[number1] +"{" + string.Format("{0:+#;-#;#}",bb) + "}" +c1[number2] + "{" + string.Format("{0:#x;-#x;#}",cc)+ string.Format("{0:+#;-#;#}",dd) + "}";
-							this.hinttext_1 ="(" + c1[number1] + "{" + string.Format("{0:#;-#;#}",bb-1) + "})' = " +
+							this.hinttext_1 ="(" + c1[number1] + "{" + string.Format("{0:#;-#;#}",bb) + "})' = " +
 								string.Format("{0:#;-#;#}",bb)+ c12[number1] + "{" + string.Format("{0:#;-#;#}",bb-1) + "}";
 							// "{0:#x;-#x;#x}" differs from the other linear-term formats in its
 							// zero section. Since cc is never 0, the output is the same in

@@ -192,7 +192,7 @@ namespace CAMLProb
 							// b=3 the exponent text is "2". b-1 is at least 1 here because b is in
 							// 2..5.
 							textext = "\\Huge f(x)g(x) = " + FuncSet[iPattern1] + "{" + string.Format("{0:+#;-#;#}",b) + "}" +  FuncSet[iPattern2] + "{" + string.Format("{0:#x;-#x;#}",c) + string.Format("{0:+#;-#;#}",d) + "}";
-							hinttext_1 = "(" + FuncSet[iPattern1] + "{" + string.Format("{0:#;-#;#}",b-1) + "})' = " + string.Format("{0:#;-#;#}",b) +  FuncSetDif[iPattern1] + "{" +  string.Format("{0:#;-#;#}",b-1) +  "}";
+							hinttext_1 = "(" + FuncSet[iPattern1] + "{" + string.Format("{0:#;-#;#}",b) + "})' = " + string.Format("{0:#;-#;#}",b) +  FuncSetDif[iPattern1] + "{" +  string.Format("{0:#;-#;#}",b-1) +  "}";
 							// Here the format "#x;-#x;#x" keeps "x" even for zero, but c is never
 							// zero, so it renders the same as the other format.
 							hinttext_2 = "("+  FuncSet[iPattern2] + "{" +  string.Format("{0:#x;-#x;#x}",c) + string.Format("{0:+#;-#;#}",d) +  "})' = " + string.Format("{0:+#;-#;#}",c) +  "e^{" + string.Format("{0:#x;-#x;#}{1:+#;-#;#}",c,d) +  "}";

@@ -226,7 +226,7 @@ namespace CAMLProb
 								{
 									this.textext = "\\Huge\\int\\ \\sin{x}\\cos{" + this.b + "x}dx";
 									this.htext_1 = "Using the productsum formula";
-									this.hinttext_1 = "\\sin{x}\\cos{" + this.b + "x} =\\frac{1}{2}(\\sin{" + ap + "x}+ \\cos(" + an + "x))";
+									this.hinttext_1 = "\\sin{x}\\cos{" + this.b + "x} =\\frac{1}{2}(\\sin{" + ap + "x}+ \\sin(" + an + "x))";
 									this.htext_2 = "By the basic integration formula";
 									this.hinttext_2 = "(\\sin{" + ap + "x})' =" + ap + "\\cos{" + ap + "x}";
 									this.anstext = fl[this.r1] + "+ C";
@@ -257,8 +257,8 @@ namespace CAMLProb
 				}
 					else if(this.r1 == 4)
 					{
-						// With a == b, sin^2 ax = (1 - cos 2ax)/2, so the integral is (2x - sin
-						// 2ax)/(4a). For example, a = 3 gives (2x - sin 6x)/12.
+						// With a == b, sin^2 ax = (1 - cos 2ax)/2, so the integral is (2ax - sin
+						// 2ax)/(4a). For example, a = 3 gives (6x - sin 6x)/12.
 						int fd = 4*this.a, sd = 2*this.a;
 						if(this.a == this.b && this.a == 1)
 						{
@@ -280,7 +280,7 @@ namespace CAMLProb
 								this.hinttext_1 = "\\sin{" + this.a + "x}\\sin{" + this.b + "x} =\\frac{1}{2}(1 - \\cos{" + rr + "x})";
 								this.htext_2 = "By the basic integration formula";
 								this.hinttext_2 = "(\\cos{" + rr + "x})' =-" + rr + "\\sin{" + rr + "x}";
-								this.anstext = "\\frac{2x - \\sin{" + sd + "x}}{" + fd + "}+ C";
+								this.anstext = "\\frac{" + sd + "x - \\sin{" + sd + "x}}{" + fd + "}+ C";
 							}
 							else
 							{

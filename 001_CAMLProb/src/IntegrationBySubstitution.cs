@@ -414,7 +414,7 @@ namespace CAMLProb
 
 									//ヒント２
 									htext_2 = "置換積分を用いるために";
-									hinttext_2 =" t = e^x, dt = e^{t}dt";
+									hinttext_2 =" t = e^x, dt = e^{x}dx";
 						
 
 									anstext = "\\tan^{-1}{e^{x}} + C";

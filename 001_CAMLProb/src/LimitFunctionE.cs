@@ -307,7 +307,7 @@ namespace CAMLProb
                         htext_2 = "Indeterminate of the form 0/0. Rationalize the numerator";
                         hinttext_2 = @"-\frac{(\sqrt{x}-\sqrt{2})}{x-2} = -\frac{x-2}{(\sqrt{x} + \sqrt{2})(x-2)}";
 
-                        this.anstext = @"-\frac{1}{\sqrt{2} + 2}";
+                        this.anstext = @"-\frac{1}{2\sqrt{2}}";
                     }
                 }
                 else if (xapp == 4)

@@ -107,6 +107,8 @@ namespace CAMLProb
 			d = b1.Next(-4, 5);
 			e1 = b1.Next(-4, 5);
 			f = b1.Next(-4, 5);
+			// With d and e1 zero the denominator is f alone, so it must not be zero too.
+			while (d == 0 && e1 == 0 && f == 0) f = b1.Next(-4, 5);
 			l = b1.Next(1, 6);
 			// m is the exponent multiplier. It is kept nonzero so the exponent always contains n.
 			m = NoZero();   //random number -4 to 4 excluding 0 
@@ -134,7 +136,7 @@ namespace CAMLProb
 				
 				textext = "\\Huge \\lim_{n \\to \\infty}\\left(1 + \\frac{" + enume + "}{n}\\right)^{" + epow + "}";
 				htext_1="Recall the following formula";
-				hinttext_1="\\lim_{n \\to \\infty}\\left(1+\\frac{1}{n})^{n} = e";
+				hinttext_1="\\lim_{n \\to \\infty}\\left(1+\\frac{1}{n}\\right)^{n} = e";
 				htext_2="Replace the expression so that the above formula can apply";
 				hinttext_2="\\frac{" + enume + "}{n} = \\frac{1}{m} \\Rightarrow n = " + enume + "m";
 				anstext= "e^{" + l + "*" + m + "}";
@@ -168,11 +170,11 @@ namespace CAMLProb
 					htext_2= "Simplifying the expression";
 					hinttext_2="\\lim_{n \\to \\infty}\\frac{n(" + String.Format("{0:#;-#;#}{1:+#/n;-#/n;#}{2:+#/n^2;-#/n^2;#}",a,b,c) +")}{" + 
 						 String.Format("{0:#;-#;#}{1:+#/n;-#/n;#}", e1,f) + "}";
-					if(e1>0)//a>0
+					if(e1>0 || e1==0 && f>0)//a>0
 					{
 						anstext ="\\infty";
 					}
-					else        //if e1<=0
+					else        //if e1<0, or e1==0 and f<0
 					{
 						anstext ="-\\infty";
 					}	
@@ -186,11 +188,11 @@ namespace CAMLProb
 					htext_2= "式Simplifying the expression";
 					hinttext_2="\\lim_{n \\to \\infty}\\frac{n(" + String.Format("{0:#;-#;#}{1:+#/n;-#/n;#}{2:+#/n^2;-#/n^2;#}",a,b,c) +")}{" + 
 						 String.Format("{0:#;-#;#}{1:+#/n;-#/n;#}", e1,f) + "}";
-					if(e1>0)//a<0
+					if(e1>0 || e1==0 && f>0)//a<0
 					{
 						anstext ="-\\infty";
 					}
-					else        //if e1<=0
+					else        //if e1<0, or e1==0 and f<0
 					{
 						anstext ="\\infty";
 					}	

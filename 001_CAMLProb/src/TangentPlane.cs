@@ -204,8 +204,8 @@ namespace CAMLProb
 						lblQuestion3.Text = "上記の２つのベクトルは平行であることを用いて，法線の方程式を求めよ．";
 						hinttext_3 ="平行ということは，方向ベクトルの比が等しいということである．";
 						dhinttext_3 = "(x-1,y-1,z" +　String.Format("{0:-#;+#;#}",f0)  + ")" + " \\parallel (" + fx + "," + fy + ", -1)";
-						// The denominator fz is the plane constant f0 - fx - fy computed above.
-						anstext3 = "\\frac{x - 1}{" + fx + "}= \\frac{y-1}{" + fy + "}= \\frac{z" + String.Format("{0:-#;+#;#}",f0) + "}{" + fz + "}";
+						// The denominators are the components of the normal vector (fx, fy, -1).
+						anstext3 = "\\frac{x - 1}{" + fx + "}= \\frac{y-1}{" + fy + "}= \\frac{z" + String.Format("{0:-#;+#;#}",f0) + "}{-1}";
 
 				}
 				
