@@ -12,6 +12,9 @@ public class EvaluatorTests
     {
         var ev = new EvaluateExpression();
         Assert.Equal(11.0, ev.EqnEvaluate("x^2+2x-4,3"), 9);
+        Assert.Equal(9.0, ev.EqnEvaluate("x^2"), 9);
+        Assert.Equal(5.0, ev.EqnEvaluate("2x+3,1,1"), 9);
+        Assert.Equal(9.0, ev.EqnEvaluate("y^2,0,3"), 9);
         Assert.Equal(-Math.Sin(1.123) * Math.Sqrt(1.235), ev.EvaluateExp("-\\sin x \\sqrt{y}"), 9);
         Assert.Equal(Math.Exp(1.123) / 2, ev.EvaluateExp("\\frac{e^{x}}{2}"), 9);
     }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace SylaRex
 {
@@ -76,7 +78,8 @@ namespace SylaRex
 					// Replacing "e" after "pi" keeps the "e" from being hit inside other text. It
 					// still rewrites every "e", so an exponent like "1e5" is broken.
 					seval[1]=seval[1].Replace("e","2.7182818284590452354");
-					if(num == 1)
+					// The x value is seval[1] in both forms "expr,value" and "expr,xvalue,yvalue".
+					if(num == 1 || num == 2)
 					{
 						if(seval[1].IndexOf("/")>=0)
 						{
@@ -122,10 +125,10 @@ namespace SylaRex
 					}
 					else
 					{
-						// With more than one comma, only numval is set and yval stays as before.
+						// The form "expr,xvalue,yvalue" gives y in seval[2].
 						numval=double.Parse(seval[2]);
 						denval=1;
-
+						yval=numval/denval;
 					}
 						
 					
@@ -182,11 +185,15 @@ namespace SylaRex
 				{
 					int ind = str.IndexOf("x");
 
-					// An expression with an "x" that is not followed by "p" leaves eqn unchanged
-					// from the previous call.
+					// An "x" followed by "p" is part of exp; any other "x" is the variable, read with
+					// xval as an earlier call left it.
 					if(ind+1< str.Length && str.Substring(ind+1, 1) =="p")
 					{
 				
+						eqn=str;
+					}
+					else
+					{
 						eqn=str;
 					}
 				}
@@ -289,7 +296,9 @@ namespace SylaRex
 				return 100;
 			}
 			
-			if(det[2]!=0)
+			// A relative error below 1e-9 is rounding between equivalent forms, not a
+			// difference; NaN still counts as one.
+			if(!(det[0] < 1e-9))
 			{
 				// The difference counts as fractional only when all three of relative error, its
 				// reciprocal and absolute difference print with a "."; otherwise the method
@@ -332,9 +341,10 @@ namespace SylaRex
 				result[1] = (double)com.Parse(str,h1);
 				ans[1] = (double)com.Parse(anstextval,h1);
 			}
-			catch (Exception ex) 
+			catch (Exception)
 			{
-				ex.ToString() ;
+				// No value: the errors below are NaN, not those of values left by an earlier call.
+				result[0] = result[1] = double.NaN;
 			}
 		}
 
@@ -387,7 +397,8 @@ namespace SylaRex
 					{
 						//--------------------
 						
-						string[] analys = str.Split('(');
+						// Without "(" the whole answer is read as the matrix.
+						string[] analys = (str.IndexOf('(') < 0 ? "(" + str : str).Split('(');
 						string[] answer = anstext.Split('(');
 						
 						double prean =1;
@@ -453,12 +464,12 @@ namespace SylaRex
 						}
 						
 						//-------------------
-						int a = 0;
-						// The inner bound uses eqn2.Length, the item count of the last answer
-						// group, for every row. Unset cells are 0 and compare equal.
+						// Matrices of another shape (the "&" and "@" in their order) differ; then
+						// every entry of each row is compared.
+						int a = Regex.Replace(analys[1], "[^&@]", "") == Regex.Replace(answer[1], "[^&@]", "") ? 0 : 1;
 						for (int i = 0 ; i < anaar2.Length ; i++)
 						{
-							for (int j = 0 ; j < eqn2.Length ; j++)
+							for (int j = 0 ; j < anaar2[i].Split('&').Length ; j++)
 							{
 								arr2[i,j] = prean1*arr2[i,j];
 								arr1[i,j] = prean *arr1[i,j];
@@ -571,8 +582,7 @@ namespace SylaRex
 			{
 				string[] ankan = str.Split('=');
 				string[] ans = anstext.Split('=');
-				// Indexing ankan[1] throws when the student answer has no "=".
-				if(ankan[0] == ans[0] && ankan[1] == ans[1] )
+				if(ankan.SequenceEqual(ans))
 				{
 					return 1;
 				}
@@ -586,7 +596,7 @@ namespace SylaRex
 			{
 				string[] ankan = str.Split('=');
 				string[] ans = anstext.Split('=');
-				if(ankan[0] == ans[0] && ankan[1] == ans[1] && ankan[2] == ans[2] )
+				if(ankan.SequenceEqual(ans))
 				{
 					return 1;
 				}
@@ -668,12 +678,12 @@ namespace SylaRex
 				{
 					return 2;
 				}
-				else if((str.IndexOf("\\")>=0 || ykans.IndexOf("/")>=0) && Math.Abs(double.Parse(str)-double.Parse(ykans)) < 1.0)
+				else if((str.IndexOf("\\")>=0 || ykans.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) < 1.0)
 				{
 					
 					return 2;
 				}
-				else if((str.IndexOf("\\")>=0 || ykans.IndexOf("/")>=0) && Math.Abs(double.Parse(str)-double.Parse(ykans)) > 1.0)
+				else if((str.IndexOf("\\")>=0 || ykans.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) > 1.0)
 				{
 					return 3;
 				}
@@ -861,8 +871,8 @@ namespace SylaRex
 						err = AssignVal(str, anstext, 1.123, 1.345);
 					}
 					
-					// This last branch treats only an exact zero error as correct, unlike the
-					// 0.0001 tolerance used elsewhere.
+					// This last branch treats only a zero error as correct (AssignVal gives 0 for
+					// a rounding-level difference), unlike the 0.0001 tolerance used elsewhere.
 					if(Math.Abs(err) == 0)
 					{
 						return 1;
