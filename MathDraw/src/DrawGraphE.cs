@@ -99,24 +99,24 @@ namespace MathDraw
 						xcoordValue += xscale;
 						// The y labels count down from the top row by the x labels' steps because,
 						// without a y range, the curve uses the x scale for both axes.
-						double yyy = double.Parse(xcoord);
-						yyy = ycoordValue - yyy;
-                        ycoord = String.Format("{0:f0}", yyy);
+						double yLabelValue = double.Parse(xcoord);
+						yLabelValue = ycoordValue - yLabelValue;
+                        ycoord = String.Format("{0:f0}", yLabelValue);
     				}
 					else
 					{
 						xcoord = String.Format("{0:f1}", xcoordValue);
 						xcoordValue += xscale;
-						double yyy = double.Parse(xcoord);
-						yyy = ycoordValue - yyy;
-                        ycoord = String.Format("{0:f1}", yyy);
+						double yLabelValue = double.Parse(xcoord);
+						yLabelValue = ycoordValue - yLabelValue;
+                        ycoord = String.Format("{0:f1}", yLabelValue);
 					}
 
 					// Draws at most one grid line and label pair per 18 pixels.
 					if (i >= 18 * xCount)
 					{
-						gObj.DrawString(xcoord, fontObj, SystemBrushes.WindowText, i, (float)183);
-						gObj.DrawString(ycoord, fontObj, SystemBrushes.WindowText, (float)182, i);
+						gObj.DrawString(xcoord, fontObj, SystemBrushes.WindowText, i, 183);
+						gObj.DrawString(ycoord, fontObj, SystemBrushes.WindowText, 182, i);
 						gObj.DrawLine(Pens.Gray, i, 0, i, 360);
 						gObj.DrawLine(Pens.Gray, 0 , i, 360, i);
 						xCount += 1;
@@ -191,7 +191,7 @@ namespace MathDraw
 					}
 					if (i >= 18 * xCount)
 					{
-						gObj.DrawString(xcoord, fontObj, SystemBrushes.WindowText, i, (float)183);
+						gObj.DrawString(xcoord, fontObj, SystemBrushes.WindowText, i, 183);
 						gObj.DrawLine(Pens.Gray, i, 0, i, 360);
 						xCount += 1;
 					}
@@ -214,7 +214,7 @@ namespace MathDraw
 					}
 					if (i >= 18 * yCount)
 					{
-						gObj.DrawString(ycoord, fontObj, SystemBrushes.WindowText, (float)182, i);
+						gObj.DrawString(ycoord, fontObj, SystemBrushes.WindowText, 182, i);
 						gObj.DrawLine(Pens.Gray, 0 , i, 360, i);
 						yCount += 1;
 					}

@@ -297,7 +297,7 @@ namespace MathDraw
                 xCount = 0;
                 for(i = 0; i <= 360; i += revxScaleFactor)
                 {
-                    if(Math.Abs(xcoordValue - (Math.Floor((double)xcoordValue))) < .1)
+                    if(Math.Abs(xcoordValue - (Math.Floor(xcoordValue))) < .1)
                     {
                         xcoord = String.Format("{0:f0}",xcoordValue);
                         xcoordValue += xscale;
@@ -385,7 +385,7 @@ namespace MathDraw
 
                 for(float pos = 0; pos <= 360; pos += revxScaleFactor)
                 {
-                    if(Math.Abs(xcoordValue - (Math.Floor((double)xcoordValue))) < .1)
+                    if(Math.Abs(xcoordValue - (Math.Floor(xcoordValue))) < .1)
                     {
                         xcoord = String.Format("{0:f0}",xcoordValue);
                         xcoordValue += xscale;
@@ -404,7 +404,7 @@ namespace MathDraw
                 }
                 for(float pos = 0; pos <= 360; pos += revyScaleFactor)
                 {
-                    if(Math.Abs(ycoordValue - (Math.Floor((double)ycoordValue))) < .1)
+                    if(Math.Abs(ycoordValue - (Math.Floor(ycoordValue))) < .1)
                     {
                         ycoord = String.Format("{0:f0}",ycoordValue);
                         ycoordValue -= yscale;
@@ -440,12 +440,10 @@ namespace MathDraw
             for(int j = 0; j < 360; j++) yValue[j] = float.NaN;
             try
             {
-                SylaRex.SylaRex SigPars;
-                SigPars = new SylaRex.SylaRex();
+                SylaRex.SylaRex SigPars = new SylaRex.SylaRex();
                 // Sigma runs first and its result is what Pars receives.
                 str = SigPars.Sigma(str);
-                SylaRex.SylaRex pars;
-                pars = new SylaRex.SylaRex();
+                SylaRex.SylaRex pars = new SylaRex.SylaRex();
                 str = pars.Pars(str);
                 SylaRex.EvaluateEqn mp = new SylaRex.EvaluateEqn();
 
@@ -473,8 +471,7 @@ namespace MathDraw
             for(int j = 0; j < 360; j++) yValue[j] = float.NaN;
             try
             {
-                SylaRex.SylaRex pars;
-                pars = new SylaRex.SylaRex();
+                SylaRex.SylaRex pars = new SylaRex.SylaRex();
                 str = pars.Sigma(str);
                 str = pars.Pars(str);
                 SylaRex.EvaluateEqn mp = new SylaRex.EvaluateEqn();
@@ -506,12 +503,10 @@ namespace MathDraw
                     // Pixel 0 is the left end of the typed range.
                     float dgrValueX = (xValue[j] - beginxValue) * xScaleFactor;
                     float dgrValue1X = (xValue[j + 1] - beginxValue) * xScaleFactor;
-                    float dgrValueY;
-                    float dgrValue1Y;
                     // Without a y range the y axis reuses xScaleFactor, giving equal units per
                     // pixel on both axes. Screen y grows downward, hence 180 minus.
-                    dgrValueY = 180 - (yValue[j] * xScaleFactor);
-                    dgrValue1Y= 180 - (yValue[j + 1] * xScaleFactor);
+                    float dgrValueY = 180 - (yValue[j] * xScaleFactor);
+                    float dgrValue1Y= 180 - (yValue[j + 1] * xScaleFactor);
                     gr.DrawLine(dp, dgrValueX, dgrValueY, dgrValue1X, dgrValue1Y); 
                 }
             }
