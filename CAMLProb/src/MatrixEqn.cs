@@ -111,30 +111,25 @@ namespace CAMLProb
 				// 180000. A value of 0 makes Timer reject the interval and throw.
 				timer1.Interval = time * 60000;
 				string matex;
-				int maxcols;
-				int maxrows;
+				int rows;
+				int cols;
 				string mat;
-				string mat2y;
-				string sol;
-				string reverseEchelon;
-				string archelon;
+				string echelon;
+				string reducedEchelon;
 				int rank = 0;
 				Random r = new Random();
 				// Random.Next excludes its upper bound, so this gives 2 or 3.
-				maxcols = r.Next(2, 4);
+				rows = r.Next(2, 4);
 				// This gives 4 or 5.
-				maxrows = r.Next(4, 6);
+				cols = r.Next(4, 6);
 				GenerateProblems p = new GenerateProblems();
-				mat = p.generateMatrix(maxcols, maxrows);
-				mat2y = selectCmat(mat);
+				mat = p.generateMatrix(rows, cols);
 				SylaRex.SylaRex g = new SylaRex.SylaRex();
 				matex = g.generateMatEqn(mat);
-				reverseEchelon = g.gaussianElimination(mat);
-				archelon = g.gaussjordanElimination(mat);
+				echelon = g.gaussianElimination(mat);
+				reducedEchelon = g.gaussjordanElimination(mat);
 				// The rank is counted on the Gaussian result, not on the Gauss-Jordan one.
-				rank = calculate(reverseEchelon);
-				sol = solveEqn(archelon);
-				string[] sols = sol.Split('@');
+				rank = countRank(echelon);
 
 				lblQuestion.Text = "次の連立１次方程式について，以下の問いに答えよ.";
 				
@@ -153,14 +148,14 @@ namespace CAMLProb
 				//[問2] 簡約化
 				lblQuestion2.Text = "拡大係数行列を簡約化しなさい";
 				hinttext_2 = "主成分を1にし，その下の成分を0にすると，次のようになる";
-				dhinttext_2 = "(" +reverseEchelon+ ")";
-				anstext2 = "(" +archelon + ")";
+				dhinttext_2 = "(" +echelon+ ")";
+				anstext2 = "(" +reducedEchelon + ")";
 
 
 				// [Q3 行列の階数]
 				lblQuestion3.Text = "行列の階数を求めよ．";
 				hinttext_3 = "主成分が1である行の個数が階数である";
-				dhinttext_3 = "("+ archelon + ")";    
+				dhinttext_3 = "("+ reducedEchelon + ")";    
 				// With "#", a rank of 0 formats as an empty string, not "0".
 				anstext3 = string.Format("{0:#}", rank);
 
@@ -176,19 +171,15 @@ namespace CAMLProb
 		/// row without "1&amp;", so rows after it are never counted. For example,
 		/// "1&amp;2@0&amp;1&amp;3@0&amp;0&amp;0" gives 2.
 		/// </summary>
-		private int calculate(string mat)
+		private int countRank(string mat)
 		{
 			int i = 0;
 			int j = 0;
-
-			int[,] a = new int[20, 20];
 
 			string[] b = mat.Split('@');
 
 			while (i < b.Length && b[i].IndexOf("1&") >= 0)
 			{
-
-				int index = b[i].IndexOf("1&");
 
 				b[i] = b[i].Replace("&", "");
 

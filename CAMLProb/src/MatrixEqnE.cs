@@ -93,29 +93,24 @@ namespace CAMLProb
 				// and the message box below shows the error.
 				timer1.Interval = time * 60000;
 				string matex;
-				int maxcols;
-				int maxrows;
+				int rows;
+				int cols;
 				string mat;
-				string mat2y;
-				string sol;
-				string reverseEchelon;
-				string archelon;
+				string echelon;
+				string reducedEchelon;
 				int rank = 0;
 				Random r = new Random();
-				// The upper bound is exclusive, so this gives 2 or 3 columns argument.
-				maxcols = r.Next(2, 4);
+				// The upper bound is exclusive, so this gives 2 or 3 rows.
+				rows = r.Next(2, 4);
 				// This gives 4 or 5.
-				maxrows = r.Next(4, 6);
+				cols = r.Next(4, 6);
 				GenerateProblems p = new GenerateProblems();
-				mat = p.generateMatrix(maxcols, maxrows);
-				mat2y = selectCmat(mat);
+				mat = p.generateMatrix(rows, cols);
 				SylaRex.SylaRex g = new SylaRex.SylaRex();
 				matex = g.generateMatEqn(mat);
-				reverseEchelon = g.gaussianElimination(mat);
-				archelon = g.gaussjordanElimination(mat);
-				rank = calculate(reverseEchelon);
-				sol = solveEqn(archelon);
-				string[] sols = sol.Split('@');
+				echelon = g.gaussianElimination(mat);
+				reducedEchelon = g.gaussjordanElimination(mat);
+				rank = countRank(echelon);
 
 				lblQuestion.Text = "Answer the following questions about the system of equations.";
 				
@@ -134,14 +129,14 @@ namespace CAMLProb
 				//[問2] 簡約化
 				lblQuestion2.Text = "Reduce the augmented matrix to echelon form";
 				hinttext_2 = "Make the nonzero entry in the first column to 1. Then make all entries under this are 0";
-				dhinttext_2 = "(" +reverseEchelon+ ")";
-				anstext2 = "(" +archelon + ")";
+				dhinttext_2 = "(" +echelon+ ")";
+				anstext2 = "(" +reducedEchelon + ")";
 
 
 				// [Q3 行列の階数]
 				lblQuestion3.Text = "Find the rank．";
 				hinttext_3 = "Count the number of the leading one";
-				dhinttext_3 = "("+ archelon + ")";    
+				dhinttext_3 = "("+ reducedEchelon + ")";    
 				// The "#" format turns a rank of 0 into an empty string.
 				anstext3 = string.Format("{0:#}", rank);
 
@@ -156,19 +151,15 @@ namespace CAMLProb
 		/// This is a private copy, and the base Probgens never calls it. It counts rows whose first
 		/// non-zero cell is 1 and stops at the first row lacking "1&amp;".
 		/// </summary>
-		private int calculate(string mat)
+		private int countRank(string mat)
 		{
 			int i = 0;
 			int j = 0;
-
-			int[,] a = new int[20, 20];
 
 			string[] b = mat.Split('@');
 
 			while (i < b.Length && b[i].IndexOf("1&") >= 0)
 			{
-
-				int index = b[i].IndexOf("1&");
 
 				b[i] = b[i].Replace("&", "");
 
