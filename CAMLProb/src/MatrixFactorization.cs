@@ -37,12 +37,6 @@ namespace CAMLProb
 			{
 				int setTime = (int)this.SetTime.Value;
 				timer1.Interval = setTime*60000;
-				string txtex = null;
-				string han = null;
-				string han1 = null;
-				string txina = null;
-				string hngrc = null;
-				string gifPath = null;
 				
 				
 				System.Random rr = new System.Random();
@@ -50,33 +44,32 @@ namespace CAMLProb
 				int trow = rr.Next(2,4);
 				int tcol = rr.Next(4,6);
 				GenerateProblems gp = new GenerateProblems();
-				txtex = gp.generateMatrix(trow, tcol);
-				xmat = selectCmat(txtex);
+				string mat = gp.generateMatrix(trow, tcol);
+				xmat = selectCmat(mat);
 				SylaRex.SylaRex yp = new SylaRex.SylaRex();
 				// The three eliminations each start from the original text: first the pivot step
 				// of the first column, then zeros below each pivot, then zeros above each pivot.
-				han = yp.generateMatEqn(txtex);
-				txina = yp.gaussianElimination(txtex);
-				han1 = yp.gaussjordanElimination(txtex);
-				hngrc = yp.gaussianOnce(txtex);
+				string echelon = yp.gaussianElimination(mat);
+				string reducedEchelon = yp.gaussjordanElimination(mat);
+				string firstColumnStep = yp.gaussianOnce(mat);
 
 				lblQuestion.Text = "次の行列を簡約化せよ.";
 				// The parentheses wrap the matrix text in brackets for display.
-				this.textext =  "(" + txtex + ")";
+				this.textext =  "(" + mat + ")";
 				lblQuestion1.Text = "行基本変形を行って，１列目を１と０だけ用いて表せ．";
 				hinttext_1 = "主成分が0でないところを探し，主成分を1にする行基本変形を行うと，";
 				// The hint and the answer for each step use the same text, so the shown answer
 				// matches the hint.
-				dhinttext_1 = "(" + hngrc + ")";
-				anstext1 = "("+hngrc+")";
+				dhinttext_1 = "(" + firstColumnStep + ")";
+				anstext1 = "("+firstColumnStep+")";
 				lblQuestion2.Text = "Gaussの消去法を用いて，主成分の下を0にせよ．";
 				hinttext_2 = "主成分を1にし，その下の成分を0にすると，次のようになる";
-				dhinttext_2 = "("+txina+")";
-				anstext2 = "("+txina+")";
+				dhinttext_2 = "("+echelon+")";
+				anstext2 = "("+echelon+")";
 				lblQuestion3.Text = "Jordanの消去法を用いて，主成分の上を0にせよ．";
 				hinttext_3 = "下から上に向けて主成分の上を0にする．";
-				dhinttext_3 = "("+han1+")";
-				anstext3 = "("+han1+")";
+				dhinttext_3 = "("+reducedEchelon+")";
+				anstext3 = "("+reducedEchelon+")";
 			}		
 			catch(Exception ex)
 			{
