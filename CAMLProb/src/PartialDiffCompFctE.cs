@@ -102,11 +102,9 @@ namespace CAMLProb
 					h=rnd.Next(0,5);
 				}
 
-				string[] BaseNumXText={"x^","\\sin","\\cos","e^","\\sqrt","\tan^{-1}"};
-				string[] BaseNumYText={"y^","\\sin","\\cos","e^","\\sqrt","\\tan^{-1}"};
 				string[] BaseFunc={"t","e^{t}","\\sin{t}","\\cos{t}","\\tan{t}"};
 				// Derivatives of BaseFunc by the same index; both tables must keep the same order.
-				string[] Base_z_Func={"(1)","e^{t}","\\cos{t}","(-1)\\sin{t}","\\sec^{2}{t}"};
+				string[] BaseFuncDif={"(1)","e^{t}","\\cos{t}","(-1)\\sin{t}","\\sec^{2}{t}"};
 
 				lblQuestion.Text="Express dz/dt in terms of t ";
 				this.lbl.Text="dz/dt =";
@@ -114,11 +112,11 @@ namespace CAMLProb
 
 				// dx/dt and dy/dt: the constant multiplier times the derivative of the chosen
 				// function of t.
-				string ZZ_zsubetha=String.Format("{0:#;-#;#}",e1)+Base_z_Func[g];
-				string ZZ_zsubomega=String.Format("{0:#;-#;#}",f)+Base_z_Func[h];
+				string dxdt=String.Format("{0:#;-#;#}",e1)+BaseFuncDif[g];
+				string dydt=String.Format("{0:#;-#;#}",f)+BaseFuncDif[h];
 
 				htext_1="x and y will change when the value of t changes";
-				hinttext_1=@"\frac{dx}{dt} = "+ZZ_zsubetha+@", \frac{dy}{dt} = "+ZZ_zsubomega;
+				hinttext_1=@"\frac{dx}{dt} = "+dxdt+@", \frac{dy}{dt} = "+dydt;
 
 				htext_2="Then z will change by changing the values of x and y";
 				hinttext_2=@"\frac{dz}{dt} = \frac{dz}{dx} \frac{dx}{dt} + \frac{dz}{dy} \frac{dy}{dt}";
@@ -127,7 +125,7 @@ namespace CAMLProb
 				// substituted in. For example 2a x becomes 2a e1 u, which is where 2*a*e1 comes
 				// from. b or d can be 0: its coefficient then prints as +0, not as nothing, which
 				// would read as 1.
-				this.anstext="("+String.Format("{0:#;-#;#}",2*a*e1)+"("+BaseFunc[g]+")"+String.Format("{0:+#;-#;+0}",b*f)+"("+BaseFunc[h]+"))("+ZZ_zsubetha+")+("+String.Format("{0:+#;-#;+0}",b*e1)+"("+BaseFunc[g]+")"+String.Format("{0:+#;-#;+0}",2*d*f)+"("+BaseFunc[h]+"))("+ZZ_zsubomega+")";
+				this.anstext="("+String.Format("{0:#;-#;#}",2*a*e1)+"("+BaseFunc[g]+")"+String.Format("{0:+#;-#;+0}",b*f)+"("+BaseFunc[h]+"))("+dxdt+")+("+String.Format("{0:+#;-#;+0}",b*e1)+"("+BaseFunc[g]+")"+String.Format("{0:+#;-#;+0}",2*d*f)+"("+BaseFunc[h]+"))("+dydt+")";
 			}
 			catch(Exception ex)
 			{

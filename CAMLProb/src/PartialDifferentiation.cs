@@ -85,8 +85,6 @@ namespace CAMLProb{
 				}
 				else
 				{
-					string[] BaseNumXText={"x^","\\sin","\\cos","e^","\\sqrt","\tan^{-1}"};
-					string[] BaseNumYText={"y^","\\sin","\\cos","e^","\\sqrt","\\tan^{-1}"};
 					string[] BaseFuncXText={"x","\\sin(x)","\\cos(x)","e^{x}","\\sqrt{x}","\\tan^{-1}(x)"};
 					string[] FuncDifXText={"(1)","\\cos{x}","(-1)\\sin{x}","e^{x}","\\frac{1}{2\\sqrt{x}}","\\frac{1}{1 + x^2}"};
 					string[] BaseFuncYText={"y","\\sin(y)","\\cos(y)","e^{y}","\\sqrt{y}","\\tan^{-1}(y)"};

@@ -84,14 +84,14 @@ namespace CAMLProb
 				}
 				else
 				{
-					// The tables are index-aligned: aan[i] is the derivative of aax[i], and ccn[i]
-					// is the derivative of ccy[i].
-					string[] aax = new string[6]{"x","\\sin(x)","\\cos(x)","e^{x}","\\sqrt{x}","\\tan^{-1}(x)"};
-					string[] aan = new string[6]{"(1)","\\cos{x}","(-1)\\sin{x}","e^{x}","\\frac{1}{2\\sqrt{x}}","\\frac{1}{1 + x^2}"};
-					string[] ccy = new string[6]{"y","\\sin(y)","\\cos(y)","e^{y}","\\sqrt{y}","\\tan^{-1}(y)" };
-					string[] ccn = new string[6]{"(1)","\\cos{y}","(-1)\\sin{y}","e^{y}","\\frac{1}{2\\sqrt{y}}","\\frac{1}{1 + y^2}"};
+					// The tables are index-aligned: FuncDifXText[i] is the derivative of BaseFuncXText[i],
+					// and FuncDifYText[i] is the derivative of BaseFuncYText[i].
+					string[] BaseFuncXText = new string[6]{"x","\\sin(x)","\\cos(x)","e^{x}","\\sqrt{x}","\\tan^{-1}(x)"};
+					string[] FuncDifXText = new string[6]{"(1)","\\cos{x}","(-1)\\sin{x}","e^{x}","\\frac{1}{2\\sqrt{x}}","\\frac{1}{1 + x^2}"};
+					string[] BaseFuncYText = new string[6]{"y","\\sin(y)","\\cos(y)","e^{y}","\\sqrt{y}","\\tan^{-1}(y)" };
+					string[] FuncDifYText = new string[6]{"(1)","\\cos{y}","(-1)\\sin{y}","e^{y}","\\frac{1}{2\\sqrt{y}}","\\frac{1}{1 + y^2}"};
 
-					this.textext = "\\Huge f(x,y) ="+aax[type1]+ccy[type2]; 
+					this.textext = "\\Huge f(x,y) ="+BaseFuncXText[type1]+BaseFuncYText[type2]; 
 
 					if (g == 0)
 					{
@@ -100,10 +100,10 @@ namespace CAMLProb
 						htext_1 = "Considering anything but x is constant";
 
 						// For f = u(x)v(y), v(y) is constant in x, so fx = u'(x)v(y).
-						hinttext_1 = @"\frac{\partial("+aax[type1]+ccy[type2]+@")}{\partial x} = \frac{\partial("+aax[type1]+@")}{\partial x}"+ ccy[type2];  
+						hinttext_1 = @"\frac{\partial("+BaseFuncXText[type1]+BaseFuncYText[type2]+@")}{\partial x} = \frac{\partial("+BaseFuncXText[type1]+@")}{\partial x}"+ BaseFuncYText[type2];  
 						htext_2 = "Differentiate with respect to x";
-						hinttext_2 = @"\frac{\partial("+ aax[type1] + @")}{\partial x} ="+aan[type1];
-						anstext =aan[type1]+ccy[type2];
+						hinttext_2 = @"\frac{\partial("+ BaseFuncXText[type1] + @")}{\partial x} ="+FuncDifXText[type1];
+						anstext =FuncDifXText[type1]+BaseFuncYText[type2];
 					}
 					if (g == 1)
 					{
@@ -111,10 +111,10 @@ namespace CAMLProb
 						lbl.Text ="fy =";
 						htext_1 = "Considering ";
 						// Likewise, fy = u(x)v'(y).
-						hinttext_1 = @"\frac{\partial{("+aax[type1]+ccy[type2]+@")}}{\partial y} ="+aax[type1]+@"\frac{\partial("+ccy[type2]+ @")}{\partial y}";
+						hinttext_1 = @"\frac{\partial{("+BaseFuncXText[type1]+BaseFuncYText[type2]+@")}}{\partial y} ="+BaseFuncXText[type1]+@"\frac{\partial("+BaseFuncYText[type2]+ @")}{\partial y}";
 						htext_2 = "Differentiate with respect to y";
-						hinttext_2 = @"\frac{\partial("+ccy[type2]+ @")}{\partial y} ="+ccn[type2];
-						anstext = aax[type1]+ccn[type2];
+						hinttext_2 = @"\frac{\partial("+BaseFuncYText[type2]+ @")}{\partial y} ="+FuncDifYText[type2];
+						anstext = BaseFuncXText[type1]+FuncDifYText[type2];
 					}
 				}			
 			}
