@@ -39,18 +39,12 @@ namespace CAMLProb
 				SylaRex.GenerateProblems gp = new SylaRex.GenerateProblems();
 				// The lists fg1, dg1, d2g1, d3g1 and R4g must share one order, since all are
 				// indexed by the same r1.
-				ArrayList fg = new ArrayList();
-				fg = gp.GenFunc();
-				ArrayList fg1 = new ArrayList();
-				fg1 = gp.GenFunc1();
-				ArrayList dg1 = new ArrayList();
-				dg1 = gp.DGenFunc1();
-				ArrayList d2g1 = new ArrayList();
-				d2g1 = gp.D2GenFunc1();
-				ArrayList d3g1 = new ArrayList();
-				d3g1 = gp.D3GenFunc1();
-				ArrayList R4g = new ArrayList();
-				R4g = gp.R4GenFunc1();
+				ArrayList fg = gp.GenFunc();
+				ArrayList fg1 = gp.GenFunc1();
+				ArrayList dg1 = gp.DGenFunc1();
+				ArrayList d2g1 = gp.D2GenFunc1();
+				ArrayList d3g1 = gp.D3GenFunc1();
+				ArrayList R4g = gp.R4GenFunc1();
 
 				//問題生成用乱数
 				System.Random r = new Random();

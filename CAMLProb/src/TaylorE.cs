@@ -29,18 +29,12 @@ namespace CAMLProb {
 			// SetTime is in minutes and Interval is in milliseconds.
 			timer1.Interval=time*60*1000;
 			GenerateProblems gp=new GenerateProblems();
-			ArrayList fxlist=new ArrayList();
-			fxlist=gp.GenFunc();
-			ArrayList Func1=new ArrayList();
-			Func1=gp.GenFunc1();
-			ArrayList DFunc1=new ArrayList();
-			DFunc1=gp.DGenFunc1();
-			ArrayList D2Func1=new ArrayList();
-			D2Func1=gp.D2GenFunc1();
-			ArrayList D3Func1=new ArrayList();
-			D3Func1=gp.D3GenFunc1();
-			ArrayList R4Func1=new ArrayList();
-			R4Func1=gp.R4GenFunc1();
+			ArrayList fxlist=gp.GenFunc();
+			ArrayList Func1=gp.GenFunc1();
+			ArrayList DFunc1=gp.DGenFunc1();
+			ArrayList D2Func1=gp.D2GenFunc1();
+			ArrayList D3Func1=gp.D3GenFunc1();
+			ArrayList R4Func1=gp.R4GenFunc1();
 			
 			Random myRandom=new Random();
 			// r1 is 0..3 and indexes every parallel list (Func1, DFunc1, D2Func1, D3Func1,
