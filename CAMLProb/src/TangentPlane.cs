@@ -148,8 +148,7 @@ namespace CAMLProb
 				String Eqny = (yansxSquareTerm) + (yansxyTerm) + (yansySquareTerm) +(yansxTerm) +(yansyTerm)+(yansconstTerm) +",1,1" ;
 				String Eqnz = (xSquareTerm) + (xyTerm) + (ySquareTerm) +(xTerm) +(yTerm)+(constTerm) +",1,1" ;	
 				
-				SylaRex.EvaluateExpression EvalObj;
-				EvalObj = new SylaRex.EvaluateExpression();
+				SylaRex.EvaluateExpression EvalObj = new SylaRex.EvaluateExpression();
 				fx = EvalObj.EqnEvaluate(Eqnx);
 				fy = EvalObj.EqnEvaluate(Eqny);
 				f0 = EvalObj.EqnEvaluate(Eqnz);
@@ -167,7 +166,7 @@ namespace CAMLProb
 
 						lblQuestion.Text = "次の曲面z = f(x,y)において点(1,1)に対応する点における接平面の方程式を求めよ";
 						lbl.Text = "z =";
-						textext = "\\Huge z = f(x,y) = " + Convert.ToString(xSquareTerm + xyTerm + ySquareTerm + xTerm + yTerm + constTerm) + "";
+						textext = "\\Huge z = f(x,y) = " + xSquareTerm + xyTerm + ySquareTerm + xTerm + yTerm + constTerm;
 						lblQuestion1.Text = "点(1,1)に対応する点での平面の法線ベクトルを求めよ.";
 						hinttext_1 = "求める平面の法線ベクトルは";
 						dhinttext_1 = "(f_{x}(1,1), f_{y}(1,1), -1) = (" + xAns +  "," + yAns + ", -1)";
@@ -185,14 +184,14 @@ namespace CAMLProb
 						dhinttext_3 = "(x-1,y-1,z" +　String.Format("{0:-#;+#;#}",f0)  + ")" + " \\cdot (" + fx + "," + fy + ",-1) = 0";
 						// Zero coefficients drop out through the empty zero section, the same as
 						// in the surface text.
-						anstext3 = Convert.ToString(String.Format("{0:#x;-#x;#}",fx) + String.Format("{0:+#y;-#y;#}",fy) + String.Format("{0:+#;-#;#}",fz));
+						anstext3 = String.Format("{0:#x;-#x;#}",fx) + String.Format("{0:+#y;-#y;#}",fy) + String.Format("{0:+#;-#;#}",fz);
 				}
 				else
 				{
 				
 						lblQuestion.Text = "次の曲面z = f(x,y)において点(1,1)に対応する点を通る法線の方程式を求めよ";
 						lbl.Text = "t =";
-						textext = "\\Huge f(x,y) = " + Convert.ToString(xSquareTerm + xyTerm + ySquareTerm + xTerm + yTerm + constTerm) + "";
+						textext = "\\Huge f(x,y) = " + xSquareTerm + xyTerm + ySquareTerm + xTerm + yTerm + constTerm;
 						lblQuestion1.Text = "点(1,1)に対応する点での平面の法線ベクトルを求めよ.";
 						hinttext_1 = "求める平面の法線ベクトルは";
 						dhinttext_1 = "(f_{x}(1,1), f_{y}(1,1), -1) = (" + xAns +  "," + yAns + ", -1)";

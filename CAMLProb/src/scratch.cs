@@ -243,8 +243,7 @@ namespace CAMLProb{
 					eyValue[mouseMoveCount] = (float)((150 - e.Y ) / 30.0);
 					mouseMoveCount ++;
 				}
-				Graphics formGraphics;
-				formGraphics = panelScratch.CreateGraphics();
+				Graphics formGraphics = panelScratch.CreateGraphics();
 				formGraphics.DrawLine(myPen,e.X,e.Y,intPreviousX,intPreviousY);
 				formGraphics.Dispose();
 			}	
