@@ -1022,10 +1022,8 @@ namespace TestScoreMgmt
             // found.
             string buf = sr.ReadToEnd();
 
-            string strReader = buf;
-
             //成績の抜き出し
-            string[] LineArray = strReader.Replace("\r\n", "\n").Split('\n');
+            string[] LineArray = buf.Replace("\r\n", "\n").Split('\n');
             // CRLF line ends are read as LF, so no '\r' is left to count toward the field
             // lengths tested below. A file that ends in a newline gives one final empty element.
             int linecnt = LineArray.Length;
