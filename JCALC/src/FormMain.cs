@@ -973,8 +973,6 @@ namespace JCALC
 			// The help forms are not given an MdiParent, so they open as separate windows that can
 			// sit beside the exercise they explain.
 			CAMLProb.FormHowTo pb = new CAMLProb.FormHowTo();
-			Rectangle rect;
-			rect = new Rectangle(10, 10, 328, 312);
 			// With Manual start position, the help window appears at its own Location instead of
 			// being centred by Windows.
 			pb.StartPosition = FormStartPosition.Manual;
@@ -987,8 +985,6 @@ namespace JCALC
 			// The formula input example window opens outside the main window in the same way as
 			// the usage help.
 			CAMLProb.FormKinyuurei pb = new CAMLProb.FormKinyuurei();
-			Rectangle rect;
-			rect = new Rectangle(10, 10, 328, 312);
 			pb.StartPosition = FormStartPosition.Manual;
 			pb.Show();
 		}
