@@ -1002,8 +1002,7 @@ namespace JCALC
 		/// 学習履歴アップロード用のWebページを開く
 		/// </summary>
 		private void menuItem1_Click(object sender, System.EventArgs e) {
-			String targetUrl;
-			targetUrl = System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(FormMain).Assembly.Location).AppSettings.Settings["UploadUrl"].Value;
+			String targetUrl = System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(FormMain).Assembly.Location).AppSettings.Settings["UploadUrl"].Value;
 			// The upload page is passed to Help.ShowHelp as an address, so it is shown outside
 			// this program rather than in a child form.
 			System.Windows.Forms.Help.ShowHelp(this, targetUrl);
