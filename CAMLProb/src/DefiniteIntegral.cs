@@ -133,13 +133,10 @@ namespace CAMLProb
 				//ここまで
 
 				SylaRex.GenerateProblems a1 = new SylaRex.GenerateProblems();
-				ArrayList al = new ArrayList();
 
-				al = a1.GenFunc();
+				ArrayList al = a1.GenFunc();
 
-				ArrayList il = new ArrayList();
-
-				il = a1.IGenFunc();
+				ArrayList il = a1.IGenFunc();
 
 				lblQuestion.Text = "次の定積分を求めよ";
 				lbl.Text = "解答";

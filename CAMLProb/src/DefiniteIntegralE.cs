@@ -89,13 +89,10 @@ namespace CAMLProb
 				//ここまで
 
 				SylaRex.GenerateProblems a1 = new SylaRex.GenerateProblems();
-				ArrayList al = new ArrayList();
 
-				al = a1.GenFunc();
+				ArrayList al = a1.GenFunc();
 
-				ArrayList il = new ArrayList();
-
-				il = a1.IGenFunc();
+				ArrayList il = a1.IGenFunc();
 
 				lblQuestion.Text = "Work out the following integral";
 				lbl.Text = "Answer";

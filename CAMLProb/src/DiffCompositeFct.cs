@@ -159,24 +159,18 @@ namespace CAMLProb
 				// Each list from gen is indexed by number1 or number2, so each needs at least six
 				// entries. c1 holds the function heads and c12 the matching derivative heads. c2
 				// is used only when number1 == 0 and bb == 1.
-				ArrayList c1 = new ArrayList();
-				c1 = gen.GenFunc();
+				ArrayList c1 = gen.GenFunc();
 				//計算用
-				ArrayList c12 = new ArrayList();
-				c12 = gen.DGenFunc();
+				ArrayList c12 = gen.DGenFunc();
 				//計算用
 
-				ArrayList c2 = new ArrayList();
-				c2 = gen.GenFunc1();
+				ArrayList c2 = gen.GenFunc1();
 				//計算用
-				ArrayList c22 = new ArrayList();
-				c22 = gen.DGenFunc1();
+				ArrayList c22 = gen.DGenFunc1();
 				//計算用       
-				ArrayList c3 = new ArrayList();
-				c3 = gen.IGenFunc();
+				ArrayList c3 = gen.IGenFunc();
 				//計算用
-				ArrayList c4 = new ArrayList();
-				c4 = gen.IGenFunc1();
+				ArrayList c4 = gen.IGenFunc1();
 				//計算用
 
                 //問題

@@ -118,23 +118,17 @@ namespace CAMLProb
 
 				SylaRex.GenerateProblems Pattern = new SylaRex.GenerateProblems();
 
-				System.Collections.ArrayList FuncSet = new System.Collections.ArrayList();
-				FuncSet = Pattern.GenFunc();
+				System.Collections.ArrayList FuncSet = Pattern.GenFunc();
 
-				System.Collections.ArrayList FuncSetDif = new System.Collections.ArrayList();
-				FuncSetDif = Pattern.DGenFunc();
+				System.Collections.ArrayList FuncSetDif = Pattern.DGenFunc();
 
-				System.Collections.ArrayList FuncSet1 = new System.Collections.ArrayList();
-				FuncSet1 = Pattern.GenFunc1();
+				System.Collections.ArrayList FuncSet1 = Pattern.GenFunc1();
 
-				System.Collections.ArrayList FuncSetDif1 = new System.Collections.ArrayList();
-				FuncSetDif1 = Pattern.DGenFunc1();
+				System.Collections.ArrayList FuncSetDif1 = Pattern.DGenFunc1();
 
-				System.Collections.ArrayList FuncIntf = new System.Collections.ArrayList();
-				FuncIntf = Pattern.IGenFunc();
+				System.Collections.ArrayList FuncIntf = Pattern.IGenFunc();
 
-				System.Collections.ArrayList FuncIntf1 = new System.Collections.ArrayList();
-				FuncIntf1 = Pattern.IGenFunc1();
+				System.Collections.ArrayList FuncIntf1 = Pattern.IGenFunc1();
 
 				lblQuestion.Text = "Find the derivative of f(x)g(x)";
 				lbl.Text = "(fg)' =";

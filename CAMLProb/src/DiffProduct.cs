@@ -118,19 +118,15 @@ namespace CAMLProb
 				}
 
 				SylaRex.GenerateProblems gen = new SylaRex.GenerateProblems();
-				ArrayList com = new ArrayList();
 
 				// com holds function heads and les their derivatives, matched by index; com1 and
 				// les1 are the variants used when r1 is 0 and a is 1.
-				com = gen.GenFunc();
+				ArrayList com = gen.GenFunc();
 
-				ArrayList les = new ArrayList();
-				les = gen.DGenFunc();
+				ArrayList les = gen.DGenFunc();
 
-				ArrayList com1 = new ArrayList();
-				com1 = gen.GenFunc1();
-				ArrayList les1 = new ArrayList();
-				les1 = gen.DGenFunc1();
+				ArrayList com1 = gen.GenFunc1();
+				ArrayList les1 = gen.DGenFunc1();
 
 
 

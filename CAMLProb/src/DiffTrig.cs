@@ -98,14 +98,10 @@ namespace CAMLProb {
             }
             if(r1>r2){int mu=r1;r1=r2;r2=mu;}
             global::SylaRex.GenerateProblems GP1=new global::SylaRex.GenerateProblems();
-			ArrayList fxlist1=new ArrayList();
-			fxlist1=GP1.GenFunc();
-			ArrayList dfxlist1=new ArrayList();
-			dfxlist1=GP1.DGenFunc();
-			ArrayList Func1=new ArrayList();
-			Func1=GP1.GenFunc1();
-			ArrayList DFunc1=new ArrayList();
-			DFunc1=GP1.DGenFunc1();
+			ArrayList fxlist1=GP1.GenFunc();
+			ArrayList dfxlist1=GP1.DGenFunc();
+			ArrayList Func1=GP1.GenFunc1();
+			ArrayList DFunc1=GP1.DGenFunc1();
             lblQuestion.Text = "次の関数の導関数を求めよう";
             lbl.Text = "f' =";
             // When both coefficients are 1, the plain-form lists Func1 and DFunc1 are used, so no

@@ -124,14 +124,10 @@ namespace CAMLProb
 					r2 = k;
 				}
 				SylaRex.GenerateProblems gp = new SylaRex.GenerateProblems();
-				ArrayList fg = new ArrayList();
-				fg = gp.GenFunc();
-				ArrayList dg=new ArrayList();
-				dg = gp.DGenFunc();
-				ArrayList fg1 = new ArrayList();
-				fg1 = gp.GenFunc1();
-				ArrayList dg1 = new ArrayList();
-				dg1 = gp.DGenFunc1();
+				ArrayList fg = gp.GenFunc();
+				ArrayList dg = gp.DGenFunc();
+				ArrayList fg1 = gp.GenFunc1();
+				ArrayList dg1 = gp.DGenFunc1();
 				lblQuestion.Text = "Find the derivative of the following";
 				lbl.Text = "f' =";
 				// When both coefficients are 1, the lists ending in 1 are used, so the question

@@ -71,15 +71,11 @@ namespace CAMLProb
                 }
 
                 GenerateProblems test = new GenerateProblems();
-                System.Collections.ArrayList str = new System.Collections.ArrayList();
-                str = test.GenFunc();
-                System.Collections.ArrayList ansstr = new System.Collections.ArrayList();
-                ansstr = test.DGenFunc();
+                System.Collections.ArrayList str = test.GenFunc();
+                System.Collections.ArrayList ansstr = test.DGenFunc();
 
-                System.Collections.ArrayList str1 = new System.Collections.ArrayList();
-                str1 = test.GenFunc1();
-                System.Collections.ArrayList ansstr1 = new System.Collections.ArrayList();
-                ansstr1 = test.DGenFunc1();
+                System.Collections.ArrayList str1 = test.GenFunc1();
+                System.Collections.ArrayList ansstr1 = test.DGenFunc1();
 
                 lblQuestion.Text = "Find the derivative of the following functions";
                 lbl.Text = "f' =";
