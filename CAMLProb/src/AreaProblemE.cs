@@ -127,10 +127,10 @@ namespace CAMLProb
                 SylaRex.DecimalToFrac DTF = new SylaRex.DecimalToFrac();
                 // f - g = (a - b)(x - c)(x - d), so the area is |a - b| * |d - c|^3 / 6. For a=2,
                 // b=-1, c=0, d=3 this is 3 * 27 / 6 = 13.5.
-                double a00 = Math.Abs(a - b) * Math.Abs(Math.Pow((double)(d - c), 3)) / 6;
+                double a00 = Math.Abs(a - b) * Math.Abs(Math.Pow(d - c, 3)) / 6;
                 // In the r1 == 1 case g is the line cx + d, so f - g = a(x - c)(x - d) and the
                 // area is |a| * |d - c|^3 / 6.
-                double a0 = Math.Abs(a) * Math.Abs(Math.Pow((double)(d - c), 3)) / 6;
+                double a0 = Math.Abs(a) * Math.Abs(Math.Pow(d - c, 3)) / 6;
                 this.lblQuestion.Text = "Find the area of the region bounded by the following cureves";
                 lbl.Text = "Answer";
                 if (r1 == 0)

@@ -131,7 +131,7 @@ namespace CAMLProb
 					// depends on DecToRat recovering the ratio from a rounded decimal, e.g. 1/3
 					// evaluates near 0.3333 and must come back as 1/3.
 					anstext=ev.EvaluateExp(anstext).ToString();
-					anstext=dec.DecToRat(double.Parse(anstext)).ToString();
+					anstext=dec.DecToRat(double.Parse(anstext));
 				}
 				else if(k==1){
 					textext = @"\Huge \frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "}" + SyMark1[j] + @"(\frac{" + string.Format("{0:#}",i2) + "}{" + string.Format("{0:#}",j2) + "}" + SyMark1[j] + @"\frac{" + string.Format("{0:#}",i3) + "}{" + string.Format("{0:#}",j3) + "})";
@@ -173,7 +173,7 @@ namespace CAMLProb
 					anstext=@"(\frac{" + string.Format("{0:#}",i1) + "}{" + string.Format("{0:#}",j1) + "})" + SyMark2[j] + @"((\frac{" + string.Format("{0:#}",i2) + "}{" + string.Format("{0:#}",j2) + "})" + SyMark2[j] + @"(\frac{" + string.Format("{0:#}",i3) + "}{" + string.Format("{0:#}",j3) + "}))";
 
 					anstext=ev.EvaluateExp(anstext).ToString();
-					anstext=dec.DecToRat(double.Parse(anstext.ToString())).ToString();
+					anstext=dec.DecToRat(double.Parse(anstext));
 				}
 			}
 			catch(Exception ex){

@@ -155,7 +155,7 @@ namespace CAMLProb
                     anstext = exp.EvaluateExp(anstext).ToString();             //3-txt to number
                     // The decimal result is converted back to a fraction string such as 5/33 for
                     // display.
-                    anstext = change.DecToRat(Double.Parse(anstext)).ToString();    //number to 5/33
+                    anstext = change.DecToRat(Double.Parse(anstext));    //number to 5/33
                 }
                 else if(optn2 == 1)
                 {
@@ -228,7 +228,7 @@ namespace CAMLProb
                             $"{f:#}" + "}))";
 
                     anstext = exp.EvaluateExp(anstext).ToString();             //3-txt to number
-                    anstext = change.DecToRat(Double.Parse(anstext)).ToString();        //number to 5/33
+                    anstext = change.DecToRat(Double.Parse(anstext));        //number to 5/33
                 }
             }
             catch(System.Exception ex)

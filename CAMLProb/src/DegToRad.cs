@@ -120,7 +120,7 @@ namespace CAMLProb
 				SylaRex.EvaluateExpression ee = new SylaRex.EvaluateExpression();
 				this.anstext = ee.EqnEvaluate(this.anstext).ToString();
 				SylaRex.DecimalToFrac tf = new SylaRex.DecimalToFrac();
-				this.anstext = tf.DecToRat(double.Parse(this.anstext)).ToString();
+				this.anstext = tf.DecToRat(double.Parse(this.anstext));
 
 			}
 			catch(Exception ex)

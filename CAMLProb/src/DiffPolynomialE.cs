@@ -69,7 +69,7 @@ namespace CAMLProb
 				// When a, b and c are all 0, every derivative term formats as empty, so "0" is
 				// written instead.
 				if(a == 0 && b == 0 && c == 0)
-					anstext = string.Format("{0}",0);
+					anstext = "0";
 				else
 					anstext = string.Format("{0:#x^2;-#x^2;#} {1:+#x;-#x;#} {2:+#;-#;#} ",a*3,b*2,c);
 			}
