@@ -145,10 +145,10 @@ namespace CAMLProb
                     this.hinttext_1 = "f(x) = g(x) \\Rightarrow x = " + String.Format("{0:#;-#;#0}", c) + ", x =" + String.Format("{0:#;-#;#0}", d);
                     // The midpoint lies strictly between the two roots, and f - g keeps one sign
                     // there. Comparing f and g at that point tells which curve is on top.
-                    double mm1 = (double)(c + d) / 2;
-                    double mm2 = EE.EqnEvaluate(fX + "," + mm1.ToString());
-                    double mm3 = EE.EqnEvaluate(gX + "," + mm1.ToString());
-                    if (mm2 > mm3)
+                    double mid = (double)(c + d) / 2;
+                    double fMid = EE.EqnEvaluate(fX + "," + mid.ToString());
+                    double gMid = EE.EqnEvaluate(gX + "," + mid.ToString());
+                    if (fMid > gMid)
                     {
                         this.htext_2 = "Using the vertical simple method, the height of the small rectangle is f(x) - g(x). Thus the definite integral is as follows";
                         // The smaller root must be the lower limit of the integral, and c != d is

@@ -132,11 +132,11 @@ namespace CAMLProb
 
 				//ここまで
 
-				SylaRex.GenerateProblems a1 = new SylaRex.GenerateProblems();
+				SylaRex.GenerateProblems gp = new SylaRex.GenerateProblems();
 
-				ArrayList al = a1.GenFunc();
+				ArrayList al = gp.GenFunc();
 
-				ArrayList il = a1.IGenFunc();
+				ArrayList il = gp.IGenFunc();
 
 				lblQuestion.Text = "次の定積分を求めよ";
 				lbl.Text = "解答";
@@ -219,10 +219,10 @@ namespace CAMLProb
 									+ String.Format("{0:-0.###############;+0.###############;#}",g) + ")";
 							}
 
-							SylaRex.EvaluateExpression constantC = new SylaRex.EvaluateExpression();
+							SylaRex.EvaluateExpression ev = new SylaRex.EvaluateExpression();
 							// Turns the built LaTeX expression into a single evaluated number for
 							// the answer image.
-							anstext = constantC.EvaluateExp(anstext).ToString();
+							anstext = ev.EvaluateExp(anstext).ToString();
 						}
 					}
 				}
@@ -303,8 +303,8 @@ namespace CAMLProb
 								String.Format("{0:+#;-#;#}",c*(bi-ai));
 						}
 
-						SylaRex.EvaluateExpression constantC = new SylaRex.EvaluateExpression();
-						anstext = constantC.EvaluateExp(anstext).ToString();
+						SylaRex.EvaluateExpression ev = new SylaRex.EvaluateExpression();
+						anstext = ev.EvaluateExp(anstext).ToString();
 					}
 
 					else

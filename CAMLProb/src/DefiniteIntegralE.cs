@@ -88,11 +88,11 @@ namespace CAMLProb
 
 				//ここまで
 
-				SylaRex.GenerateProblems a1 = new SylaRex.GenerateProblems();
+				SylaRex.GenerateProblems gp = new SylaRex.GenerateProblems();
 
-				ArrayList al = a1.GenFunc();
+				ArrayList al = gp.GenFunc();
 
-				ArrayList il = a1.IGenFunc();
+				ArrayList il = gp.IGenFunc();
 
 				lblQuestion.Text = "Work out the following integral";
 				lbl.Text = "Answer";
@@ -182,10 +182,10 @@ namespace CAMLProb
 									+ String.Format("{0:-0.###############;+0.###############;#}", g) + ")";
 							}
 
-							SylaRex.EvaluateExpression constantC = new SylaRex.EvaluateExpression();
+							SylaRex.EvaluateExpression ev = new SylaRex.EvaluateExpression();
 							// Replaces the LaTeX expression with its evaluated numeric value, so
 							// the shown answer is a number, not a fraction.
-							anstext = constantC.EvaluateExp(anstext).ToString();
+							anstext = ev.EvaluateExp(anstext).ToString();
 						}
 					}
 				}
@@ -269,8 +269,8 @@ namespace CAMLProb
 								String.Format("{0:+#;-#;#}",c*(bi-ai));
 						}
 
-						SylaRex.EvaluateExpression constantC = new SylaRex.EvaluateExpression();
-						anstext = constantC.EvaluateExp(anstext).ToString();
+						SylaRex.EvaluateExpression ev = new SylaRex.EvaluateExpression();
+						anstext = ev.EvaluateExp(anstext).ToString();
 					}
 
 					else

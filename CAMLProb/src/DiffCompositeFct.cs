@@ -114,10 +114,9 @@ namespace CAMLProb
 		{
 			try
 			{
-				int animation_time = (int)this.SetTime.Value;
 				// SetTime is read in minutes and the timer interval is in milliseconds. For
 				// example, a setting of 2 gives 2*1000*60 = 120000.
-				this.timer1.Interval  = animation_time*1000*60;
+				this.timer1.Interval  = (int)this.SetTime.Value*1000*60;
 				this.htext_1 ="Recall the product rule";
 				this.htext_2 ="Recall the chain rule ";
 				this.htext_3 ="The correct answer is as follows";

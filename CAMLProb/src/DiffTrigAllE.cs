@@ -70,12 +70,12 @@ namespace CAMLProb
                     r2 = t;
                 }
 
-                GenerateProblems test = new GenerateProblems();
-                System.Collections.ArrayList str = test.GenFunc();
-                System.Collections.ArrayList ansstr = test.DGenFunc();
+                GenerateProblems gp = new GenerateProblems();
+                System.Collections.ArrayList str = gp.GenFunc();
+                System.Collections.ArrayList ansstr = gp.DGenFunc();
 
-                System.Collections.ArrayList str1 = test.GenFunc1();
-                System.Collections.ArrayList ansstr1 = test.DGenFunc1();
+                System.Collections.ArrayList str1 = gp.GenFunc1();
+                System.Collections.ArrayList ansstr1 = gp.DGenFunc1();
 
                 lblQuestion.Text = "Find the derivative of the following functions";
                 lbl.Text = "f' =";
