@@ -95,8 +95,8 @@ namespace CAMLProb
             {
                 // SetTime holds minutes, and the timer interval is in milliseconds, so 5 minutes
                 // gives 300000.
-                int nn = (int)this.SetTime.Value;
-                timer1.Interval = nn * 60000;///////use the number for the minutes
+                int minutes = (int)this.SetTime.Value;
+                timer1.Interval = minutes * 60000;///////use the number for the minutes
                 System.Random rn = new System.Random();
 
                 // a is never zero, so f always keeps its x^2 term.

@@ -34,8 +34,8 @@ namespace CAMLProb
 		{
 			try{
 				// SetTime is in minutes; e.g. 3 gives an interval of 180000 ms.
-				int i=(int)SetTime.Value;
-				timer1.Interval=i*60*1000;
+				int minutes=(int)SetTime.Value;
+				timer1.Interval=minutes*60*1000;
 
 				System.Random ram=new Random();
 

@@ -75,10 +75,10 @@ namespace CAMLProb
 		{
 			try
 			{
-				int n = (int)SetTime.Value;
+				int minutes = (int)SetTime.Value;
 				// SetTime holds minutes; the timer interval is in milliseconds, so 3 minutes
 				// becomes 180000.
-				this.timer1.Interval = n*60000;
+				this.timer1.Interval = minutes*60000;
 
 				htext_1 = "Recall the product rule";
 				htext_2 = "Recall the chain rule";

@@ -98,9 +98,9 @@ namespace CAMLProb
 			try
 			{
 				//演習時間設定
-				int n = (int) SetTime.Value;
+				int minutes = (int) SetTime.Value;
 				//タイマーインターバール
-				timer1.Interval = n*60000;
+				timer1.Interval = minutes*60000;
 				htext_1 = "Recall the derivative of a sum is the sum of the derivatives";
 				htext_2 = "Carefully applying the chain rule";
 				htext_3 = "Correct answer is as follows";
