@@ -127,10 +127,10 @@ namespace CAMLProb
                 SylaRex.DecimalToFrac DTF = new SylaRex.DecimalToFrac();
                 // f - g = (a - b)(x - c)(x - d), so the area is |a - b| * |d - c|^3 / 6. For a=2,
                 // b=-1, c=0, d=3 this is 3 * 27 / 6 = 13.5.
-                double a00 = Math.Abs(a - b) * Math.Abs(Math.Pow(d - c, 3)) / 6;
+                double area = Math.Abs(a - b) * Math.Abs(Math.Pow(d - c, 3)) / 6;
                 // In the r1 == 1 case g is the line cx + d, so f - g = a(x - c)(x - d) and the
                 // area is |a| * |d - c|^3 / 6.
-                double a0 = Math.Abs(a) * Math.Abs(Math.Pow(d - c, 3)) / 6;
+                double lineArea = Math.Abs(a) * Math.Abs(Math.Pow(d - c, 3)) / 6;
                 this.lblQuestion.Text = "Find the area of the region bounded by the following cureves";
                 lbl.Text = "Answer";
                 if (r1 == 0)
@@ -175,7 +175,7 @@ namespace CAMLProb
                         }
                     }                    
                     this.htext_3 = "The answer is follows:";
-                    this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(a00));
+                    this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(area));
                     
                 }
                 else if (r1 == 1)
@@ -198,7 +198,7 @@ namespace CAMLProb
                     }
                     if (c < d)
                     {
-                        // -|a| is used so the hint's integral has the same sign as the area a0.
+                        // -|a| is used so the hint's integral has the same sign as lineArea.
                         this.hinttext_2 = String.Format("{0:#;-#;#}", -Math.Abs(a)) + "\\int_{" + c + "}^{" + d + "}{(" + h + ")}dx";
                     }
                     else
@@ -206,7 +206,7 @@ namespace CAMLProb
                         this.hinttext_2 = String.Format("{0:#;-#;#}", -Math.Abs(a)) + "\\int_{" + d + "}^{" + c + "}{(" + h + ")}dx";
                     }
                     this.htext_3 = "The answer is as follows:";
-                    this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(a0));
+                    this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(lineArea));
                 }
             }
             catch (Exception ex)
