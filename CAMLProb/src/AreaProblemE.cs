@@ -95,8 +95,8 @@ namespace CAMLProb
             {
                 // SetTime holds minutes, and the timer interval is in milliseconds, so 5 minutes
                 // gives 300000.
-                int nn = (int)this.SetTime.Value;
-                timer1.Interval = nn * 60000;///////use the number for the minutes
+                int minutes = (int)this.SetTime.Value;
+                timer1.Interval = minutes * 60000;///////use the number for the minutes
                 System.Random rn = new System.Random();
 
                 // a is never zero, so f always keeps its x^2 term.
@@ -127,10 +127,10 @@ namespace CAMLProb
                 SylaRex.DecimalToFrac DTF = new SylaRex.DecimalToFrac();
                 // f - g = (a - b)(x - c)(x - d), so the area is |a - b| * |d - c|^3 / 6. For a=2,
                 // b=-1, c=0, d=3 this is 3 * 27 / 6 = 13.5.
-                double a00 = Math.Abs(a - b) * Math.Abs(Math.Pow((double)(d - c), 3)) / 6;
+                double area = Math.Abs(a - b) * Math.Abs(Math.Pow(d - c, 3)) / 6;
                 // In the r1 == 1 case g is the line cx + d, so f - g = a(x - c)(x - d) and the
                 // area is |a| * |d - c|^3 / 6.
-                double a0 = Math.Abs(a) * Math.Abs(Math.Pow((double)(d - c), 3)) / 6;
+                double lineArea = Math.Abs(a) * Math.Abs(Math.Pow(d - c, 3)) / 6;
                 this.lblQuestion.Text = "Find the area of the region bounded by the following cureves";
                 lbl.Text = "Answer";
                 if (r1 == 0)
@@ -145,10 +145,10 @@ namespace CAMLProb
                     this.hinttext_1 = "f(x) = g(x) \\Rightarrow x = " + String.Format("{0:#;-#;#0}", c) + ", x =" + String.Format("{0:#;-#;#0}", d);
                     // The midpoint lies strictly between the two roots, and f - g keeps one sign
                     // there. Comparing f and g at that point tells which curve is on top.
-                    double mm1 = (double)(c + d) / 2;
-                    double mm2 = EE.EqnEvaluate(fX + "," + mm1.ToString());
-                    double mm3 = EE.EqnEvaluate(gX + "," + mm1.ToString());
-                    if (mm2 > mm3)
+                    double mid = (double)(c + d) / 2;
+                    double fMid = EE.EqnEvaluate(fX + "," + mid.ToString());
+                    double gMid = EE.EqnEvaluate(gX + "," + mid.ToString());
+                    if (fMid > gMid)
                     {
                         this.htext_2 = "Using the vertical simple method, the height of the small rectangle is f(x) - g(x). Thus the definite integral is as follows";
                         // The smaller root must be the lower limit of the integral, and c != d is
@@ -175,7 +175,7 @@ namespace CAMLProb
                         }
                     }                    
                     this.htext_3 = "The answer is follows:";
-                    this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(a00));
+                    this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(area));
                     
                 }
                 else if (r1 == 1)
@@ -198,7 +198,7 @@ namespace CAMLProb
                     }
                     if (c < d)
                     {
-                        // -|a| is used so the hint's integral has the same sign as the area a0.
+                        // -|a| is used so the hint's integral has the same sign as lineArea.
                         this.hinttext_2 = String.Format("{0:#;-#;#}", -Math.Abs(a)) + "\\int_{" + c + "}^{" + d + "}{(" + h + ")}dx";
                     }
                     else
@@ -206,7 +206,7 @@ namespace CAMLProb
                         this.hinttext_2 = String.Format("{0:#;-#;#}", -Math.Abs(a)) + "\\int_{" + d + "}^{" + c + "}{(" + h + ")}dx";
                     }
                     this.htext_3 = "The answer is as follows:";
-                    this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(a0));
+                    this.anstext = String.Format("{0:#;-#;#}", DTF.DecToRat(lineArea));
                 }
             }
             catch (Exception ex)

@@ -114,10 +114,9 @@ namespace CAMLProb
 		{
 			try
 			{
-				int animation_time = (int)this.SetTime.Value;
 				// SetTime is read in minutes and the timer interval is in milliseconds. For
 				// example, a setting of 2 gives 2*1000*60 = 120000.
-				this.timer1.Interval  = animation_time*1000*60;
+				this.timer1.Interval  = (int)this.SetTime.Value*1000*60;
 				this.htext_1 ="Recall the product rule";
 				this.htext_2 ="Recall the chain rule ";
 				this.htext_3 ="The correct answer is as follows";
@@ -159,24 +158,18 @@ namespace CAMLProb
 				// Each list from gen is indexed by number1 or number2, so each needs at least six
 				// entries. c1 holds the function heads and c12 the matching derivative heads. c2
 				// is used only when number1 == 0 and bb == 1.
-				ArrayList c1 = new ArrayList();
-				c1 = gen.GenFunc();
+				ArrayList c1 = gen.GenFunc();
 				//計算用
-				ArrayList c12 = new ArrayList();
-				c12 = gen.DGenFunc();
+				ArrayList c12 = gen.DGenFunc();
 				//計算用
 
-				ArrayList c2 = new ArrayList();
-				c2 = gen.GenFunc1();
+				ArrayList c2 = gen.GenFunc1();
 				//計算用
-				ArrayList c22 = new ArrayList();
-				c22 = gen.DGenFunc1();
+				ArrayList c22 = gen.DGenFunc1();
 				//計算用       
-				ArrayList c3 = new ArrayList();
-				c3 = gen.IGenFunc();
+				ArrayList c3 = gen.IGenFunc();
 				//計算用
-				ArrayList c4 = new ArrayList();
-				c4 = gen.IGenFunc1();
+				ArrayList c4 = gen.IGenFunc1();
 				//計算用
 
                 //問題

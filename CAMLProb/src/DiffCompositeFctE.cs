@@ -75,10 +75,10 @@ namespace CAMLProb
 		{
 			try
 			{
-				int n = (int)SetTime.Value;
+				int minutes = (int)SetTime.Value;
 				// SetTime holds minutes; the timer interval is in milliseconds, so 3 minutes
 				// becomes 180000.
-				this.timer1.Interval = n*60000;
+				this.timer1.Interval = minutes*60000;
 
 				htext_1 = "Recall the product rule";
 				htext_2 = "Recall the chain rule";
@@ -118,23 +118,17 @@ namespace CAMLProb
 
 				SylaRex.GenerateProblems Pattern = new SylaRex.GenerateProblems();
 
-				System.Collections.ArrayList FuncSet = new System.Collections.ArrayList();
-				FuncSet = Pattern.GenFunc();
+				System.Collections.ArrayList FuncSet = Pattern.GenFunc();
 
-				System.Collections.ArrayList FuncSetDif = new System.Collections.ArrayList();
-				FuncSetDif = Pattern.DGenFunc();
+				System.Collections.ArrayList FuncSetDif = Pattern.DGenFunc();
 
-				System.Collections.ArrayList FuncSet1 = new System.Collections.ArrayList();
-				FuncSet1 = Pattern.GenFunc1();
+				System.Collections.ArrayList FuncSet1 = Pattern.GenFunc1();
 
-				System.Collections.ArrayList FuncSetDif1 = new System.Collections.ArrayList();
-				FuncSetDif1 = Pattern.DGenFunc1();
+				System.Collections.ArrayList FuncSetDif1 = Pattern.DGenFunc1();
 
-				System.Collections.ArrayList FuncIntf = new System.Collections.ArrayList();
-				FuncIntf = Pattern.IGenFunc();
+				System.Collections.ArrayList FuncIntf = Pattern.IGenFunc();
 
-				System.Collections.ArrayList FuncIntf1 = new System.Collections.ArrayList();
-				FuncIntf1 = Pattern.IGenFunc1();
+				System.Collections.ArrayList FuncIntf1 = Pattern.IGenFunc1();
 
 				lblQuestion.Text = "Find the derivative of f(x)g(x)";
 				lbl.Text = "(fg)' =";

@@ -33,9 +33,9 @@ namespace CAMLProb
 			try
 			{
 				//演習時間設定
-				int n = (int) SetTime.Value;
+				int minutes = (int) SetTime.Value;
 				//タイマーインターバール
-				timer1.Interval = n*60000;
+				timer1.Interval = minutes*60000;
 				htext_1 = "Recall the derivative of a sum is the sum of the derivatives";
 				htext_2 = "Constant can be taken out of the parenthesis";
 				htext_3 = "Correct answer is as follows";
@@ -69,7 +69,7 @@ namespace CAMLProb
 				// When a, b and c are all 0, every derivative term formats as empty, so "0" is
 				// written instead.
 				if(a == 0 && b == 0 && c == 0)
-					anstext = string.Format("{0}",0);
+					anstext = "0";
 				else
 					anstext = string.Format("{0:#x^2;-#x^2;#} {1:+#x;-#x;#} {2:+#;-#;#} ",a*3,b*2,c);
 			}
