@@ -336,17 +336,5 @@ namespace CAMLProb
 				rows[i] = rows[i].Substring(0, Math.Max(0, rows[i].LastIndexOf('&')));
 			return string.Join("@", rows);
 		}
-
-		/// <summary>
-		/// Reads the solution off a reduced (Gauss-Jordan) augmented matrix text: the last entry of
-		/// each row, joined by '@'.
-		/// </summary>
-		protected string solveEqn(string mat)
-		{
-			string[] rows = mat.Split('@');
-			for (int i = 0; i < rows.Length; i++)
-				rows[i] = rows[i].Substring(rows[i].LastIndexOf('&') + 1);
-			return string.Join("@", rows);
-		}
 	}
 }
