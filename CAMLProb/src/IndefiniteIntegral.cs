@@ -106,12 +106,9 @@ namespace CAMLProb
 				r2 = r.Next(0,5);
 
 				SylaRex.GenerateProblems gp = new SylaRex.GenerateProblems();
-				ArrayList fg = new ArrayList();
-				fg = gp.GenFunc();
-				ArrayList dg = new ArrayList();
-				dg = gp.DGenFunc();
-				ArrayList hg = new ArrayList();
-				hg = gp.IGenFunc();
+				ArrayList fg = gp.GenFunc();
+				ArrayList dg = gp.DGenFunc();
+				ArrayList hg = gp.IGenFunc();
 				lblQuestion.Text="次の不定積分を求めよ";
 				lbl.Text="解答";
 				// r1 picks the entry of the function lists: 0 is a power of x, 1 is exponential, 4

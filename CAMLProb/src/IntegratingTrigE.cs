@@ -121,14 +121,10 @@ namespace CAMLProb
 				int an = this.a - this.b;
 
 				SylaRex.GenerateProblems tnp = new SylaRex.GenerateProblems();
-				// The empty ArrayLists are replaced by what the generator returns. Only gf1 and
-				// dgf1 are read below.
-				ArrayList gf = new ArrayList();
-				gf = tnp.DGenFunc();
-				ArrayList gf1 = new ArrayList();
-				gf1 = tnp.GenFunc1();
-				ArrayList dgf1 = new ArrayList();
-				dgf1 = tnp.DGenFunc1();
+				// Only gf1 and dgf1 are read below.
+				ArrayList gf = tnp.DGenFunc();
+				ArrayList gf1 = tnp.GenFunc1();
+				ArrayList dgf1 = tnp.DGenFunc1();
 
 				// FL and fl are parallel by r1: question form and its antiderivative. FLL and fll
 				// are the a = 1 forms for r1 0 and 1, where writing an exponent of 1 is avoided.

@@ -108,18 +108,12 @@ namespace CAMLProb
 				// Each list is indexed by r1 or r2. func and dfunc are used as a
 				// function/derivative pair, and ifunc gives the antiderivative of func.
 				SylaRex.GenerateProblems NeedFunc1 = new SylaRex.GenerateProblems();
-				ArrayList func = new ArrayList();
-				func = NeedFunc1.GenFunc();
-				ArrayList dfunc = new ArrayList();
-				dfunc = NeedFunc1.DGenFunc();
-				ArrayList func1 = new ArrayList();
-				func1 = NeedFunc1.GenFunc1();
-				ArrayList dfunc1 = new ArrayList();
-				dfunc1 = NeedFunc1.DGenFunc1();
-				ArrayList ifunc = new ArrayList();
-				ifunc = NeedFunc1.IGenFunc();
-				ArrayList ifunc1 = new ArrayList();
-				ifunc1 = NeedFunc1.IGenFunc1();
+				ArrayList func = NeedFunc1.GenFunc();
+				ArrayList dfunc = NeedFunc1.DGenFunc();
+				ArrayList func1 = NeedFunc1.GenFunc1();
+				ArrayList dfunc1 = NeedFunc1.DGenFunc1();
+				ArrayList ifunc = NeedFunc1.IGenFunc();
+				ArrayList ifunc1 = NeedFunc1.IGenFunc1();
             
 				//問題の種類を設定
 

@@ -140,18 +140,12 @@ namespace CAMLProb
 
 
 
-				ArrayList hen = new ArrayList();
-				hen = GP.GenFunc();
-				ArrayList hen_d = new ArrayList();
-				hen_d = GP.DGenFunc();
-				ArrayList tri = new ArrayList();
-				tri = GP.GenFunc1();
-				ArrayList tri_d = new ArrayList();
-				tri_d = GP.DGenFunc1();
-				ArrayList IT = new ArrayList();
-				IT = GP.IGenFunc();
-				ArrayList IT1 = new ArrayList();
-				IT1 = GP.IGenFunc1();
+				ArrayList hen = GP.GenFunc();
+				ArrayList hen_d = GP.DGenFunc();
+				ArrayList tri = GP.GenFunc1();
+				ArrayList tri_d = GP.DGenFunc1();
+				ArrayList IT = GP.IGenFunc();
+				ArrayList IT1 = GP.IGenFunc1();
 
 
 				this.lblQuestion.Text = "次の不定積分を求めよ";
