@@ -23,24 +23,20 @@ namespace CAMLProb
         /// </summary>
         protected override void Probgens() {
             try {
-                int testtimevalue;
-                testtimevalue = (int)SetTime.Value;
+                int testtimevalue = (int)SetTime.Value;
                 // Minutes from SetTime are converted to timer milliseconds.
                 timer1.Interval = (testtimevalue * 60000);
 
                 Random rd = new Random();
                 int dim = rd.Next(2,4);
-                string fx = "";
 	
                 SylaRex.GenerateProblems GPC = new SylaRex.GenerateProblems();
 	
-                fx = GPC.generateMatrix(dim,dim);
+                string fx = GPC.generateMatrix(dim,dim);
 
-                string fxx = "";
-                string cpoly = "";
                 SylaRex.SylaRex par = new SylaRex.SylaRex();
-                cpoly = par.charPoly(fx);
-                fxx = par.charEqn(fx);
+                string cpoly = par.charPoly(fx);
+                string fxx = par.charEqn(fx);
                 // The determinant is computed for every matrix, but only the 2x2 hint shows it as
                 // the value of ad - bc.
                 int det = par.determinant(fx);

@@ -200,8 +200,7 @@ namespace CAMLProb
 				doc.Save(sw);
 			
 				Clipboard.SetDataObject(sw.ToString(),true);
-				texText = sw.ToString();
-				texText = ConvertToTeX(texText);
+				texText = ConvertToTeX(sw.ToString());
 			}
 		}
 		/// <summary>
@@ -215,10 +214,8 @@ namespace CAMLProb
 		}
 		private string ConvertToTeX(string texText)
 		{
-			string strTex = "";
 			XmlToTeX.XmlToTeX myXmlToTex = new XmlToTeX.XmlToTeX();
-			strTex =  myXmlToTex.Convert(texText);
-			return strTex;
+			return myXmlToTex.Convert(texText);
 		}
 
 		#region MathObject−＞ContentMathML変換を試すコード

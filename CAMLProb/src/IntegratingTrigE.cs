@@ -271,11 +271,9 @@ namespace CAMLProb
 							{
 								this.textext = "\\Huge\\int\\ " + FL[this.r1] + "dx";
 								this.htext_1 = "Using the double angle formula";
-								// rr is the doubled frequency shown in the hint. It equals sd.
-								int rr = 2 * this.a;
-								this.hinttext_1 = "\\sin{" + this.a + "x}\\sin{" + this.b + "x} =\\frac{1}{2}(1 - \\cos{" + rr + "x})";
+								this.hinttext_1 = "\\sin{" + this.a + "x}\\sin{" + this.b + "x} =\\frac{1}{2}(1 - \\cos{" + sd + "x})";
 								this.htext_2 = "By the basic integration formula";
-								this.hinttext_2 = "(\\cos{" + rr + "x})' =-" + rr + "\\sin{" + rr + "x}";
+								this.hinttext_2 = "(\\cos{" + sd + "x})' =-" + sd + "\\sin{" + sd + "x}";
 								this.anstext = "\\frac{" + sd + "x - \\sin{" + sd + "x}}{" + fd + "}+ C";
 							}
 							else

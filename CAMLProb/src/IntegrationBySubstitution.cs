@@ -523,32 +523,27 @@ namespace CAMLProb
 		/// </summary>
 		protected override string GetGifFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySub.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySub.gif");
 		}
 
 		protected override string GetHintGifFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubHint.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubHint.gif");
 		}
 
 		protected override string GetMoreHintGifFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubMoreHint.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubMoreHint.gif");
 		}
 
 		protected override string GetAnsFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubAns.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubAns.gif");
 		}
 
 		protected override string GetExpFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubExp.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubExp.gif");
 		}
 		#endregion
 

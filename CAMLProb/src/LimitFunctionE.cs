@@ -222,8 +222,7 @@ namespace CAMLProb
         {
             try
             {
-                int testtimevalue;
-                testtimevalue = (int)SetTime.Value;
+                int testtimevalue = (int)SetTime.Value;
                 // SetTime is in minutes and the timer interval is in milliseconds, so 5 gives
                 // 300000.
                 timer1.Interval = (testtimevalue * 60000);
