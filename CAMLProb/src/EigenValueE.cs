@@ -8,8 +8,6 @@ namespace CAMLProb
 {
 	public class EigenValueE : ECALC
 	{
-		private int[,] x = new int[100,100];
-		private int[,] y = new int[100,100];	
 	    private System.ComponentModel.IContainer components = null;
 
 	    public EigenValueE()

@@ -10,8 +10,6 @@ namespace CAMLProb
 	/// </summary>
 	public class InverseMatrixE : ECALC
     {        
-    	private int[,] x = new int[100,100];
-        private int[,] y = new int[100,100];
 	
         private System.ComponentModel.IContainer components = null;
 
