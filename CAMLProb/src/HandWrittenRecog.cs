@@ -212,10 +212,10 @@ namespace CAMLProb
 					return texText;
 				}
 		}
-		private string ConvertToTeX(string texText)
+		private string ConvertToTeX(string mathML)
 		{
 			XmlToTeX.XmlToTeX myXmlToTex = new XmlToTeX.XmlToTeX();
-			return myXmlToTex.Convert(texText);
+			return myXmlToTex.Convert(mathML);
 		}
 
 		#region MathObject−＞ContentMathML変換を試すコード

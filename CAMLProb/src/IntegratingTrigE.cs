@@ -120,11 +120,11 @@ namespace CAMLProb
 				int ap = this.a + this.b;
 				int an = this.a - this.b;
 
-				SylaRex.GenerateProblems tnp = new SylaRex.GenerateProblems();
+				SylaRex.GenerateProblems gp = new SylaRex.GenerateProblems();
 				// Only gf1 and dgf1 are read below.
-				ArrayList gf = tnp.DGenFunc();
-				ArrayList gf1 = tnp.GenFunc1();
-				ArrayList dgf1 = tnp.DGenFunc1();
+				ArrayList gf = gp.DGenFunc();
+				ArrayList gf1 = gp.GenFunc1();
+				ArrayList dgf1 = gp.DGenFunc1();
 
 				// FL and fl are parallel by r1: question form and its antiderivative. FLL and fll
 				// are the a = 1 forms for r1 0 and 1, where writing an exponent of 1 is avoided.

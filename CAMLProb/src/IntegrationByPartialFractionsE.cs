@@ -61,9 +61,9 @@ namespace CAMLProb
                 DecimalToFrac testfrac = new DecimalToFrac();
                 coeA = testfrac.DecToRat(coA);
                 coeB = testfrac.DecToRat(coB);
-                StrToTeX NotEqParser = new StrToTeX();
-                coeA = " " + NotEqParser.ToTeX(coeA);
-                coeB = " " + NotEqParser.ToTeX(coeB);
+                StrToTeX strToTeX = new StrToTeX();
+                coeA = " " + strToTeX.ToTeX(coeA);
+                coeB = " " + strToTeX.ToTeX(coeB);
 
                 lblQuestion.Text = "Calculate the following integrals";
                 lbl.Text = "Answer";

@@ -99,17 +99,17 @@ namespace CAMLProb
 			int timeask = (int)SetTime.Value;
 			timer1.Interval = timeask * 60000;
 
-			Random b1 = new Random();
+			Random rnd = new Random();
 		// variables for a question
-			a = b1.Next(-4, 5);  
-			b = b1.Next(-2, 3);
-			c = b1.Next(1, 7);
-			d = b1.Next(-4, 5);
-			e1 = b1.Next(-4, 5);
-			f = b1.Next(-4, 5);
+			a = rnd.Next(-4, 5);  
+			b = rnd.Next(-2, 3);
+			c = rnd.Next(1, 7);
+			d = rnd.Next(-4, 5);
+			e1 = rnd.Next(-4, 5);
+			f = rnd.Next(-4, 5);
 			// With d and e1 zero the denominator is f alone, so it must not be zero too.
-			while (d == 0 && e1 == 0 && f == 0) f = b1.Next(-4, 5);
-			l = b1.Next(1, 6);
+			while (d == 0 && e1 == 0 && f == 0) f = rnd.Next(-4, 5);
+			l = rnd.Next(1, 6);
 			// m is the exponent multiplier. It is kept nonzero so the exponent always contains n.
 			m = NoZero();   //random number -4 to 4 excluding 0 
 						
