@@ -92,9 +92,9 @@ namespace CAMLProb
 			try
 			{
 				//演習時間設定
-				int n = (int) SetTime.Value;
+				int minutes = (int) SetTime.Value;
 				//タイマーインターバール
-				timer1.Interval = n*60000;
+				timer1.Interval = minutes*60000;
 				//問題生成用乱数
 				System.Random r = new Random();
 				a = noZero();

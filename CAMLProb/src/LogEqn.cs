@@ -29,8 +29,8 @@ namespace CAMLProb
 			try
 			{
 				// SetTime は分，タイマーはミリ秒
-				int i = (int)SetTime.Value;
-				timer1.Interval = i * 60000;
+				int minutes = (int)SetTime.Value;
+				timer1.Interval = minutes * 60000;
 
 				Random rnd = new Random();
 				int kind = rnd.Next(0, 3);
