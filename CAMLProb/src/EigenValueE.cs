@@ -21,9 +21,9 @@ namespace CAMLProb
         /// </summary>
         protected override void Probgens() {
             try {
-                int testtimevalue = (int)SetTime.Value;
+                int minutes = (int)SetTime.Value;
                 // Minutes from SetTime are converted to timer milliseconds.
-                timer1.Interval = (testtimevalue * 60000);
+                timer1.Interval = (minutes * 60000);
 
                 Random rd = new Random();
                 int dim = rd.Next(2,4);

@@ -222,10 +222,10 @@ namespace CAMLProb
         {
             try
             {
-                int testtimevalue = (int)SetTime.Value;
+                int minutes = (int)SetTime.Value;
                 // SetTime is in minutes and the timer interval is in milliseconds, so 5 gives
                 // 300000.
-                timer1.Interval = (testtimevalue * 60000);
+                timer1.Interval = (minutes * 60000);
                 numQuad();
                 denQuad();
 
