@@ -200,8 +200,7 @@ namespace CAMLProb
 				doc.Save(sw);
 			
 				Clipboard.SetDataObject(sw.ToString(),true);
-				texText = sw.ToString();
-				texText = ConvertToTeX(texText);
+				texText = ConvertToTeX(sw.ToString());
 			}
 		}
 		/// <summary>
@@ -213,12 +212,10 @@ namespace CAMLProb
 					return texText;
 				}
 		}
-		private string ConvertToTeX(string texText)
+		private string ConvertToTeX(string mathML)
 		{
-			string strTex = "";
 			XmlToTeX.XmlToTeX myXmlToTex = new XmlToTeX.XmlToTeX();
-			strTex =  myXmlToTex.Convert(texText);
-			return strTex;
+			return myXmlToTex.Convert(mathML);
 		}
 
 		#region MathObject−＞ContentMathML変換を試すコード

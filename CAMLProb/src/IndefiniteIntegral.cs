@@ -92,9 +92,9 @@ namespace CAMLProb
 			try
 			{
 				//演習時間設定
-				int n = (int) SetTime.Value;
+				int minutes = (int) SetTime.Value;
 				//タイマーインターバール
-				timer1.Interval = n*60000;
+				timer1.Interval = minutes*60000;
 				//問題生成用乱数
 				System.Random r = new Random();
 				a = noZero();
@@ -106,12 +106,9 @@ namespace CAMLProb
 				r2 = r.Next(0,5);
 
 				SylaRex.GenerateProblems gp = new SylaRex.GenerateProblems();
-				ArrayList fg = new ArrayList();
-				fg = gp.GenFunc();
-				ArrayList dg = new ArrayList();
-				dg = gp.DGenFunc();
-				ArrayList hg = new ArrayList();
-				hg = gp.IGenFunc();
+				ArrayList fg = gp.GenFunc();
+				ArrayList dg = gp.DGenFunc();
+				ArrayList hg = gp.IGenFunc();
 				lblQuestion.Text="次の不定積分を求めよ";
 				lbl.Text="解答";
 				// r1 picks the entry of the function lists: 0 is a power of x, 1 is exponential, 4

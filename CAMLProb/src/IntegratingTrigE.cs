@@ -120,15 +120,11 @@ namespace CAMLProb
 				int ap = this.a + this.b;
 				int an = this.a - this.b;
 
-				SylaRex.GenerateProblems tnp = new SylaRex.GenerateProblems();
-				// The empty ArrayLists are replaced by what the generator returns. Only gf1 and
-				// dgf1 are read below.
-				ArrayList gf = new ArrayList();
-				gf = tnp.DGenFunc();
-				ArrayList gf1 = new ArrayList();
-				gf1 = tnp.GenFunc1();
-				ArrayList dgf1 = new ArrayList();
-				dgf1 = tnp.DGenFunc1();
+				SylaRex.GenerateProblems gp = new SylaRex.GenerateProblems();
+				// Only gf1 and dgf1 are read below.
+				ArrayList gf = gp.DGenFunc();
+				ArrayList gf1 = gp.GenFunc1();
+				ArrayList dgf1 = gp.DGenFunc1();
 
 				// FL and fl are parallel by r1: question form and its antiderivative. FLL and fll
 				// are the a = 1 forms for r1 0 and 1, where writing an exponent of 1 is avoided.
@@ -275,11 +271,9 @@ namespace CAMLProb
 							{
 								this.textext = "\\Huge\\int\\ " + FL[this.r1] + "dx";
 								this.htext_1 = "Using the double angle formula";
-								// rr is the doubled frequency shown in the hint. It equals sd.
-								int rr = 2 * this.a;
-								this.hinttext_1 = "\\sin{" + this.a + "x}\\sin{" + this.b + "x} =\\frac{1}{2}(1 - \\cos{" + rr + "x})";
+								this.hinttext_1 = "\\sin{" + this.a + "x}\\sin{" + this.b + "x} =\\frac{1}{2}(1 - \\cos{" + sd + "x})";
 								this.htext_2 = "By the basic integration formula";
-								this.hinttext_2 = "(\\cos{" + rr + "x})' =-" + rr + "\\sin{" + rr + "x}";
+								this.hinttext_2 = "(\\cos{" + sd + "x})' =-" + sd + "\\sin{" + sd + "x}";
 								this.anstext = "\\frac{" + sd + "x - \\sin{" + sd + "x}}{" + fd + "}+ C";
 							}
 							else

@@ -140,18 +140,12 @@ namespace CAMLProb
 
 
 
-				ArrayList hen = new ArrayList();
-				hen = GP.GenFunc();
-				ArrayList hen_d = new ArrayList();
-				hen_d = GP.DGenFunc();
-				ArrayList tri = new ArrayList();
-				tri = GP.GenFunc1();
-				ArrayList tri_d = new ArrayList();
-				tri_d = GP.DGenFunc1();
-				ArrayList IT = new ArrayList();
-				IT = GP.IGenFunc();
-				ArrayList IT1 = new ArrayList();
-				IT1 = GP.IGenFunc1();
+				ArrayList hen = GP.GenFunc();
+				ArrayList hen_d = GP.DGenFunc();
+				ArrayList tri = GP.GenFunc1();
+				ArrayList tri_d = GP.DGenFunc1();
+				ArrayList IT = GP.IGenFunc();
+				ArrayList IT1 = GP.IGenFunc1();
 
 
 				this.lblQuestion.Text = "次の不定積分を求めよ";
@@ -529,32 +523,27 @@ namespace CAMLProb
 		/// </summary>
 		protected override string GetGifFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySub.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySub.gif");
 		}
 
 		protected override string GetHintGifFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubHint.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubHint.gif");
 		}
 
 		protected override string GetMoreHintGifFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubMoreHint.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubMoreHint.gif");
 		}
 
 		protected override string GetAnsFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubAns.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubAns.gif");
 		}
 
 		protected override string GetExpFilePath()
 		{
-			string gifFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubExp.gif");
-			return gifFilePath;
+			return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "IntBySubExp.gif");
 		}
 		#endregion
 
