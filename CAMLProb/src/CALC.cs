@@ -250,7 +250,7 @@ namespace CAMLProb
 			if (tex != "") using (Process p = Process.Start(si)) { p.StandardOutput.ReadToEnd(); p.WaitForExit(); }
 			if (ja == "") return;
 			using (Font font = new Font("IPAGothic", 14F, GraphicsUnit.Pixel))
-			using (Image rest = Load(path) ?? new Bitmap(1, 1))
+			using (Image rest = LoadImage(path) ?? new Bitmap(1, 1))
 			using (Bitmap b = new Bitmap(Math.Max(rest.Width, TextRenderer.MeasureText(ja, font).Width), rest.Height + font.Height))
 			using (Graphics g = Graphics.FromImage(b))
 			{
@@ -268,7 +268,7 @@ namespace CAMLProb
 		/// </summary>
 		void Show(PictureBox box, string path)
 		{
-			box.Image = Load(path);
+			box.Image = LoadImage(path);
 			if (box.Image == null) return;
 			foreach (Control c in Controls)
 				if (c is Label && c.Text != "" && c.Bounds.IntersectsWith(Fit(box))) box.Bounds = Rectangle.FromLTRB(box.Left, c.Bottom, box.Right, box.Bottom);
@@ -277,7 +277,7 @@ namespace CAMLProb
 		}
 
 		/// <summary>Reads the image of a file that exists, without holding the file open; else null.</summary>
-		static Image Load(string path)
+		static Image LoadImage(string path)
 		{
 			return path != null && File.Exists(path) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(path))) : null;
 		}
