@@ -39,8 +39,6 @@ namespace SylaRex
             // is split twice.
             for (int i = 0; i < str.Length-1; i++)
             {
-                bool kansuu = char.IsNumber(str.Substring(i, 1), 0);
-                bool opps = char.IsNumber(str.Substring(i + 1, 1), 0);
                 if ((char.IsNumber(str.Substring(i, 1), 0)) &&
                     ((str.Substring(i + 1, 1) == "x") ||
                      (str.Substring(i + 1, 1) == "y") ||
@@ -207,7 +205,7 @@ namespace SylaRex
             // An empty interval gives 0 without parsing the expression.
             if (beginxValue == endxValue)
             {
-                return (double)0;
+                return 0;
             }
 
             sstr = this.Pars(sstr);
@@ -215,7 +213,7 @@ namespace SylaRex
             //Create EvaluateEqn object instance
             EvaluateEqn obj = new EvaluateEqn();
             double delta = (endxValue - beginxValue) / 100;
-            double oddSum = (double)0, evenSum = (double)0;
+            double oddSum = 0, evenSum = 0;
 
             double firstValue;
             double lastValue;
@@ -223,8 +221,8 @@ namespace SylaRex
             double[] x = new double[300];
             double[] y = new double[300];
 
-            firstValue = (double)0;
-            lastValue = (double)0;
+            firstValue = 0;
+            lastValue = 0;
 
             //Create hashtable with the default value
             for (int i = 0; i <= 100; i++)
@@ -232,9 +230,9 @@ namespace SylaRex
                 // A new table for each sample gives the evaluator only the current x.
                 Hashtable hash = new Hashtable();
 
-                x[i] = (double)(beginxValue + (i * delta));
+                x[i] = beginxValue + (i * delta);
                 hash.Add("x", x[i].ToString());
-                y[i] = (double)obj.Parse(sstr, hash);
+                y[i] = obj.Parse(sstr, hash);
 
                 // First and Last Values
                 if (i == 0)
@@ -259,9 +257,7 @@ namespace SylaRex
 
             // Simpson's rule: h/3 * (f0 + f100 + 2*sum of even interior points + 4*sum of odd
             // points).
-            double ret = (delta * (firstValue + lastValue + 2 * (oddSum) + 4 * (evenSum))) / 3;
-
-            return ret;
+            return (delta * (firstValue + lastValue + 2 * (oddSum) + 4 * (evenSum))) / 3;
         }
 
         /// <summary>
@@ -373,7 +369,6 @@ namespace SylaRex
                 if (str.IndexOf("dx") >= 0)
                 {
                     int x_dxidx = str.IndexOf("dx");
-                    int tt = x_dxidx - idx;
                     str_bottom = str.Substring(idx, (x_dxidx - idx));
 
                     ans = Integrate(str_bottom, intBeginValue, intEndValue);
@@ -402,8 +397,7 @@ namespace SylaRex
             Hashtable hash = new Hashtable();
             hash.Add("x", lim.ToString());
 
-            double sqn = obj1.Parse(eqn, hash);
-            return sqn;
+            return obj1.Parse(eqn, hash);
         }
 
         /// <summary>
@@ -472,8 +466,8 @@ namespace SylaRex
                 int idx = str.IndexOf("frac");
                 int frac2_idx = idx;
                 int Left_count = 0;
-                double latex_result = (double)0;
-                double latex_result2 = (double)0;
+                double latex_result = 0;
+                double latex_result2 = 0;
                 string num_special = "";
                 string den_special = "";
                 string str_symbol = "";
@@ -734,9 +728,6 @@ namespace SylaRex
             // 文字
             string str_tmp = "";
 
-            // 外部カッコの位置
-            int left_p_cntOu = 0;
-
             while (idx < str.Length)
             {
                 string str_symbol = str.Substring(idx, 1);
@@ -757,7 +748,7 @@ namespace SylaRex
                     RightIndex = pos - index;
 
                     // 左カッコと右カッコがおなじ数ならば
-                    if (left_p_cnt - right_cnt == (0))
+                    if (left_p_cnt - right_cnt == 0)
                     {
                         // 式を生成
                         str = str.Substring(0, index)
@@ -770,8 +761,6 @@ namespace SylaRex
                 }
                 else if (str_symbol.IndexOf("(") >= 0 && pos > 6)
                 {
-                    // カッコのポジションとる
-                    left_p_cntOu = idx;
                     left_cnt++;
                     if (left_cnt == 1)
                     {
@@ -1251,7 +1240,7 @@ namespace SylaRex
             int[,] m = new int[20, 20];
 
             string[] temp = mat.Split('@');
-            string[] temp2 = new string[20];
+            string[] temp2;
             string asp="";
 
             //一応エラー回避のため変えとく
@@ -1310,7 +1299,7 @@ namespace SylaRex
             int[,] m = new int[5, 5];
 
             string[] temp = mat.Split('@');
-            string[] temp2 = new string[20];
+            string[] temp2;
             int[,] cofactMat = new int[5, 5];
             string temp3 = "";
             
@@ -1387,7 +1376,7 @@ namespace SylaRex
             int[,] m = new int[5, 5];
 
             string[] temp = mat.Split('@');
-            string[] temp2 = new string[20];
+            string[] temp2;
             int det=0;
             int[,] cofactMat = new int[5, 5];
             
@@ -1467,7 +1456,7 @@ namespace SylaRex
             int[,] m = new int[5, 5];
 
             string[] temp = mat.Split('@');
-            string[] temp2 = new string[20];
+            string[] temp2;
             string asp="";
 
             //一応エラー回避のため変えとく
