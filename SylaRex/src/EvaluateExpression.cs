@@ -44,7 +44,7 @@ namespace SylaRex
 				
 			// xval and yval are fields, so values from an earlier call stay in effect when this
 			// input does not set them.
-			return (double)com.Parse(eqn,h);
+			return com.Parse(eqn,h);
 		}
 
 		/**字をわける
@@ -214,8 +214,6 @@ namespace SylaRex
 	
 		public double EvaluateExp(string anstext)
 		{
-			double e = 0;
-
 			SylaRex yp=new SylaRex();
 			EvaluateEqn com=new EvaluateEqn();
 			string anstextval=yp.Pars(anstext);
@@ -223,10 +221,7 @@ namespace SylaRex
 			h.Add("x",(1.123).ToString());
 			h.Add("y",(1.235).ToString());
 			h.Add("z",(1.345).ToString());
-			e = (double)com.Parse(anstextval,h);
-
-
-			ans[0] = e;
+			ans[0] = com.Parse(anstextval,h);
 
 			return ans[0];
 		}
@@ -243,8 +238,8 @@ namespace SylaRex
 			h.Add("y",y.ToString());
 			h.Add("t",t.ToString());
 			
-			result[0] = (double)com.Parse(str,h);
-			ans[0] = (double)com.Parse(anstextval,h);
+			result[0] = com.Parse(str,h);
+			ans[0] = com.Parse(anstextval,h);
 
 			// When the student value is 0, the plain difference is returned, because dividing by
 			// result[0] would give infinity or NaN. Here the error is relative to the student's
@@ -269,8 +264,8 @@ namespace SylaRex
 			h.Add("x",x.ToString());
 			h.Add("y",y.ToString());
 			
-			result[0] = (double)com.Parse(str,h);
-			ans[0] = (double)com.Parse(anstextval,h);
+			result[0] = com.Parse(str,h);
+			ans[0] = com.Parse(anstextval,h);
 
 			// det[0] is the relative error against the reference answer. For example, result 2.1
 			// and ans 2.0 give 0.05, with reciprocal det[1] = 20 and absolute difference det[2] =
@@ -333,13 +328,13 @@ namespace SylaRex
 				str = yp.Pars(str);
 				Hashtable h = new Hashtable();
 				h.Add("x",x.ToString());
-				result[0] = (double)com.Parse(str,h);
-				ans[0] = (double)com.Parse(anstextval,h);
+				result[0] = com.Parse(str,h);
+				ans[0] = com.Parse(anstextval,h);
 				
 				Hashtable h1 = new Hashtable();
 				h1.Add("x",y.ToString());
-				result[1] = (double)com.Parse(str,h1);
-				ans[1] = (double)com.Parse(anstextval,h1);
+				result[1] = com.Parse(str,h1);
+				ans[1] = com.Parse(anstextval,h1);
 			}
 			catch (Exception)
 			{
@@ -428,7 +423,7 @@ namespace SylaRex
 						// items throws.
 						double[,] arr1 = new double[20,20];
 						string[] anaar1 = analys[1].Split('@');
-						string[] eqn1=new string[20];
+						string[] eqn1;
 						
 						for (int i = 0 ; i < anaar1.Length ; i++)
 						{
@@ -450,7 +445,7 @@ namespace SylaRex
 						answer[1] = answer[1].Replace(")","");
 						double[,] arr2 = new double[20,20];
 						string[] anaar2 = answer[1].Split('@');
-						string[] eqn2=new string[20];
+						string[] eqn2;
 						
 						for (int i = 0 ; i < anaar2.Length ; i++)
 						{
@@ -529,11 +524,8 @@ namespace SylaRex
 				string[] lag = str.Split(',');
 				string[] lag1 = anstext.Split(',');
 
-				int a= 0;
-				int b= 0;
-
-				a=lag[1].Length;
-				b=lag1[1].Length;
+				int a=lag[1].Length;
+				int b=lag1[1].Length;
 
 				// Each side is assumed to be wrapped in one bracket at each end: the first
 				// character of the first part and the last character of the second part are
@@ -843,7 +835,7 @@ namespace SylaRex
 					Hashtable hv = new Hashtable();
 					// The second comma field is bound to x, and the first field is evaluated at
 					// that value.
-					hv.Add("x",vals[1].ToString());
+					hv.Add("x",vals[1]);
 					anstext = evans.Parse(vals[0],hv).ToString();
 				}
 				
