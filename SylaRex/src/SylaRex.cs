@@ -84,7 +84,7 @@ namespace SylaRex
                 int idx = str.IndexOf("sum");
                 int left_bracket = 0;
                 int right_bracket = 0;
-                string insert_index_bigin = "";
+                string insert_index_begin = "";
                 string insert_index_end = "";
                 string str_bottom = "";
 
@@ -105,7 +105,7 @@ namespace SylaRex
                     else if (left_bracket == 1 && right_bracket == 0 &&
                              char.IsNumber(str_bottom, 0)){
 
-                        insert_index_bigin += str_bottom;
+                        insert_index_begin += str_bottom;
                     }
                     else if (left_bracket == 2 && right_bracket == 1 &&
                              char.IsNumber(str_bottom, 0))
@@ -115,7 +115,7 @@ namespace SylaRex
                     else if (right_bracket == 2)
                     {
                         // int.Parse throws if a bound group held no digits.
-                        indexb = int.Parse(insert_index_bigin);
+                        indexb = int.Parse(insert_index_begin);
                         indexe = int.Parse(insert_index_end);
                         str_bottom = str.Substring(idx);
                         break;
@@ -166,12 +166,12 @@ namespace SylaRex
 
                 // Every "k" in the term is replaced by the index. An upper bound below the lower
                 // bound makes this loop run zero times, and str is returned unchanged.
-                for (int index_begin = indexb; index_begin <= indexe; index_begin++)
+                for (int k = indexb; k <= indexe; k++)
                 {
-                    if (index_begin != indexe)
+                    if (k != indexe)
                     {
                         if (str_bottom.IndexOf("k") >= 0)
-                            res += str_bottom.Replace("k", index_begin.ToString()) + "+";
+                            res += str_bottom.Replace("k", k.ToString()) + "+";
                         else
                             res += str_bottom + "+";
                     }
@@ -213,7 +213,7 @@ namespace SylaRex
             //Create EvaluateEqn object instance
             EvaluateEqn obj = new EvaluateEqn();
             double delta = (endxValue - beginxValue) / 100;
-            double oddSum = 0, evenSum = 0;
+            double evenSum = 0, oddSum = 0;
 
             double firstValue;
             double lastValue;
@@ -246,18 +246,18 @@ namespace SylaRex
                 // Even index
                 else if ((i % 2) == 0)
                 {
-                    oddSum = oddSum + y[i];
+                    evenSum = evenSum + y[i];
                 }
                 // Odd index
                 else
                 {
-                    evenSum = evenSum + y[i];
+                    oddSum = oddSum + y[i];
                 }
             }
 
             // Simpson's rule: h/3 * (f0 + f100 + 2*sum of even interior points + 4*sum of odd
             // points).
-            return (delta * (firstValue + lastValue + 2 * (oddSum) + 4 * (evenSum))) / 3;
+            return (delta * (firstValue + lastValue + 2 * (evenSum) + 4 * (oddSum))) / 3;
         }
 
         /// <summary>
@@ -276,12 +276,12 @@ namespace SylaRex
                 str = str.Replace("\\", "");
 
 
-                int sum_idx = str.IndexOf("int");
+                int int_idx = str.IndexOf("int");
                 int idx = str.IndexOf("int");
                 int left_bracket = 0;
                 int right_bracket = 0;
-                string str_sum_idx_begin = "";
-                string str_sum_idx_end = "";
+                string str_int_begin = "";
+                string str_int_end = "";
                 string str_bottom = "";
                 // The bounds are read from the first two top-level brace groups. right_bracket
                 // counts how many groups have closed.
@@ -296,7 +296,7 @@ namespace SylaRex
                         left_bracket++;
                         if (left_bracket != 1)
                         {
-                            str_sum_idx_begin += str_bottom;
+                            str_int_begin += str_bottom;
                         }
                     }
                     else if (str_bottom.IndexOf("}") >= 0 && right_bracket == 0)
@@ -308,13 +308,13 @@ namespace SylaRex
                         }
                         else
                         {
-                            str_sum_idx_begin += str_bottom;
+                            str_int_begin += str_bottom;
                         }
                     }
                     else if (left_bracket >= 1 && right_bracket == 0)
                     {
 
-                        str_sum_idx_begin += str_bottom;
+                        str_int_begin += str_bottom;
 
                     }
                     else if (str_bottom.IndexOf("{") >= 0 && right_bracket == 1)
@@ -322,7 +322,7 @@ namespace SylaRex
                         left_bracket++;
                         if (left_bracket != 1)
                         {
-                            str_sum_idx_end += str_bottom;
+                            str_int_end += str_bottom;
                         }
                     }
                     else if (str_bottom.IndexOf("}") >= 0 && right_bracket == 1)
@@ -334,21 +334,21 @@ namespace SylaRex
                         }
                         else
                         {
-                            str_sum_idx_end += str_bottom;
+                            str_int_end += str_bottom;
                         }
                     }
                     else if (left_bracket >= 1 && right_bracket == 1)
                     {
 
-                        str_sum_idx_end += str_bottom;
+                        str_int_end += str_bottom;
 
                     }
                     else if (left_bracket == 0 && right_bracket == 2)
                     {
-                        str_sum_idx_begin = Pars(str_sum_idx_begin);
-                        str_sum_idx_end = Pars(str_sum_idx_end);
-                        str_sum_idx_begin = str_sum_idx_begin.Replace("pi", "3.1415926535897932385");
-                        str_sum_idx_end = str_sum_idx_end.Replace("pi", "3.1415926535897932385");
+                        str_int_begin = Pars(str_int_begin);
+                        str_int_end = Pars(str_int_end);
+                        str_int_begin = str_int_begin.Replace("pi", "3.1415926535897932385");
+                        str_int_end = str_int_end.Replace("pi", "3.1415926535897932385");
 
                         EvaluateEqn obj1 =
                                    new EvaluateEqn();
@@ -356,8 +356,8 @@ namespace SylaRex
                         Hashtable hash = new Hashtable();
                         hash.Add("z", 0.ToString());
 
-                        intBeginValue = obj1.Parse(str_sum_idx_begin, hash);
-                        intEndValue = obj1.Parse(str_sum_idx_end, hash);
+                        intBeginValue = obj1.Parse(str_int_begin, hash);
+                        intEndValue = obj1.Parse(str_int_end, hash);
                         break;
                     }
                     idx++;
@@ -374,7 +374,7 @@ namespace SylaRex
                     ans = Integrate(str_bottom, intBeginValue, intEndValue);
                     // The "int...dx" text is replaced by the numeric result in the current
                     // culture's number format.
-                    str = str.Substring(0,sum_idx) + ans.ToString() + str.Substring(x_dxidx + 2);
+                    str = str.Substring(0,int_idx) + ans.ToString() + str.Substring(x_dxidx + 2);
                 }
             }
             return str;
@@ -466,8 +466,8 @@ namespace SylaRex
                 int idx = str.IndexOf("frac");
                 int frac2_idx = idx;
                 int Left_count = 0;
-                double latex_result = 0;
-                double latex_result2 = 0;
+                double num_value = 0;
+                double den_value = 0;
                 string num_special = "";
                 string den_special = "";
                 string str_symbol = "";
@@ -502,18 +502,18 @@ namespace SylaRex
                     idx++;
                 }
 
-                latex_result = EvalEqn(num_special, lim);
-                latex_result2 = EvalEqn(den_special, lim);
+                num_value = EvalEqn(num_special, lim);
+                den_value = EvalEqn(den_special, lim);
 
                 // A nonzero denominator gives both values back as a fraction. A nonzero numerator
                 // over zero gives the "does not exist" text. Only 0/0 goes on to L'Hopital's rule.
-                if (latex_result2 != 0)
+                if (den_value != 0)
                 {
-                    return "\\frac{" + latex_result + "}" + "{" + latex_result2 + "}";
+                    return "\\frac{" + num_value + "}" + "{" + den_value + "}";
                 }
                 else
                 {
-                    if (latex_result != 0)
+                    if (num_value != 0)
                     {
                         return "存在しない";
                     }
