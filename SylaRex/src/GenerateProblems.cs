@@ -28,7 +28,6 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"x^{"+coefA+"x+"+coefB+"}","e^{"+coefA+"x+"+coefB+"}","\\sin{"+coefA+"x+"+coefB+"}","\\cos{"+coefA+"x+"+coefB+"}",
 								"\\tan{"+coefA+"x+"+coefB+"}","\\sec{"+coefA+"x+"+coefB+"}","\\csc{"+coefA+"x+"+coefB+"}","\\cot{"+coefA+"x+"+coefB+"}",
@@ -37,8 +36,7 @@ namespace SylaRex
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -56,7 +54,6 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"x","e^{x}"," \\sin{x}"," \\cos{x}"," \\tan{x}","\\sec{x}","\\csc{x}","\\cot{x}",
 								"\\sin^{-1}{x}","\\tan^{-1}{x}", "\\log{x}",
@@ -64,8 +61,7 @@ namespace SylaRex
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -79,15 +75,13 @@ namespace SylaRex
 		public ArrayList GenTrigFunc()
 		{
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"\\sin{x}\\cos{x}","\\cos{x}\\sin{x}","\\sin^{","\\cos^{","\\sin^{2}{x}\\cos^{2}{x}",
 								"\\sin{","\\sin{"};
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -102,15 +96,13 @@ namespace SylaRex
 		public ArrayList IGenTrigFunc()
 		{
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"\\frac{\\sin^{2}{x}}{2}","-\\frac{\\cos^{2}{x}}{2}","\\frac{\\sin^{","-\\frac{\\cos^{","\\frac{4x - \\sin{4x}}{32}",
 							"-\\frac{1}{2}(\\frac{\\cos(","-\\frac{1}{2}(\\frac{\\sin("};
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -127,7 +119,6 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"1","e^{x}"," \\cos{x}","(-\\sin{x})","\\sec^{2}{x}",
 								"\\sec{x}\\tan{x}","(-\\csc{x}\\cot{x})","(-\\csc^{2}{x})",
@@ -137,8 +128,7 @@ namespace SylaRex
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -155,7 +145,6 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"0","e^{x}","(-\\sin{x})","(-\\cos{x})","2\\sec^{2}{x}\\tan{x}",
 								"\\sec{x}\\tan^{2}{x} + \\sec^{3}{x}","\\csc{x}\\cot^{2}{x} + \\csc^{3}{x}",
@@ -165,8 +154,7 @@ namespace SylaRex
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -179,7 +167,6 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"0","e^{x}","(-\\cos{x})","\\sin{x}","4\\sec^{2}{x}\\tan^{2}{x} + 2\\sec^{4}{x}",
 								"\\sec{x}\\tan^{3}{x} + 5\\sec^{3}{x}\\tan{x}","(-\\csc{x}\\cot^{3}{x} - 5\\csc^{3}{x}\\cot{x})",
@@ -189,8 +176,7 @@ namespace SylaRex
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -206,14 +192,12 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"0","e^{\\theta x}","\\sin{\\theta x}","\\cos{\\theta x}","\\frac{4!}{(1-\\theta x)^5}"};
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -230,15 +214,13 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"x^","e^","\\sin","\\cos","\\tan","\\sec","\\csc","\\cot",
 								"\\sin^{-1}","\\tan^{-1}","\\cos^{-1}","\\log"};
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -251,7 +233,6 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			// Some prefixes stop inside an open "\\frac{1}{\\sqrt{" group, so the caller must supply
 			// the rest of the denominator and the closing braces.
@@ -260,8 +241,7 @@ namespace SylaRex
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -278,14 +258,12 @@ namespace SylaRex
 			coefB = rand.Next(-3,5);
 
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"x^","e^","-\\cos"," \\sin","\\log|\\sec{"};
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -297,7 +275,6 @@ namespace SylaRex
 		public ArrayList IGenFunc1()
 		{
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"\\frac{x^2}{2}","e^{x}","-\\cos{x}","\\sin{x}","\\log|\\sec{x}|","\\log|\\sec{x} + \\tan{x}|",
 								"-\\log|\\csc{x} + \\cot{x}|","\\log|\\sin{x}|","x\\sin^{-1}{x} + \\sqrt{1 - x^{2}}","x\\tan^{-1}{x} - \\frac{1}{2}\\log(1 + x^{2})",
@@ -305,8 +282,7 @@ namespace SylaRex
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
@@ -315,14 +291,12 @@ namespace SylaRex
 		public ArrayList IIGenFunc1()
 		{
 			ArrayList genList = new ArrayList();
-			string result;
 
 			string[] func = {"\\frac{x^3}{6}","e^{x}","-\\sin{x}","-\\cos{x}","\\int\\log|\\sec{x}|dx","\\int\\log|\\sec{x} + \\tan{x}|dx"};
 
 			foreach (string fun in func)
 			{
-				result = fun;
-				genList.Add(result);
+				genList.Add(fun);
 			}
 
 			return genList;
