@@ -9,10 +9,10 @@ namespace SylaRex
     /// </summary>
     public class DecimalToFrac
     {
-        const double Pi = 3.141592653589793;
+        const double Pi = Math.PI;
         const double Sq2 = 1.4142135623730951;
         const double Sq3 = 1.7320508075688772;
-        const double e = 2.718281828459045;
+        const double e = Math.E;
 
         /// <summary>
         /// Searches numerators and denominators 1..999; for |dec| &lt; 1 mu is the numerator and
