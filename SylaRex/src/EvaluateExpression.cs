@@ -15,7 +15,7 @@ namespace SylaRex
 		
 		protected double err = 0;
 		
-		private string ykans="";
+		private string parsedAns="";
  
 		private string eqn = "";
 		private double numval = 0;
@@ -572,9 +572,9 @@ namespace SylaRex
 			//^{}がない場合がある 
 			else if ( anstext.IndexOf("x") >0 && anstext.IndexOf("y") >0 || anstext.IndexOf("=") >0)
 			{
-				string[] ankan = str.Split('=');
-				string[] ans = anstext.Split('=');
-				if(ankan.SequenceEqual(ans))
+				string[] sides = str.Split('=');
+				string[] ansSides = anstext.Split('=');
+				if(sides.SequenceEqual(ansSides))
 				{
 					return 1;
 				}
@@ -586,9 +586,9 @@ namespace SylaRex
 			// 媒介変数表示の場合
 			else if (anstext.IndexOf("x") > 0 && anstext.IndexOf("y") > 0 && anstext.IndexOf("z") > 0 || anstext.IndexOf("=") >0)
 			{
-				string[] ankan = str.Split('=');
-				string[] ans = anstext.Split('=');
-				if(ankan.SequenceEqual(ans))
+				string[] sides = str.Split('=');
+				string[] ansSides = anstext.Split('=');
+				if(sides.SequenceEqual(ansSides))
 				{
 					return 1;
 				}
@@ -634,7 +634,7 @@ namespace SylaRex
 			}
 			//--------
 			SylaRex yorans = new SylaRex();
-			ykans = yorans.Pars(anstext);
+			parsedAns = yorans.Pars(anstext);
 			EvaluateEqn evans =new EvaluateEqn();
 
 			if(anstext.IndexOf("t")>0)
@@ -642,7 +642,7 @@ namespace SylaRex
 				// The "t" check is a plain character test, so any reference containing t, such as
 				// "sqrt" or "int", takes this branch.
 				err = AssignTVal(str, anstext, 1.123, 1.345, 1.735);
-				if(str==ykans || Math.Abs(err) < 0.0001)
+				if(str==parsedAns || Math.Abs(err) < 0.0001)
 				{
 					return 1;
 				}
@@ -653,29 +653,29 @@ namespace SylaRex
 			}
 			//--------------
 
-			else if((ykans.IndexOf("x")<0 && ykans.IndexOf("y")<0) || ykans.IndexOf("infty")>0)
+			else if((parsedAns.IndexOf("x")<0 && parsedAns.IndexOf("y")<0) || parsedAns.IndexOf("infty")>0)
 			{
 				err = AssignVal(str, anstext, 1.123, 1.235);
 				
-				if(str==ykans || Math.Abs(err) < 0.0001)
+				if(str==parsedAns || Math.Abs(err) < 0.0001)
 				{
 					return 1;
 				}
 
-				else if(ykans == "DNE")
+				else if(parsedAns == "DNE")
 				{
 					return 2;
 				}
-				else if (str == "収束" && anstext == "発散" || str == "発散" && ykans=="収束")
+				else if (str == "収束" && anstext == "発散" || str == "発散" && parsedAns=="収束")
 				{
 					return 2;
 				}
-				else if((str.IndexOf("\\")>=0 || ykans.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) < 1.0)
+				else if((str.IndexOf("\\")>=0 || parsedAns.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) < 1.0)
 				{
 					
 					return 2;
 				}
-				else if((str.IndexOf("\\")>=0 || ykans.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) > 1.0)
+				else if((str.IndexOf("\\")>=0 || parsedAns.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) > 1.0)
 				{
 					return 3;
 				}
@@ -685,15 +685,15 @@ namespace SylaRex
 				}
 			}
 
-			else if(ykans.IndexOf("int")>=0)
+			else if(parsedAns.IndexOf("int")>=0)
 			{
 				// DefiniteInt is applied repeatedly until no "int" remains, which handles nested
 				// integrals. If it returned text that still contained "int", this would not end.
 				do{
-					ykans = yorans.DefiniteInt(ykans);
-				}while(ykans.IndexOf("int")>=0);
+					parsedAns = yorans.DefiniteInt(parsedAns);
+				}while(parsedAns.IndexOf("int")>=0);
 				
-				err = AssignVal(str, ykans, 1.123, 1.235);
+				err = AssignVal(str, parsedAns, 1.123, 1.235);
 				 
 				// Grades follow the size of the error: up to 0.0001 gives 1, below 1 gives 2,
 				// between 1 and 3 gives 3, and the sentinel gives 4. An error of exactly 1.0 falls
