@@ -15,7 +15,7 @@ namespace SylaRex
 		
 		protected double err = 0;
 		
-		private string ykans="";
+		private string parsedAns="";
  
 		private string eqn = "";
 		private double numval = 0;
@@ -44,7 +44,7 @@ namespace SylaRex
 				
 			// xval and yval are fields, so values from an earlier call stay in effect when this
 			// input does not set them.
-			return (double)com.Parse(eqn,h);
+			return com.Parse(eqn,h);
 		}
 
 		/**字をわける
@@ -214,8 +214,6 @@ namespace SylaRex
 	
 		public double EvaluateExp(string anstext)
 		{
-			double e = 0;
-
 			SylaRex yp=new SylaRex();
 			EvaluateEqn com=new EvaluateEqn();
 			string anstextval=yp.Pars(anstext);
@@ -223,10 +221,7 @@ namespace SylaRex
 			h.Add("x",(1.123).ToString());
 			h.Add("y",(1.235).ToString());
 			h.Add("z",(1.345).ToString());
-			e = (double)com.Parse(anstextval,h);
-
-
-			ans[0] = e;
+			ans[0] = com.Parse(anstextval,h);
 
 			return ans[0];
 		}
@@ -243,8 +238,8 @@ namespace SylaRex
 			h.Add("y",y.ToString());
 			h.Add("t",t.ToString());
 			
-			result[0] = (double)com.Parse(str,h);
-			ans[0] = (double)com.Parse(anstextval,h);
+			result[0] = com.Parse(str,h);
+			ans[0] = com.Parse(anstextval,h);
 
 			// When the student value is 0, the plain difference is returned, because dividing by
 			// result[0] would give infinity or NaN. Here the error is relative to the student's
@@ -269,8 +264,8 @@ namespace SylaRex
 			h.Add("x",x.ToString());
 			h.Add("y",y.ToString());
 			
-			result[0] = (double)com.Parse(str,h);
-			ans[0] = (double)com.Parse(anstextval,h);
+			result[0] = com.Parse(str,h);
+			ans[0] = com.Parse(anstextval,h);
 
 			// det[0] is the relative error against the reference answer. For example, result 2.1
 			// and ans 2.0 give 0.05, with reciprocal det[1] = 20 and absolute difference det[2] =
@@ -333,13 +328,13 @@ namespace SylaRex
 				str = yp.Pars(str);
 				Hashtable h = new Hashtable();
 				h.Add("x",x.ToString());
-				result[0] = (double)com.Parse(str,h);
-				ans[0] = (double)com.Parse(anstextval,h);
+				result[0] = com.Parse(str,h);
+				ans[0] = com.Parse(anstextval,h);
 				
 				Hashtable h1 = new Hashtable();
 				h1.Add("x",y.ToString());
-				result[1] = (double)com.Parse(str,h1);
-				ans[1] = (double)com.Parse(anstextval,h1);
+				result[1] = com.Parse(str,h1);
+				ans[1] = com.Parse(anstextval,h1);
 			}
 			catch (Exception)
 			{
@@ -428,7 +423,7 @@ namespace SylaRex
 						// items throws.
 						double[,] arr1 = new double[20,20];
 						string[] anaar1 = analys[1].Split('@');
-						string[] eqn1=new string[20];
+						string[] eqn1;
 						
 						for (int i = 0 ; i < anaar1.Length ; i++)
 						{
@@ -450,7 +445,7 @@ namespace SylaRex
 						answer[1] = answer[1].Replace(")","");
 						double[,] arr2 = new double[20,20];
 						string[] anaar2 = answer[1].Split('@');
-						string[] eqn2=new string[20];
+						string[] eqn2;
 						
 						for (int i = 0 ; i < anaar2.Length ; i++)
 						{
@@ -529,11 +524,8 @@ namespace SylaRex
 				string[] lag = str.Split(',');
 				string[] lag1 = anstext.Split(',');
 
-				int a= 0;
-				int b= 0;
-
-				a=lag[1].Length;
-				b=lag1[1].Length;
+				int a=lag[1].Length;
+				int b=lag1[1].Length;
 
 				// Each side is assumed to be wrapped in one bracket at each end: the first
 				// character of the first part and the last character of the second part are
@@ -580,9 +572,9 @@ namespace SylaRex
 			//^{}がない場合がある 
 			else if ( anstext.IndexOf("x") >0 && anstext.IndexOf("y") >0 || anstext.IndexOf("=") >0)
 			{
-				string[] ankan = str.Split('=');
-				string[] ans = anstext.Split('=');
-				if(ankan.SequenceEqual(ans))
+				string[] sides = str.Split('=');
+				string[] ansSides = anstext.Split('=');
+				if(sides.SequenceEqual(ansSides))
 				{
 					return 1;
 				}
@@ -594,9 +586,9 @@ namespace SylaRex
 			// 媒介変数表示の場合
 			else if (anstext.IndexOf("x") > 0 && anstext.IndexOf("y") > 0 && anstext.IndexOf("z") > 0 || anstext.IndexOf("=") >0)
 			{
-				string[] ankan = str.Split('=');
-				string[] ans = anstext.Split('=');
-				if(ankan.SequenceEqual(ans))
+				string[] sides = str.Split('=');
+				string[] ansSides = anstext.Split('=');
+				if(sides.SequenceEqual(ansSides))
 				{
 					return 1;
 				}
@@ -642,7 +634,7 @@ namespace SylaRex
 			}
 			//--------
 			SylaRex yorans = new SylaRex();
-			ykans = yorans.Pars(anstext);
+			parsedAns = yorans.Pars(anstext);
 			EvaluateEqn evans =new EvaluateEqn();
 
 			if(anstext.IndexOf("t")>0)
@@ -650,7 +642,7 @@ namespace SylaRex
 				// The "t" check is a plain character test, so any reference containing t, such as
 				// "sqrt" or "int", takes this branch.
 				err = AssignTVal(str, anstext, 1.123, 1.345, 1.735);
-				if(str==ykans || Math.Abs(err) < 0.0001)
+				if(str==parsedAns || Math.Abs(err) < 0.0001)
 				{
 					return 1;
 				}
@@ -661,29 +653,29 @@ namespace SylaRex
 			}
 			//--------------
 
-			else if((ykans.IndexOf("x")<0 && ykans.IndexOf("y")<0) || ykans.IndexOf("infty")>0)
+			else if((parsedAns.IndexOf("x")<0 && parsedAns.IndexOf("y")<0) || parsedAns.IndexOf("infty")>0)
 			{
 				err = AssignVal(str, anstext, 1.123, 1.235);
 				
-				if(str==ykans || Math.Abs(err) < 0.0001)
+				if(str==parsedAns || Math.Abs(err) < 0.0001)
 				{
 					return 1;
 				}
 
-				else if(ykans == "DNE")
+				else if(parsedAns == "DNE")
 				{
 					return 2;
 				}
-				else if (str == "収束" && anstext == "発散" || str == "発散" && ykans=="収束")
+				else if (str == "収束" && anstext == "発散" || str == "発散" && parsedAns=="収束")
 				{
 					return 2;
 				}
-				else if((str.IndexOf("\\")>=0 || ykans.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) < 1.0)
+				else if((str.IndexOf("\\")>=0 || parsedAns.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) < 1.0)
 				{
 					
 					return 2;
 				}
-				else if((str.IndexOf("\\")>=0 || ykans.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) > 1.0)
+				else if((str.IndexOf("\\")>=0 || parsedAns.IndexOf("/")>=0) && Math.Abs(result[0]-ans[0]) > 1.0)
 				{
 					return 3;
 				}
@@ -693,15 +685,15 @@ namespace SylaRex
 				}
 			}
 
-			else if(ykans.IndexOf("int")>=0)
+			else if(parsedAns.IndexOf("int")>=0)
 			{
 				// DefiniteInt is applied repeatedly until no "int" remains, which handles nested
 				// integrals. If it returned text that still contained "int", this would not end.
 				do{
-					ykans = yorans.DefiniteInt(ykans);
-				}while(ykans.IndexOf("int")>=0);
+					parsedAns = yorans.DefiniteInt(parsedAns);
+				}while(parsedAns.IndexOf("int")>=0);
 				
-				err = AssignVal(str, ykans, 1.123, 1.235);
+				err = AssignVal(str, parsedAns, 1.123, 1.235);
 				 
 				// Grades follow the size of the error: up to 0.0001 gives 1, below 1 gives 2,
 				// between 1 and 3 gives 3, and the sentinel gives 4. An error of exactly 1.0 falls
@@ -843,7 +835,7 @@ namespace SylaRex
 					Hashtable hv = new Hashtable();
 					// The second comma field is bound to x, and the first field is evaluated at
 					// that value.
-					hv.Add("x",vals[1].ToString());
+					hv.Add("x",vals[1]);
 					anstext = evans.Parse(vals[0],hv).ToString();
 				}
 				

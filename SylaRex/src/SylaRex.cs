@@ -39,8 +39,6 @@ namespace SylaRex
             // is split twice.
             for (int i = 0; i < str.Length-1; i++)
             {
-                bool kansuu = char.IsNumber(str.Substring(i, 1), 0);
-                bool opps = char.IsNumber(str.Substring(i + 1, 1), 0);
                 if ((char.IsNumber(str.Substring(i, 1), 0)) &&
                     ((str.Substring(i + 1, 1) == "x") ||
                      (str.Substring(i + 1, 1) == "y") ||
@@ -86,7 +84,7 @@ namespace SylaRex
                 int idx = str.IndexOf("sum");
                 int left_bracket = 0;
                 int right_bracket = 0;
-                string insert_index_bigin = "";
+                string insert_index_begin = "";
                 string insert_index_end = "";
                 string str_bottom = "";
 
@@ -107,7 +105,7 @@ namespace SylaRex
                     else if (left_bracket == 1 && right_bracket == 0 &&
                              char.IsNumber(str_bottom, 0)){
 
-                        insert_index_bigin += str_bottom;
+                        insert_index_begin += str_bottom;
                     }
                     else if (left_bracket == 2 && right_bracket == 1 &&
                              char.IsNumber(str_bottom, 0))
@@ -117,7 +115,7 @@ namespace SylaRex
                     else if (right_bracket == 2)
                     {
                         // int.Parse throws if a bound group held no digits.
-                        indexb = int.Parse(insert_index_bigin);
+                        indexb = int.Parse(insert_index_begin);
                         indexe = int.Parse(insert_index_end);
                         str_bottom = str.Substring(idx);
                         break;
@@ -168,12 +166,12 @@ namespace SylaRex
 
                 // Every "k" in the term is replaced by the index. An upper bound below the lower
                 // bound makes this loop run zero times, and str is returned unchanged.
-                for (int index_begin = indexb; index_begin <= indexe; index_begin++)
+                for (int k = indexb; k <= indexe; k++)
                 {
-                    if (index_begin != indexe)
+                    if (k != indexe)
                     {
                         if (str_bottom.IndexOf("k") >= 0)
-                            res += str_bottom.Replace("k", index_begin.ToString()) + "+";
+                            res += str_bottom.Replace("k", k.ToString()) + "+";
                         else
                             res += str_bottom + "+";
                     }
@@ -207,7 +205,7 @@ namespace SylaRex
             // An empty interval gives 0 without parsing the expression.
             if (beginxValue == endxValue)
             {
-                return (double)0;
+                return 0;
             }
 
             sstr = this.Pars(sstr);
@@ -215,7 +213,7 @@ namespace SylaRex
             //Create EvaluateEqn object instance
             EvaluateEqn obj = new EvaluateEqn();
             double delta = (endxValue - beginxValue) / 100;
-            double oddSum = (double)0, evenSum = (double)0;
+            double evenSum = 0, oddSum = 0;
 
             double firstValue;
             double lastValue;
@@ -223,8 +221,8 @@ namespace SylaRex
             double[] x = new double[300];
             double[] y = new double[300];
 
-            firstValue = (double)0;
-            lastValue = (double)0;
+            firstValue = 0;
+            lastValue = 0;
 
             //Create hashtable with the default value
             for (int i = 0; i <= 100; i++)
@@ -232,9 +230,9 @@ namespace SylaRex
                 // A new table for each sample gives the evaluator only the current x.
                 Hashtable hash = new Hashtable();
 
-                x[i] = (double)(beginxValue + (i * delta));
+                x[i] = beginxValue + (i * delta);
                 hash.Add("x", x[i].ToString());
-                y[i] = (double)obj.Parse(sstr, hash);
+                y[i] = obj.Parse(sstr, hash);
 
                 // First and Last Values
                 if (i == 0)
@@ -248,20 +246,18 @@ namespace SylaRex
                 // Even index
                 else if ((i % 2) == 0)
                 {
-                    oddSum = oddSum + y[i];
+                    evenSum = evenSum + y[i];
                 }
                 // Odd index
                 else
                 {
-                    evenSum = evenSum + y[i];
+                    oddSum = oddSum + y[i];
                 }
             }
 
             // Simpson's rule: h/3 * (f0 + f100 + 2*sum of even interior points + 4*sum of odd
             // points).
-            double ret = (delta * (firstValue + lastValue + 2 * (oddSum) + 4 * (evenSum))) / 3;
-
-            return ret;
+            return (delta * (firstValue + lastValue + 2 * (evenSum) + 4 * (oddSum))) / 3;
         }
 
         /// <summary>
@@ -280,12 +276,12 @@ namespace SylaRex
                 str = str.Replace("\\", "");
 
 
-                int sum_idx = str.IndexOf("int");
+                int int_idx = str.IndexOf("int");
                 int idx = str.IndexOf("int");
                 int left_bracket = 0;
                 int right_bracket = 0;
-                string str_sum_idx_begin = "";
-                string str_sum_idx_end = "";
+                string str_int_begin = "";
+                string str_int_end = "";
                 string str_bottom = "";
                 // The bounds are read from the first two top-level brace groups. right_bracket
                 // counts how many groups have closed.
@@ -300,7 +296,7 @@ namespace SylaRex
                         left_bracket++;
                         if (left_bracket != 1)
                         {
-                            str_sum_idx_begin += str_bottom;
+                            str_int_begin += str_bottom;
                         }
                     }
                     else if (str_bottom.IndexOf("}") >= 0 && right_bracket == 0)
@@ -312,13 +308,13 @@ namespace SylaRex
                         }
                         else
                         {
-                            str_sum_idx_begin += str_bottom;
+                            str_int_begin += str_bottom;
                         }
                     }
                     else if (left_bracket >= 1 && right_bracket == 0)
                     {
 
-                        str_sum_idx_begin += str_bottom;
+                        str_int_begin += str_bottom;
 
                     }
                     else if (str_bottom.IndexOf("{") >= 0 && right_bracket == 1)
@@ -326,7 +322,7 @@ namespace SylaRex
                         left_bracket++;
                         if (left_bracket != 1)
                         {
-                            str_sum_idx_end += str_bottom;
+                            str_int_end += str_bottom;
                         }
                     }
                     else if (str_bottom.IndexOf("}") >= 0 && right_bracket == 1)
@@ -338,21 +334,21 @@ namespace SylaRex
                         }
                         else
                         {
-                            str_sum_idx_end += str_bottom;
+                            str_int_end += str_bottom;
                         }
                     }
                     else if (left_bracket >= 1 && right_bracket == 1)
                     {
 
-                        str_sum_idx_end += str_bottom;
+                        str_int_end += str_bottom;
 
                     }
                     else if (left_bracket == 0 && right_bracket == 2)
                     {
-                        str_sum_idx_begin = Pars(str_sum_idx_begin);
-                        str_sum_idx_end = Pars(str_sum_idx_end);
-                        str_sum_idx_begin = str_sum_idx_begin.Replace("pi", "3.1415926535897932385");
-                        str_sum_idx_end = str_sum_idx_end.Replace("pi", "3.1415926535897932385");
+                        str_int_begin = Pars(str_int_begin);
+                        str_int_end = Pars(str_int_end);
+                        str_int_begin = str_int_begin.Replace("pi", "3.1415926535897932385");
+                        str_int_end = str_int_end.Replace("pi", "3.1415926535897932385");
 
                         EvaluateEqn obj1 =
                                    new EvaluateEqn();
@@ -360,8 +356,8 @@ namespace SylaRex
                         Hashtable hash = new Hashtable();
                         hash.Add("z", 0.ToString());
 
-                        intBeginValue = obj1.Parse(str_sum_idx_begin, hash);
-                        intEndValue = obj1.Parse(str_sum_idx_end, hash);
+                        intBeginValue = obj1.Parse(str_int_begin, hash);
+                        intEndValue = obj1.Parse(str_int_end, hash);
                         break;
                     }
                     idx++;
@@ -373,13 +369,12 @@ namespace SylaRex
                 if (str.IndexOf("dx") >= 0)
                 {
                     int x_dxidx = str.IndexOf("dx");
-                    int tt = x_dxidx - idx;
                     str_bottom = str.Substring(idx, (x_dxidx - idx));
 
                     ans = Integrate(str_bottom, intBeginValue, intEndValue);
                     // The "int...dx" text is replaced by the numeric result in the current
                     // culture's number format.
-                    str = str.Substring(0,sum_idx) + ans.ToString() + str.Substring(x_dxidx + 2);
+                    str = str.Substring(0,int_idx) + ans.ToString() + str.Substring(x_dxidx + 2);
                 }
             }
             return str;
@@ -402,8 +397,7 @@ namespace SylaRex
             Hashtable hash = new Hashtable();
             hash.Add("x", lim.ToString());
 
-            double sqn = obj1.Parse(eqn, hash);
-            return sqn;
+            return obj1.Parse(eqn, hash);
         }
 
         /// <summary>
@@ -472,8 +466,8 @@ namespace SylaRex
                 int idx = str.IndexOf("frac");
                 int frac2_idx = idx;
                 int Left_count = 0;
-                double latex_result = (double)0;
-                double latex_result2 = (double)0;
+                double num_value = 0;
+                double den_value = 0;
                 string num_special = "";
                 string den_special = "";
                 string str_symbol = "";
@@ -508,18 +502,18 @@ namespace SylaRex
                     idx++;
                 }
 
-                latex_result = EvalEqn(num_special, lim);
-                latex_result2 = EvalEqn(den_special, lim);
+                num_value = EvalEqn(num_special, lim);
+                den_value = EvalEqn(den_special, lim);
 
                 // A nonzero denominator gives both values back as a fraction. A nonzero numerator
                 // over zero gives the "does not exist" text. Only 0/0 goes on to L'Hopital's rule.
-                if (latex_result2 != 0)
+                if (den_value != 0)
                 {
-                    return "\\frac{" + latex_result + "}" + "{" + latex_result2 + "}";
+                    return "\\frac{" + num_value + "}" + "{" + den_value + "}";
                 }
                 else
                 {
-                    if (latex_result != 0)
+                    if (num_value != 0)
                     {
                         return "存在しない";
                     }
@@ -734,9 +728,6 @@ namespace SylaRex
             // 文字
             string str_tmp = "";
 
-            // 外部カッコの位置
-            int left_p_cntOu = 0;
-
             while (idx < str.Length)
             {
                 string str_symbol = str.Substring(idx, 1);
@@ -757,7 +748,7 @@ namespace SylaRex
                     RightIndex = pos - index;
 
                     // 左カッコと右カッコがおなじ数ならば
-                    if (left_p_cnt - right_cnt == (0))
+                    if (left_p_cnt - right_cnt == 0)
                     {
                         // 式を生成
                         str = str.Substring(0, index)
@@ -770,8 +761,6 @@ namespace SylaRex
                 }
                 else if (str_symbol.IndexOf("(") >= 0 && pos > 6)
                 {
-                    // カッコのポジションとる
-                    left_p_cntOu = idx;
                     left_cnt++;
                     if (left_cnt == 1)
                     {
@@ -1251,7 +1240,7 @@ namespace SylaRex
             int[,] m = new int[20, 20];
 
             string[] temp = mat.Split('@');
-            string[] temp2 = new string[20];
+            string[] temp2;
             string asp="";
 
             //一応エラー回避のため変えとく
@@ -1310,7 +1299,7 @@ namespace SylaRex
             int[,] m = new int[5, 5];
 
             string[] temp = mat.Split('@');
-            string[] temp2 = new string[20];
+            string[] temp2;
             int[,] cofactMat = new int[5, 5];
             string temp3 = "";
             
@@ -1387,7 +1376,7 @@ namespace SylaRex
             int[,] m = new int[5, 5];
 
             string[] temp = mat.Split('@');
-            string[] temp2 = new string[20];
+            string[] temp2;
             int det=0;
             int[,] cofactMat = new int[5, 5];
             
@@ -1467,7 +1456,7 @@ namespace SylaRex
             int[,] m = new int[5, 5];
 
             string[] temp = mat.Split('@');
-            string[] temp2 = new string[20];
+            string[] temp2;
             string asp="";
 
             //一応エラー回避のため変えとく
